@@ -1,0 +1,11 @@
+namespace MineTra
+{
+    /// <summary>
+    /// Kind of input measured by the transmitter.
+    /// </summary>
+    public enum InputType
+    {
+        Temperature,
+        Other
+    }
+}

@@ -1,0 +1,71 @@
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+using System.Media;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic;
+using MineTra;
+using MineTra.Properties;
+namespace MineTra
+{
+    public class Transmitter_330 : TransmitterBase
+    {
+        public _330.SC1504 My330 = new _330.SC1504();
+        /// <summary>
+        /// The tag argument is not stored. Every instance starts with sensor number 13 and the
+        /// SC1504 type name.
+        /// </summary>
+        public Transmitter_330(string tag)
+        {
+            SensorNumber = 13;
+            _TransmitterType = TransmitterType.SC1504;
+            Name = TransmitterTag.TransmitterTypeString(_TransmitterType);   
+        }
+        public override FormTransmitter SetupFrom()
+        {
+            return new Form_330(this);
+        }
+        public enum CJCType
+        {
+            Internal, External, Fixed
+        }
+
+        public enum ErrorIndication
+        {
+            NA,
+            DownScale,
+            UpScale
+        }
+
+        /// <summary>
+        /// Maps a sensor unit number to its unit text. Table units 201 to 204 take the name from a
+        /// new, empty table, and unknown numbers return an empty string.
+        /// </summary>
+        public string UnitName(Sensor mySensor)
+        {
+            switch (mySensor.Unitnumber)
+            {
+                case 2:
+                case 3:
+                case 4:
+                    return "Ohm";
+                case 83:
+                    return "%";
+                case 129:
+                case 130:
+                    return "mV";
+                case 201:
+                case 202:
+                case 203:
+                case 204:
+                    {
+                        var mytabel = new _330.CustomTabel();
+                        return mytabel.UnitName;
+                    }
+                default:
+                    return "";
+            }
+        }
+
+
+    }
+}
