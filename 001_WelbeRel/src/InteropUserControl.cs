@@ -334,7 +334,6 @@ namespace WelbeRel
                         NewSerialport.DataBits = 8;
                         NewSerialport.StopBits = StopBits.Two;
                         NewSerialport.Parity = Parity.None;
-                        NewSerialport.ReceivedBytesThreshold = 1;
                         try
                         {
                             ConnectedType = "";
@@ -444,7 +443,6 @@ namespace WelbeRel
                         NewSerialport.DataBits = 8;
                         NewSerialport.StopBits = StopBits.Two;
                         NewSerialport.Parity = Parity.None;
-                        NewSerialport.ReceivedBytesThreshold = 1;
                         try
                         {
                             NewSerialport.Open();

@@ -2,15 +2,14 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows;
-using MineTra.Brands;
-using MineTra.Resources.Texts;
+using MineTra.TextResources;
 using MineTra.Services;
 using MineTra.Transmitters;
 using GalaSoft.MvvmLight.Ioc;
 using log4net;
 using log4net.Appender;
 using log4net.Repository.Hierarchy;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Application = System.Windows.Application;
 
 namespace MineTra

@@ -391,7 +391,7 @@ namespace MineTra
         public void Form201_Load(object sender, EventArgs e)
         {
             // Change the form name for a specific branding
-            if (Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>().BrandName == "Jaldeto")
+            if (CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>().BrandName == "Jaldeto")
             {
                 Text = "TT 20";
             }

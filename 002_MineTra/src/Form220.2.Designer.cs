@@ -10,7 +10,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace MineTra
 {
-	[DesignerGenerated()]
 	public partial class Form220 : FormTransmitter
 	{
 		[DebuggerStepThrough()]

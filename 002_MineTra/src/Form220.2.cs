@@ -7,7 +7,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace MineTra
 {
-	[Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class Form220 : FormTransmitter
 	{
 		
@@ -591,7 +590,7 @@ namespace MineTra
 				// affects every view using that service.
 				if(!string.IsNullOrEmpty(inTransmitter.SystemUnit))
 				{
-					Microsoft.Practices.ServiceLocation.ServiceLocator
+					CommonServiceLocator.ServiceLocator
 						.Current.GetInstance<Services.ITemperatureService>().
 						SelectTemperature(inTransmitter.SystemUnit);
 				}

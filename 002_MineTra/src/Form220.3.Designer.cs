@@ -73,7 +73,7 @@ namespace MineTra
 
         public void ComboConnection1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (base.IsSensorResistance(2))
+            if (this.IsSensorResistance(2))
                 ComboConnection2.SelectedIndex = ComboConnection1.SelectedIndex;
             UpdateSensorTab();
             UpdateErrorMonitoringTab();
@@ -81,7 +81,7 @@ namespace MineTra
 
         public void ComboConnection2_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (base.IsSensorResistance(1))
+            if (this.IsSensorResistance(1))
                 ComboConnection1.SelectedIndex = ComboConnection2.SelectedIndex;
             UpdateSensorTab();
             UpdateErrorMonitoringTab();
@@ -148,7 +148,7 @@ namespace MineTra
             int yPos = 50;
             if ((NoOfSensors == 1) && (Sensor1 != null))
             {
-                if (base.IsSensorResistance(1) && Sensor1.Input == InputType.Temperature)
+                if (this.IsSensorResistance(1) && Sensor1.Input == InputType.Temperature)
                 {
                     switch (ComboConnection1.SelectedIndex)
                     {
@@ -226,7 +226,7 @@ namespace MineTra
             }
             else
             {
-                if (base.IsSensorResistance(1) && Sensor1.Input == InputType.Temperature && base.IsSensorResistance(2) && Sensor2.Input == InputType.Temperature)
+                if (this.IsSensorResistance(1) && Sensor1.Input == InputType.Temperature && this.IsSensorResistance(2) && Sensor2.Input == InputType.Temperature)
                 {
                     switch (ComboConnection1.SelectedIndex)
                     {
@@ -278,7 +278,7 @@ namespace MineTra
                             }
                     }
                 }
-                else if (base.IsSensorResistance(1) && Sensor1.Input == InputType.Temperature && IsSensorTC(2))
+                else if (this.IsSensorResistance(1) && Sensor1.Input == InputType.Temperature && IsSensorTC(2))
                 {
                     switch (ComboConnection1.SelectedIndex)
                     {
@@ -331,7 +331,7 @@ namespace MineTra
                         e.Graphics.DrawImage(My.Resources.Resources.R520_2TC, xPos, yPos);
                     }
                 }
-                else if (IsSensorTC(1) && base.IsSensorResistance(2))
+                else if (IsSensorTC(1) && this.IsSensorResistance(2))
                 {
                     e.Graphics.DrawString("Configuration invalid", this.Font, Brushes.Red, xPos, yPos);
                 }

@@ -1,9 +1,5 @@
-using MiscFunctions;
-using Transmitter220;
 using System.Windows.Forms;
-using CustomExtensions;
 using static MineTra.ProgramData;
-using MineTra.Language;
 
 namespace MineTra
 {

@@ -670,7 +670,7 @@ namespace MineTra
         /// </summary>
         public void ButtonMeasure1_Click(object sender, System.EventArgs e)
         {
-            Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
             MeasureNo = "1";
             FormParameter.Default.ButtonUserLog_Click(sender, e);
             TimerWaitMeasure.Enabled = true;
@@ -679,7 +679,7 @@ namespace MineTra
 
         public void ButtonMeasure2_Click(object sender, System.EventArgs e)
         {
-            Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
             MeasureNo = "2";
             FormParameter.Default.ButtonUserLog_Click(sender, e);
             TimerWaitMeasure.Enabled = true;
@@ -688,7 +688,7 @@ namespace MineTra
 
         public void ButtonMeasure3_Click(object sender, System.EventArgs e)
         {
-            Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
             MeasureNo = "3";
             FormParameter.Default.ButtonUserLog_Click(sender, e);
             TimerWaitMeasure.Enabled = true;
@@ -697,7 +697,7 @@ namespace MineTra
 
         public void ButtonMeasure4_Click(object sender, System.EventArgs e)
         {
-            Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
             MeasureNo = "4";
             FormParameter.Default.ButtonUserLog_Click(sender, e);
             TimerWaitMeasure.Enabled = true;
@@ -838,7 +838,7 @@ namespace MineTra
             // The log button is clicked again after reading, pairing with the click made when the
             // measurement started, and then the progress indicator is cleared.
             FormParameter.Default.ButtonUserLog_Click(sender, e);
-            Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportReady();
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportReady();
         }
 
         private void ValueLabelRangeLimits_Click(object sender, System.EventArgs e)

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 namespace MineTra
 {
 	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]

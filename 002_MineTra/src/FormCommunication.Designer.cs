@@ -500,7 +500,7 @@ namespace MineTra
 
         public async void FormCommunication_Load(object sender, EventArgs e)
         {
-            var settings = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<Services.IAppSettings>();
+            var settings = CommonServiceLocator.ServiceLocator.Current.GetInstance<Services.IAppSettings>();
             Baudrate = settings.BaudRate;
             USBConnected = false;
 
@@ -542,8 +542,7 @@ namespace MineTra
 
                 if (comPort == null && !settings.IsModemFound)
                 {
-                    var portSelectionDialog = new Views.SelectSerialPortView { Topmost = true };
-                    portSelectionDialog.ShowDialog();
+                    ShowSelectSerialPortView();
                     comPort = settings.ManualSerialPort;
                 }
                 if ( Utilities.Icon.IsPortConnected(comPort) && (Utilities.Icon.QueryVersion(comPort,6)!=null))
@@ -588,6 +587,14 @@ namespace MineTra
             catch (System.Exception ex)
             {
             }
+        }
+
+        // The WPF port dialog sits in a method of its own, so that the Load state machine names no
+        // WPF type (a runtime without WPF can then run the form and only fails if it needs the dialog).
+        private static void ShowSelectSerialPortView()
+        {
+            var portSelectionDialog = new Views.SelectSerialPortView { Topmost = true };
+            portSelectionDialog.ShowDialog();
         }
 
         public void ButtonExit_Click(object sender, System.EventArgs e)

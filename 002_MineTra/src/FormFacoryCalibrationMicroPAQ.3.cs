@@ -734,7 +734,8 @@ namespace MineTra
 				}
 				
 				FormAgilent.Default.GetDCV(sender, e);
-				ReadCurrent = FormAgilent.Default.TextBoxDCV.Text;
+				// TextBoxDCV holds whole counts of 0.1 µA (40000 = 4 mA); the result is in mA.
+				ReadCurrent = string.IsNullOrEmpty(FormAgilent.Default.TextBoxDCV.Text) ? "" : ModuleXTR108.DecimalInStringToPoint((decimal.Parse(FormAgilent.Default.TextBoxDCV.Text) / 10000m).ToString());
 				if (string.IsNullOrEmpty(ReadCurrent))
 				{
 					DoOneMeasureMode = 1000;

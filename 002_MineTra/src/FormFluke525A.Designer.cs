@@ -251,6 +251,7 @@ namespace MineTra
 				ComboBoxSerialPort.Items.Add(new Microsoft.VisualBasic.Devices.Computer().Ports.SerialPortNames[i]);
 			}
 
+			Fluke525APort.PortName = ModuleMicoPAQ.MyComPort;
 			Fluke525APort.Open();
 
 		}

@@ -497,19 +497,6 @@ namespace MineTra
 			// reply can arrive through DataReceived.
 			if (!string.IsNullOrEmpty(Martel_3001ComPort.PortName))
 			{
-				if (!Martel_3001ComPort.IsOpen)
-				{
-					try
-					{
-						Martel_3001ComPort.Open();
-					}
-					catch (Exception)
-					{
-						Martel_3001ComPort.Close();
-						MessageBox.Show("Can't open ComPort");
-					}
-				}
-				
 				if (!ModuleCalibration.MartelOnLine)
 				{
 					try
@@ -522,6 +509,19 @@ namespace MineTra
 					}
 					catch (Exception)
 					{
+					}
+				}
+				
+				if (!Martel_3001ComPort.IsOpen)
+				{
+					try
+					{
+						Martel_3001ComPort.Open();
+					}
+					catch (Exception)
+					{
+						Martel_3001ComPort.Close();
+						MessageBox.Show("Can't open ComPort");
 					}
 				}
 				
@@ -581,8 +581,8 @@ namespace MineTra
 					TextBoxMartelAnswer.Text = TextBoxMartelAnswer.Text + " Ready";
 					commaIndex = TextBoxMartelAnswer.Text.IndexOf(",");
 					text = TextBoxMartelAnswer.Text.Substring(0, commaIndex);
-					// The exponent is the three characters after the "E" and its sign character.
-					exponent = text.Substring(text.IndexOf("E") + 2, 3);
+					// The exponent is up to three characters after the "E" and its sign character.
+					exponent = Strings.Mid(text, text.IndexOf("E") + 3, 3);
 					text = text.Substring(0, text.IndexOf("E"));
 					mACurrent = 0m;
 					
@@ -597,12 +597,12 @@ namespace MineTra
 							// With exponent "03", a mantissa of 123456 gives 123456 / 100 = 1234
 							// in the current box, whose unit label reads µA x 10.
 							microAmps = (uint)(int.Parse(text) * 10 / 100);
-							mACurrent = (decimal)(microAmps / 10000u);
+							mACurrent = microAmps / 10000m;
 							TextBoxMartelCurrentmicroA.Text = microAmps.ToString();
 							continue;
 						case "03":
 							microAmps = (uint)(int.Parse(text) / 100);
-							mACurrent = (decimal)(microAmps / 10000u);
+							mACurrent = microAmps / 10000m;
 							TextBoxMartelCurrentmicroA.Text = microAmps.ToString();
 							continue;
 						case "04":

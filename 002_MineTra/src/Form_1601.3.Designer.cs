@@ -157,7 +157,7 @@ namespace MineTra
                             else if (FormTransmitter.Private_label_distribute_code == "")
                             {
                                 // Else
-                                var brandService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
+                                var brandService = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
                                 if (brandService.BrandName == "Peltador" || brandService.BrandName == "NORRIDOR-Set")
                                 {
                                     switch (i)
@@ -605,7 +605,7 @@ namespace MineTra
             else
             {
                 Delay = 15;
-                Views.FormCommunication.Default.ButtonConnect_Click(this, System.EventArgs.Empty);
+                FormCommunication.Default.ButtonConnect_Click(this, System.EventArgs.Empty);
                 timerAnswer.Enabled = true;
                 while ((Module1.ConnectedDeviceText == ""))
                 {
@@ -625,9 +625,9 @@ namespace MineTra
                     string OldPassword = textBoxPassword.Text;
                     string NewPassword = textBoxNewPassword.Text;
                     string command = FormTransmitter.BuildWriteNewPasswordCommand_07("00", OldPassword, NewPassword, true);
-                    Views.FormCommunication.Default.OpenAndSendTo_485_Comport(command);
+                    FormCommunication.Default.OpenAndSendTo_485_Comport(command);
                     int i = 20;
-                    while ((Views.FormCommunication.AnswerFrom_RS485_Port == "") & ( i != 0))
+                    while ((FormCommunication.AnswerFrom_RS485_Port == "") & ( i != 0))
                     {
                         System.Windows.Forms.Application.DoEvents();
                         System.Threading.Thread.Sleep(100);
@@ -643,7 +643,7 @@ namespace MineTra
                     {
                         string ErrorCommunication = "";
                         string DcodeMessage = "";
-                        if ((FormTransmitter.CheckAnswer(Views.FormCommunication.AnswerFrom_RS485_Port, ref ErrorCommunication, ref DcodeMessage) == false))
+                        if ((FormTransmitter.CheckAnswer(FormCommunication.AnswerFrom_RS485_Port, ref ErrorCommunication, ref DcodeMessage) == false))
                         {
                             MessageBox.Show(ErrorCommunication);
                             DisconnectTransmitter();

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using MineTra._330;
 using MineTra.Properties;
 using MineTra.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.VisualBasic.CompilerServices;
-using My.Resources;
+using MineTra.My.Resources;
 using Environment = System.Environment;
 
 namespace MineTra
@@ -71,7 +71,7 @@ namespace MineTra
                 }
 
                 var _330CustomTable = new CustomTabel();
-                var sensor = new Sensor(transmitter1601.SensorNumber);
+                var sensor = new _330.Sensor(transmitter1601.SensorNumber);
                 if (transmitter1601.My330.SensorType > 200)
                 {
                     _330CustomTable = FormTransmitter.MyCompleteTabel;

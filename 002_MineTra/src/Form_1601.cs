@@ -1,4 +1,3 @@
-using CommunicationInterface;
 using MineTra;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.VisualBasic;
@@ -651,7 +650,7 @@ namespace MineTra
 				SystemErrorCorrectionOff();
 
 				// Private label Article and website
-				var brandService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
+				var brandService = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
 				var BrandName = brandService.BrandName;
 				GetTransmitterPrivateLabel(BrandName);
 			}

@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.VisualBasic;
 using MineTra.My.Resources;
 using MineTra.Properties;

@@ -6,8 +6,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
-using CSUtilities;
-using CSUtilities.Helpers;
 using Microsoft.VisualBasic.CompilerServices;
 using MineTra._330;
 using System.Data;
@@ -46,7 +44,7 @@ namespace MineTra
 
 			index = SelectedSensor330Index;
 
-			Sensor MySensor;
+			_330.Sensor MySensor;
 			switch (index)
 			{
 				case (0):
@@ -105,7 +103,7 @@ namespace MineTra
 						TemperatureUnit myIFormatProvider = new TemperatureUnit(MineTra.Properties.Settings.Default.CurrentTemperatureUnit);
 						// The label shows the resistance-at-0 °C text formatted in the user's
 						// current temperature unit.
-						labelPtXZero.Text = labelPtXZero.Text = string.Format(myIFormatProvider, My.Resources.Resources.ResistanceAtZero, new CSUtilities.Converters.AbsoluteTemperature(0, TemperatureUnit.C));
+						labelPtXZero.Text = labelPtXZero.Text = string.Format(myIFormatProvider, My.Resources.Resources.ResistanceAtZero, new MineTra.AbsoluteTemperature(0, TemperatureUnit.C));
 						labelPtXZero.Visible = true;
 						labelPtXZeroRes.Visible = true;
 						PTxSwitch = 1;
@@ -309,7 +307,7 @@ namespace MineTra
 			ComboSensor = this.comboBoxConnection;
 			Text = ComboSensor.Text;
 
-			MySensor = new Sensor();
+			MySensor = new _330.Sensor();
 			// The sensor type depends on both the sensor entry and the wiring index, so changing
 			// either must re-run this derivation.
 			this.SensorType = MySensor.SensorNumberFromCombobox_530(index, this.comboBoxConnection.SelectedIndex);
@@ -317,8 +315,8 @@ namespace MineTra
 			// follows the code, so the code must be set first.
 			this.HartSensorCode = (byte)ModuleC220Globals.UnitCode(this.SensorType, MineTra.Properties.Settings.Default.CurrentTemperatureUnit);
 			this.HartSensorClass = (byte)ModuleC220Globals.UnitClass(this.HartSensorCode);
-			base.FormTransmitter.SensorType = this.SensorType;
-			MySensor = new Sensor(this.SensorType, true);
+			this.FormTransmitter.SensorType = this.SensorType;
+			MySensor = new _330.Sensor(this.SensorType, true);
 			// Limits are stored in thousandths; for example a MaxUpper of 850000 becomes 850.
 			rangeMaxUpper = MySensor.MaxUpper / 1000m;
 			rangeMinLower = MySensor.MaxLower / 1000m;
@@ -326,7 +324,7 @@ namespace MineTra
 			this.Temperature = MySensor.Temperature;
 			// The shared transmitter object receives the same sensor so other pages read the same
 			// limits.
-			base.FormTransmitter.MyCompleteSensor = MySensor;
+			this.FormTransmitter.MyCompleteSensor = MySensor;
 			Update_ConnectionChart();
 			UpdateTemperatureValues();
 
@@ -375,7 +373,7 @@ namespace MineTra
 		{
 			// In unlock states 1 and 2 the password box cannot be cleared: unchecking it re-checks
 			// it, which raises this handler again on the checked branch.
-			if ((base.FormTransmitter.UnLockStatus == 1 || base.FormTransmitter.UnLockStatus == 2))
+			if ((this.FormTransmitter.UnLockStatus == 1 || this.FormTransmitter.UnLockStatus == 2))
 			{
 				if ((this.checkBoxPassword.Checked))
 				{
@@ -433,7 +431,7 @@ namespace MineTra
 				this.buttonSaveNewPassword.Enabled = false;
 				// In unlock state 1, closing the change fields also unchecks the password box,
 				// which re-enters its handler.
-				if (base.FormTransmitter.UnLockStatus == 1)
+				if (this.FormTransmitter.UnLockStatus == 1)
 				{
 					this.checkBoxPassword.Checked = false;
 				}
@@ -482,7 +480,7 @@ namespace MineTra
 					FormCommunication.AnswerFrom_9600_Port = "";
 					string CurrentPassword = this.textBoxPassword.Text;
 					string NewPassword = this.textBoxNewPassword.Text;
-					string sendText = base.FormTransmitter.BuildWriteNewPasswordCommand_07("00", CurrentPassword, NewPassword, true);
+					string sendText = this.FormTransmitter.BuildWriteNewPasswordCommand_07("00", CurrentPassword, NewPassword, true);
 					FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(sendText, false);
 					// Waits at most 20 × 100 ms, about 2 seconds, for the device answer.
 					int i = 20;
@@ -502,7 +500,7 @@ namespace MineTra
 					string ResponseData = "";
 					// The device reply is checked for an error before the new password is taken
 					// over locally.
-					if (!base.FormTransmitter.CheckAnswer(FormCommunication.AnswerFrom_9600_Port, ref ErrorMessage, ref ResponseData))
+					if (!this.FormTransmitter.CheckAnswer(FormCommunication.AnswerFrom_9600_Port, ref ErrorMessage, ref ResponseData))
 					{
 						MessageBox.Show(ErrorMessage);
 						DisconnectTransmitter();
@@ -564,7 +562,7 @@ namespace MineTra
 				// that sensor's name so the form matches the table.
 				if (this.FormTransmitter.MyCompleteSensor.SensorNumber != TmpTabel.TabelNumber)
 				{
-					Sensor TmpSensor = new Sensor((byte)TmpTabel.TabelNumber, true);
+					_330.Sensor TmpSensor = new _330.Sensor((byte)TmpTabel.TabelNumber, true);
 					comboBoxSensors.Text = TmpSensor.ComboBoxName;
 				}
 				UpdateTemperatureValues();

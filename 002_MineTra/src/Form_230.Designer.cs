@@ -13,7 +13,6 @@ namespace MineTra
 		}
 
         private Label MyTransmitterLabel = new Label() { Text = "TransmiiterName" };
-		public override TransmitterBase Transmitter { get; set; }
 
 		internal System.Windows.Forms.TabControl TabControl;
 		internal System.Windows.Forms.TabPage TabPageConfiguration;

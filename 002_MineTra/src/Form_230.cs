@@ -1,4 +1,3 @@
-using MineTraModel;
 using System;
 using System.Windows.Forms;
 

@@ -1073,9 +1073,9 @@ public partial class Form_230 : FormTransmitter
         // Default value for sensor type and limits
         if (SelectedSensor330Index != -1 && comboBoxConnection.SelectedIndex != -1)
         {
-            var Mysensor = new Sensor();
+            var Mysensor = new _330.Sensor();
             SensorType = Mysensor.SensorNumberFromCombobox_530(SelectedSensor330Index, comboBoxConnection.SelectedIndex);
-            Mysensor = new Sensor(SensorType, true);
+            Mysensor = new _330.Sensor(SensorType, true);
             rangeMaxUpper = (decimal)Mysensor.MaxUpper / 1000m;
             rangeMinLower = (decimal)Mysensor.MaxLower / 1000m;
             MinSpann = (decimal)Mysensor.Spann / 1000m;

@@ -809,9 +809,9 @@ namespace MineTra
 
             if (SelectedSensor330Index != -1 && comboBoxConnection.SelectedIndex != -1)
             {
-                Sensor Sensor = new Sensor();
+                _330.Sensor Sensor = new _330.Sensor();
                 SensorType = (byte)Sensor.SensorNumberFromCombobox_530(SelectedSensor330Index, comboBoxConnection.SelectedIndex);
-                Sensor = new Sensor(SensorType, true);
+                Sensor = new _330.Sensor(SensorType, true);
                 rangeMaxUpper = (decimal)Sensor.MaxUpper/ 1000;
                 rangeMinLower = (decimal)Sensor.MaxLower / 1000;
 

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using My;
 
 namespace MineTra
 {
@@ -185,8 +184,8 @@ namespace MineTra
                     // of 10000 becomes 10. Temperature is also replaced by the sensor's own flag.
                     if (FormTransmitter.SensorType == 83 | FormTransmitter.SensorType == 4)
                     {
-                        var UpSensor = new Sensor();
-                        UpSensor = new Sensor(SensorType, true);
+                        var UpSensor = new _330.Sensor();
+                        UpSensor = new _330.Sensor(SensorType, true);
                         rangeMaxUpper = (decimal)UpSensor.MaxUpper / 1000;
                         rangeMinLower = (decimal)UpSensor.MaxLower / 1000;
                         MinSpann = (decimal)UpSensor.Spann / 1000;

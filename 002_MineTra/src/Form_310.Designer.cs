@@ -5,7 +5,6 @@ using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Timers;
-using Microsoft.Threading.Tasks;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,22 +73,9 @@ namespace MineTra
 		private bool SavedTabel = true;
 
 
-		private enum LogModeDEf
-		{
-			LogPV,
-			MonitorPV,
-			MontorPV2
-		}
-
 		private LogModeDEf LogMode300;
 		private bool UpperMeasuring;
 
-
-		private enum SystemMeasuringDef
-		{
-			Loop,
-			InUse
-		}
 
 		private SystemMeasuringDef SysMode300;
 
@@ -131,7 +117,6 @@ namespace MineTra
 
         private System.Diagnostics.Stopwatch timeStart = new System.Diagnostics.Stopwatch();
 
-		public override TransmitterBase Transmitter { get; set; }
 
 		public Form_310() : this(new Transmitter_310(string.Empty))
 		{

@@ -276,7 +276,7 @@ namespace MineTra
 
             var text = cb.Text;
             text = comboBoxConnection.Text;
-            Sensor _sen = new Sensor();
+            _330.Sensor _sen = new _330.Sensor();
             SensorType = _sen.SensorNumberFromCombobox_530(index, comboBoxConnection.SelectedIndex);
 
             HartSensorCode = (byte) ModuleC220Globals.UnitCode(SensorType, global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit);
@@ -284,7 +284,7 @@ namespace MineTra
 
             FormTransmitter.SensorType = SensorType;
 
-            _sen = new Sensor(SensorType, true);
+            _sen = new _330.Sensor(SensorType, true);
             rangeMaxUpper = _sen.MaxUpper / (decimal) 1000;
             rangeMinLower = _sen.MaxLower / (decimal) 1000;
             MinSpann = _sen.Spann / (decimal)1000;
@@ -499,7 +499,7 @@ namespace MineTra
 
                 if (FormTransmitter.MyCompleteSensor.SensorNumber != _CustomTabField.TabelNumber)
                 {
-                    var _sen = new Sensor((byte) _CustomTabField.TabelNumber, true);
+                    var _sen = new _330.Sensor((byte) _CustomTabField.TabelNumber, true);
                     comboBoxSensors.Text = _sen.ComboBoxName;
                 }
 

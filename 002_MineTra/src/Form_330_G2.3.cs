@@ -7,7 +7,6 @@ namespace MineTra
 {
     public partial class Form_330_G2 : FormTransmitter
     {
-        public override TransmitterBase Transmitter { get; set; }
 
         // Solution to have common validation controls with data types
         public void TextError_Validating(object sender, CancelEventArgs e)

@@ -870,9 +870,9 @@ namespace MineTra
             // chart and temperatures are refreshed either way.
             if (comboBoxSensors.SelectedIndex != -1 && comboBoxConnection.SelectedIndex != -1)
             {
-                Sensor sensor = new Sensor();
+                _330.Sensor sensor = new _330.Sensor();
                 SensorType = sensor.SensorNumberFromCombobox_530(comboBoxSensors.SelectedIndex, comboBoxConnection.SelectedIndex);
-                sensor = new Sensor(SensorType, true);
+                sensor = new _330.Sensor(SensorType, true);
                 // The sensor limits and span are stored scaled by 1000. For example, 850000
                 // becomes 850.
                 rangeMaxUpper = (decimal)sensor.MaxUpper / 1000m;

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using MineTra.My;
 using MineTra.My.Resources;
 using MineTra._330;
-using HARTCommons;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using StaticText;
 namespace MineTra
 {
     public partial class Form_330_G2 : FormTransmitter

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
-using MineTra.Resources;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace MineTra
@@ -9,7 +8,6 @@ namespace MineTra
     [DesignerGenerated()]
     public partial class Form_330_G2 : FormTransmitter
     {
-        public override TransmitterBase Transmitter { get; set; }
         public Form_330_G2() : this(new Transmitter_330_G2(string.Empty))
         {
         }
@@ -92,11 +90,35 @@ namespace MineTra
 
         private bool UpperMeasuring;
         private SystemMeasuringDef SysMode330;
-        private enum SystemMeasuringDef
+        private enum SystemMeasuringDef : int
         {
-            StartMeasureSystemError,
-            SystemErrorReference,
-            SystemErrorMeasuring
+            SysInit = 0,
+            SysConnect = 10,
+            SysWaitConnect = 15,
+            SysDissconect = 20,
+            SysErrorConnect = 30,
+            SysWriting = 40,
+            SysWaitingAnswer = 50,
+            SysSortedANswerr = 60,
+            SysError = 70,
+            SysFinishOk = 80,
+            SysEndErrorMessage = 90,
+            SysFinishMeasuring = 100
+        }
+        private enum LogModeDEf : int
+        {
+            LogInit = 0,
+            LogConnect = 10,
+            LogWaitConnect = 15,
+            LogDissconect = 20,
+            LogErrorConnect = 30,
+            LogWriting = 40,
+            LogWaitingAnswer = 50,
+            LogSortedANswerr = 60,
+            LogError = 70,
+            LogFinishOk = 80,
+            LogEndErrorMessage = 90,
+            LogFinishLogging = 100
         }
 
         private bool LogToFile;

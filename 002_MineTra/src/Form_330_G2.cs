@@ -6,85 +6,8 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace MineTra
 {
-    [DesignerGenerated()]
-    public class Form_330_G2 : FormTransmitter
+    public partial class Form_330_G2 : FormTransmitter
     {
-        private decimal rangeLower;
-        private decimal rangeUpper;
-        private byte SensorType;
-        private byte HartSensorClass;
-        private byte HartSensorCode;
-        private byte HartRawSensorClass;
-        private byte HartRawSensorCode;
-        private byte CustomSwitch;
-        private decimal PtxResistance;
-        private byte PTxSwitch;
-        private decimal CableResistance;
-        private decimal errorCorrectionLower;
-        private decimal errorCorrectionUpper;
-        private decimal errorCorrectionReferenceLower;
-        private decimal errorCorrectionReferenceUpper;
-        private decimal errorCorrectionMeasuringLower;
-        private decimal errorCorrectionMeasuringUpper;
-        private decimal MaxAmbientTemperature;
-        private decimal MinAmbientTemperature;
-        private decimal CurrentAmbientTemperature;
-        private bool Temperature;
-        internal TabControl TabControl;
-        internal ComboBox ComboFilterLevel;
-        internal CheckBox CheckBoxErrorCorrection;
-        internal RadioButton RadioButtonSystemErrorCorrection;
-        internal RadioButton RadioButtonSensorErrorCorrection;
-        internal TextBox TextBoxReferenceLow;
-        internal TextBox TextBoxReferenceHigh;
-        private TabPage TabLogAndSimulation;
-        internal RadioButton RadioUpScale;
-        internal RadioButton RadioDownScale;
-        internal TextBox TextHardwareVersion;
-        internal TextBox TextSerialNumber;
-        internal TextBox TextHourCounter;
-        internal TextBox TextSoftwareVer;
-        internal TextBox TextProductId;
-        internal TextBox TextVONumber;
-        internal TextBox TextConfigDate;
-        internal TextBox TextUserSign;
-        internal TextBox TextTag;
-        internal RadioButton RadioUpScaleShort;
-        internal RadioButton RadioDownScaleShort;
-        internal ComboBox comboBoxConnection;
-        private TextBox textBoxResistance;
-        private TextBox textBoxCableResistance;
-        internal ComboBox comboBoxSensors;
-        internal RadioButton RadioExternal;
-        internal RadioButton RadioInternal;
-        internal RadioButton RadioFixed;
-        internal TextBox TextBoxMeasuredLow;
-        internal TextBox TextBoxMeasuredHigh;
-        internal TextBox textConfigurationCounter;
-        internal TextBox textBoxPassword;
-        internal TextBox textBoxMaxLoopVoltage;
-        private CheckBox checkBoxPassword;
-        private CheckBox checkBoxInverseOutput;
-        internal TextBox textBoxLoopVoltage;
-        internal TextBox textBoxDescriptor;
-        internal TextBox textBoxMessage;
-        internal TextBox TextBoxHART;
-        internal CheckBox CheckBoxFixedCurrentMode;
-        internal TextBox textBoxHartSerialNumber;
-        internal TextBox textBoxHartLongTag;
-        internal TextBox textBoxHartAssemblyNumber;
-        private TextBox textBox_Dusen_R0;
-        private TextBox textBox_Dusen_C;
-        private TextBox textBox_Dusen_B;
-        private TextBox textBox_Dusen_A;
-        private decimal fixedTemperature;
-        private float CVD_A;
-        private float CVD_B;
-        private float CVD_C;
-        private float CVD_R0;
-        private MineTra._330.Sensor FormSensor;
-        private MineTra._330.SC1504 FormTransmitter;
-        private MineTra._330.CustomTabel FormTabel;
         public override TransmitterBase Transmitter
         {
             get

@@ -1,6 +1,3 @@
-using Landezo;
-using Landezo330;
-using Landezo_Dradalio.Code_files;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -11,36 +11,6 @@ namespace MineTra
 {
 	public partial class Form_450 : FormTransmitter
 	{
-		private enum LogModeDEf
-		{
-			LogInit,
-			LogConnect,
-			LogWaitConnect,
-			LogWriting,
-			LogWaitingAnswer,
-			LogSortedANswerr,
-			LogFinishLogging,
-			LogError,
-			LogFinishOk,
-			LogEndErrorMessage,
-			LogErrorConnect
-		}
-
-		private enum SystemMeasuringDef
-		{
-			SysInit,
-			SysConnect,
-			SysWaitConnect,
-			SysWriting,
-			SysWaitingAnswer,
-			SysSortedANswerr,
-			SysFinishOk,
-			SysError,
-			SysEndErrorMessage,
-			SysErrorConnect,
-			SysFinishMeasuring
-		}
-
 		private void timerLog_Tick(object sender, EventArgs e)
 		{
 			switch (LogMode330)

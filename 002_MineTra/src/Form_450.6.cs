@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MineTra.BLL_Classes;
 using MineTra.My;
-using My;
 using Microsoft.VisualBasic.CompilerServices;
 namespace MineTra
 {
@@ -32,7 +30,7 @@ namespace MineTra
 			ComboBox Cbox = (ComboBox) sender;
 			SelectedIndex = Cbox.SelectedIndex;
 			
-		    Sensor sens;
+		    _330.Sensor sens;
 		    switch (SelectedIndex)
 		    {
 		        case 0:
@@ -270,7 +268,7 @@ namespace MineTra
 		    string Str = Cbox.Text;
 		    Cbox = comboBoxConnection;
 		    string connection = Cbox.Text;
-		    sens = new Sensor();
+		    sens = new _330.Sensor();
 		    // The sensor number depends on both the sensor index and the wiring index, so changing
 		    // the wiring alone calls for a new lookup.
 		    SensorType = sens.SensorNumberFromCombobox_530(SelectedIndex, comboBoxConnection.SelectedIndex);
@@ -278,7 +276,7 @@ namespace MineTra
 		    HartSensorCode = (byte) ModuleC220Globals.UnitCode(SensorType, MineTra.Properties.Settings.Default.CurrentTemperatureUnit);
 		    HartSensorClass = (byte) ModuleC220Globals.UnitClass(HartSensorCode);
 		    FormTransmitter.SensorType = SensorType;
-		    sens = new Sensor(SensorType, true); 
+		    sens = new _330.Sensor(SensorType, true); 
 		    // Sensor limits are held in thousandths; for example a MaxUpper of 850000 gives
 		    // 850.000 for rangeMaxUpper.
 		    rangeMaxUpper = sens.MaxUpper/(decimal) 1000.0;
@@ -511,7 +509,7 @@ namespace MineTra
 			DialogTabel dlg = new DialogTabel(ref FormTransmitter, ref TLConn);
 			if (dlg.ShowDialog() == DialogResult.OK)
 			{
-				CustomTabel tab = FormTransmitter.MyCompleteTabel;
+				_330.CustomTabel tab = FormTransmitter.MyCompleteTabel;
 				FormTabel = FormTransmitter.MyCompleteTabel;
 				Temperature = false;
 				if (tab.IsTemperature)
@@ -528,7 +526,7 @@ namespace MineTra
 				// table unsaved and recomputes the ranges.
 				if (FormTransmitter.MyCompleteSensor.SensorNumber != tab.TabelNumber)
 				{
-                   Sensor sensor = new Sensor((byte)tab.TabelNumber, true);
+                   _330.Sensor sensor = new _330.Sensor((byte)tab.TabelNumber, true);
 					comboBoxSensors.Text = sensor.ComboBoxName;
 				}
 				UpdateTemperatureValues();

@@ -7,7 +7,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace MineTra
 {
-	[DesignerGenerated()]
 	public partial class Form_450 : FormTransmitter
 	{
 		/// <summary>

@@ -8,8 +8,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using log4net;
 using MineTra._330;
-using ModuleC220;
-using CwCP.XCalib;
 
 #pragma warning disable RedefineExistingSystemType
 

@@ -956,9 +956,9 @@ namespace MineTra
             // MaxUpper, MaxLower and Spann are stored in thousandths, so 850000 becomes 850.
             if (this.comboBoxSensors.SelectedIndex != -1 && this.comboBoxConnection.SelectedIndex != -1)
             {
-                var sensor = new Sensor();
+                var sensor = new _330.Sensor();
                 this.SensorType = sensor.SensorNumberFromCombobox_530(this.comboBoxSensors.SelectedIndex, this.comboBoxConnection.SelectedIndex);
-                sensor = new Sensor(this.SensorType, true);
+                sensor = new _330.Sensor(this.SensorType, true);
                 this.rangeMaxUpper = Convert.ToDecimal(sensor.MaxUpper) / new decimal(1000);
                 this.rangeMinLower = Convert.ToDecimal(sensor.MaxLower) / new decimal(1000);
                 this.MinSpann = Convert.ToDecimal(sensor.Spann) / new decimal(1000);

@@ -828,7 +828,6 @@ namespace MineTra
 		private Label labelTransmitterName;
 
 
-		public override TransmitterBase Transmitter { get; set; }
 
 
 		private Label MyTransmitterLabel = new Label { Text = "TransmiiterName" };

@@ -6,6 +6,7 @@ namespace MineTra
     public enum InputType
     {
         Temperature,
-        Other
+        Other,
+        RTD
     }
 }

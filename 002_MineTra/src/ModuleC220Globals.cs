@@ -39,6 +39,16 @@ namespace MineTra {
         /// </summary>
         private static int m_ParameterStatus;
         /// <summary>
+        /// Further ParameterStatus values, after PARAMETER_ERROR: a user write to area A, a
+        /// factory read from area B, and an IPM restart requested after a failed first read.
+        /// </summary>
+        public enum StatusAB
+        {
+            Area_A = 5,
+            Area_B = 6,
+            ResetIPM = 7
+        }
+        /// <summary>
         /// A single breakpoint of a sensor linearisation: a raw mV reading, its adjusted value and
         /// a gain.
         /// </summary>

@@ -46,7 +46,7 @@ namespace MineTra
                             value = line.Substring(separator + 2 - 1);
                             try
                             {
-                                parameter = ModuleFormParameter.GetParameter(name);
+                                parameter = (PM_Base)ModuleFormParameter.GetParameter(name);
                                 // A lookup that returns a parameter with an empty name is treated
                                 // as unknown. The line is reported and skipped.
                                 if (string.IsNullOrEmpty(parameter.ParameterName))
@@ -116,7 +116,7 @@ namespace MineTra
                             value = line.Substring(separator + 2 - 1);
                             try
                             {
-                                parameter = ModuleFormParameter.GetParameter(name);
+                                parameter = (PM_Base)ModuleFormParameter.GetParameter(name);
                                 if (string.IsNullOrEmpty(parameter.ParameterName))
                                 {
                                     if (!Module220Global.AutoProductionCalibration)

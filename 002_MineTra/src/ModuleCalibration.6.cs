@@ -607,55 +607,6 @@ namespace MineTra
 
 
         /// <summary>
-        /// Each calibration point runs the same six stages: Start, WaitStart, StartLog, WaitLog,
-        /// Calculate and Ready. The points follow the order 100mV, 1000mV, 50mV, Resistance, and
-        /// the save and transfer states come after them.
-        /// </summary>
-        public enum IPMCalibrationState
-       {
-
-           Start100mV,
-           WaitStart100mV,
-           StartLog100mV,
-           WaitLog100mV,
-           Calculate100mV,
-           Ready100mV,
-
-           Start1000mV,
-           WaitStart1000mV,
-           StartLog1000mV,
-           WaitLog1000mV,
-           Calculate1000mV,
-           Ready1000mV,
-
-           Start50mV,
-           WaitStart50mV,
-           StartLog50mV,
-           WaitLog50mV,
-           Calculate50mV,
-           Ready50mV,
-
-           StartResistance,
-           WaitStartResistance,
-           StartLogResistance,
-           WaitLogResistance,
-           CalculateResistance,
-           ReadyResistance,
-           
-
-            CalibrationReady,
-            CalibrationWait,
-            CalibrationError,
-            CalibrationSaveIPMParameters,
-            CalibrationSaveOPMParameters,
-           
-            WaitTransfer,
-            WaitSaveIPM,
-            WaitSaveOPM
-       }
-
-
-        /// <summary>
         /// Moves IPMCalibrationMode one step on from the given state. It takes the state as an
         /// argument instead of reading the current mode, so the caller decides which step to
         /// advance.

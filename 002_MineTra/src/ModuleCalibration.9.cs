@@ -12,7 +12,7 @@ namespace MineTra
 {
 
 
-    sealed class ModuleCalibration
+    internal sealed partial class ModuleCalibration
     {
 
 
@@ -24,6 +24,8 @@ namespace MineTra
             // States of the Start Sequence
             //
             WaitForStart = 0,    // Startzustand, wartet auf Start
+            NotInitialized = WaitForStart,  // no run started yet (same value as WaitForStart)
+            Idle = WaitForStart,            // no calibration running (same value as WaitForStart)
 
             Start = 1,	// Initialisierung, alle relevanten Variablen werden zurueckgesetzt.
 
@@ -282,6 +284,7 @@ namespace MineTra
         {
             // app startroutine
             WaitForStart = 0,           // listen for the start button
+            Idle = WaitForStart,        // no device job running (same value as WaitForStart)
             Start,                      // start condition for restart, or pressing start in the first time
 
             // IPM Slave states

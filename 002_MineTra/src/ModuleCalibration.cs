@@ -4,8 +4,6 @@ using System.Diagnostics; // For using Trace
 using System.Windows.Forms;
 using System.IO;
 
-using ModuleGeneric;
-
 namespace MineTra
 {
 	/// <summary> 
@@ -77,20 +75,16 @@ namespace MineTra
 		/// </summary>
 		public const int TIMEOUT_ICT_MANAGER = 100;		// [iteration] of 100 ms 060522 Revision 5.6.2
         /// <summary>
-        /// Starts as DeviceManagerDontUse, the enum's first member, until something assigns it.
+        /// Starts as WaitForStart (Idle), the enum's first member, until something assigns it.
         /// </summary>
         public static StatusDeviceManagerStates StatusDeviceManager;	
 
-		public enum StatusDeviceManagerStates
-		{
-			DeviceManagerDontUse,
-			DeviceManagerInitialize,
-			DeviceManagerReady,
-			DeviceManagerRunning,
-			DeviceManagerDeinitialize,
-			DeviceManagerFinished,
-			DeviceManagerYIELD			
-		}
+		/// <summary>
+		/// ModuleC220Globals.ParameterStatus values used by the OPM steps: WAIT while a queued write
+		/// runs, ERROR when the command run failed.
+		/// </summary>
+		private const int parameterStatusWAIT = ModuleC220Globals.PARAMETER_START_WRITING;
+		private const int parameterStatusERROR = ModuleC220Globals.PARAMETER_ERROR;
 
 		public static string UserFileName = "AlaCal_User.cal";	// Filename of User File (Secured)
 		public static string FactoryFileName = "";				// Filename of Factory File
@@ -110,30 +104,10 @@ namespace MineTra
 								
 
 		/// <summary>
-		/// A static enum field starts at 0, so this state is Calibration520ManagerDontUse until
+		/// A static enum field starts at 0, so this state is WaitForStart (NotInitialized) until
 		/// something assigns it.
 		/// </summary>
 		public static Calibration520ManagerStates StatusCalibration520Manager;
-		public enum Calibration520ManagerStates
-		{
-			Calibration520ManagerDontUse = 0,
-			Calibration520ManagerInitialize,
-			Calibration520ManagerReady,
-			Calibration520ManagerWait,				// 080401 - Global Device Error or non serie operation
-			Calibration520ManagerContinueWait,		// 080401 - Continue Wait for Response or Semi operation
-			Calibration520ManagerRunning,
-			Calibration520ManagerFinished,
-			Calibration520ManagerYIELD,
-			
-			
-			/// <summary>
-			/// The error states follow Calibration520ManagerYIELD and take the values 8 to 10.
-			/// </summary>
-			Calibration520ErrorMIP, // 080402 - MIP ERROR
-			Calibration520ErrorMOP, // 080402 - POST ERROR
-			Calibration520ErrorBus, // 080402 - System Bus ERROR
-			
-		}
 
 		#endregion
 

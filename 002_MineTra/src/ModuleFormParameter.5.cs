@@ -1,6 +1,3 @@
-using MineTra.Classes.Transmitter;
-using MineTra.Classes.Sensor;
-using MineTra.Classes.Property;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;

@@ -874,17 +874,17 @@ namespace MineTra
                         // For the compensated functions using sensor difference, the output is
                         // replaced by 27315 plus the difference of the two sensor values. A
                         // difference of 0 shows as 0.00 °C.
-                        switch (ModuleUser.PC_P0505.Value) // OutputFunction
+                        switch ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value)) // OutputFunction
                         {
                             case OutputFunction.COMPENSATED_SENSOR_TEMPERATURE:
-                                if(ModuleUser.PC_P0526.Value == OutputCalculationType.SENSOR_DIFFERENCE)
+                                if((OutputCalculationType)Convert.ToByte(ModuleUser.PC_P0526.Value) == OutputCalculationType.SENSOR_DIFFERENCE)
                                 {
                                     var Value = Convert.ToDecimal(SensorTemperature - SensorResistance);
                                     I = 27315 + Value;
                                 }
                                 break;
                             case OutputFunction.COMPENSATED_SENSOR_TEMPERATURE_CALCULATION:
-                                if(ModuleUser.PC_P0526.Value == OutputCalculationType.SENSOR_DIFFERENCE)
+                                if((OutputCalculationType)Convert.ToByte(ModuleUser.PC_P0526.Value) == OutputCalculationType.SENSOR_DIFFERENCE)
                                 {
                                     // The calculation variant subtracts in the opposite order to
                                     // the one above.
@@ -977,7 +977,7 @@ namespace MineTra
                         // the channel 2 text is left as it was.
                         if ((UInt32)ModuleUser.PC_P2002.Value == 0 || (UInt32)ModuleUser.PC_P2002.Value == UInt32.MaxValue)
                             FormParameter.Default.TextBoxStatusChannel2.Text = "Off";
-                        else if (ModuleUser.PC_P0505.Value == OutputFunction.ONLY_RESISTANCE)
+                        else if ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value) == OutputFunction.ONLY_RESISTANCE)
                             FormParameter.Default.TextBoxStatusChannel2.Text = "Channel is not active";
 
                         FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
@@ -988,7 +988,7 @@ namespace MineTra
 
                         if ((UInt32)ModuleUser.PC_P2002.Value == 0 || (UInt32)ModuleUser.PC_P2002.Value == UInt32.MaxValue)
                             FormParameter.Default.TextBoxStatusChannel2.Text = "Off";
-                        else if (ModuleUser.PC_P0505.Value == OutputFunction.ONLY_RESISTANCE)
+                        else if ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value) == OutputFunction.ONLY_RESISTANCE)
                             FormParameter.Default.TextBoxStatusChannel2.Text = "Channel is not active";
 
                         FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
@@ -1001,7 +1001,7 @@ namespace MineTra
                         // Same rule for channel 1, based on PC_P1002 and ONLY_TEMPERATURE_SENSOR.
                         if ((UInt32)ModuleUser.PC_P1002.Value == 0 || (UInt32)ModuleUser.PC_P1002.Value == UInt32.MaxValue)
                             FormParameter.Default.TextBoxStatusChannel1.Text = "Off";
-                        else if (ModuleUser.PC_P0505.Value == OutputFunction.ONLY_TEMPERATURE_SENSOR)
+                        else if ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value) == OutputFunction.ONLY_TEMPERATURE_SENSOR)
                             FormParameter.Default.TextBoxStatusChannel1.Text = "Channel is not active";
 
                         FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
@@ -1012,7 +1012,7 @@ namespace MineTra
 
                         if ((UInt32)ModuleUser.PC_P1002.Value == 0 || (UInt32)ModuleUser.PC_P1002.Value == UInt32.MaxValue)
                             FormParameter.Default.TextBoxStatusChannel1.Text = "Off";
-                        else if (ModuleUser.PC_P0505.Value == OutputFunction.ONLY_TEMPERATURE_SENSOR)
+                        else if ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value) == OutputFunction.ONLY_TEMPERATURE_SENSOR)
                             FormParameter.Default.TextBoxStatusChannel1.Text = "Channel is not active";
 
                         FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
@@ -1051,19 +1051,19 @@ namespace MineTra
                     Convert.ToUInt32(ModuleUser.PC_P2002.Value) != 0 &&
                     Convert.ToUInt32(ModuleUser.PC_P2002.Value) != UInt32.MaxValue)
                 {
-                    if (ModuleUser.PC_P0505.Value == OutputFunction.ONLY_RESISTANCE)
+                    if ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value) == OutputFunction.ONLY_RESISTANCE)
                     {
                         FormParameter.Default.TextBoxStatusChannel1.Text = "Sensor Ok";
                         FormParameter.Default.TextBoxStatusChannel2.Text = "Channel is not active";
                     }
-                    if (ModuleUser.PC_P0505.Value == OutputFunction.ONLY_TEMPERATURE_SENSOR)
+                    if ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value) == OutputFunction.ONLY_TEMPERATURE_SENSOR)
                     {
                         FormParameter.Default.TextBoxStatusChannel2.Text = "Sensor Ok";
                         FormParameter.Default.TextBoxStatusChannel1.Text = "Channel is not active";
                     }
                     // This relies on the enum order: values after ONLY_TEMPERATURE_SENSOR use both
                     // channels.
-                    if (ModuleUser.PC_P0505.Value > OutputFunction.ONLY_TEMPERATURE_SENSOR)
+                    if ((OutputFunction)Convert.ToByte(ModuleUser.PC_P0505.Value) > OutputFunction.ONLY_TEMPERATURE_SENSOR)
                     {// Both active
                         FormParameter.Default.TextBoxStatusChannel1.Text = "Sensor Ok";
                         FormParameter.Default.TextBoxStatusChannel2.Text = "Sensor Ok";

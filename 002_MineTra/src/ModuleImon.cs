@@ -99,7 +99,8 @@ namespace MineTra
             WaitReconnect,
             StartNewConnection,
             WaitStartNewConnection,
-            NoFile
+            NoFile,
+            OffInstalltion
         }
         public static USBSoftwareDownLoad USBSoftwareState = USBSoftwareDownLoad.WaitingForStart;
         public enum OPMSoftwareDownLoad
@@ -133,7 +134,8 @@ namespace MineTra
             WaitReconnect,
             StartNewConnection,
             WaitStartNewConnection,
-            NoFile
+            NoFile,
+            OffInstalltion
         }
         public static OPMSoftwareDownLoad OPMSoftwareState = OPMSoftwareDownLoad.WaitingForStart;
 

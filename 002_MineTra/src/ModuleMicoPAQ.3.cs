@@ -4,7 +4,7 @@ using System.IO.Ports;
 
 namespace MineTra
 {
-    static partial class ModuleMicoPAQ
+    internal sealed partial class ModuleMicoPAQ
     {  
         /// <summary>
         /// Shows the factory and product ids read at the given buffer offset, then picks

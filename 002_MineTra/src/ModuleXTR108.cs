@@ -148,6 +148,16 @@ namespace MineTra
 		public const int STATIC_ZERO_CRYO = 3;
 		public const int ONE_POINT_CALIBRATION = 4;
 		public const int UNDEFINED = 255;
+		/// <summary>
+		/// Base resistor of the three zero layouts, as TYPE holds them. Only the 10K5 (cryo) layout
+		/// takes the correction byte.
+		/// </summary>
+		public static class XTR108TypeEnum
+		{
+			public const int XTR108_TYPE_100OHM = STATIC_ZERO;
+			public const int XTR108_TYPE_1K5OHM = FLOATING_ZERO;
+			public const int XTR108_TYPE_10K5OHM = STATIC_ZERO_CRYO;
+		}
 		
         public const int PT500_100 = 100;
         public const double RES_500_100 = 100d;

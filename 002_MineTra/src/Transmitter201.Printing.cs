@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using MineTra.Properties;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using MineTra.Services;
 using Resources = MineTra.My.Resources;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Printing;
-using MineTra.Messenger;
 
 namespace MineTra
 {
@@ -101,6 +100,17 @@ namespace MineTra
         public virtual CommunicationStatus MonitoringTransmitter()
         {
             return CommunicationStatus.Wait;
+        }
+        /// <summary>
+        /// Creates the form that shows this transmitter: the catalogue entry with the
+        /// transmitter's name names the form type (ControlType), built with this transmitter.
+        /// </summary>
+        public virtual FormTransmitter SetupFrom()
+        {
+            var entry = CommonServiceLocator.ServiceLocator.Current.GetInstance<Services.ITransmitterService>().GetTransmitterByName(Name);
+            if (entry == null)
+                return null;
+            return (FormTransmitter)Activator.CreateInstance(Type.GetType(entry.ControlType), this);
         }
         #endregion
         #region 辅助方法

@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using MineTra._202;
 using MineTra._330;
 
 namespace MineTra
@@ -72,7 +71,7 @@ public class Transmitter_1601 : TransmitterBase
 
 		public CustomTabel MyCustomTabel = new CustomTabel();
 
-		public Sensor MyCompleteSensor = new Sensor(14);
+		public _330.Sensor MyCompleteSensor = new _330.Sensor(14);
 
 		public SC1504 My330 = new SC1504();
 
@@ -182,7 +181,7 @@ public class Transmitter_1601 : TransmitterBase
 				MessageBox.Show("Please update MineTra3 (API=1.2.0) / The transmitter has a newer API interface " + My330.APIVersion);
 			}
 			SensorNumber = My330.SensorType;
-			Sensor myCompleteSensor = new Sensor(SensorNumber);
+			_330.Sensor myCompleteSensor = new _330.Sensor(SensorNumber);
 			My330.MyCompleteSensor = myCompleteSensor;
 			ComboBoxTransmitterName = My330.MyCompleteSensor.ComboBoxName;
 			ComboBoxTransmitterConnection = My330.MyCompleteSensor.ConnectionName;
@@ -244,7 +243,7 @@ public class Transmitter_1601 : TransmitterBase
 			{
                 FormCommunication.AnswerFrom_9600_Port = "";
                 Command = "";
-				if ((Command = My330.BuildReadTabelCommand("00", "00", useFixradress: true)) != "false")
+				if ((Command = My330.BuildReadTabelCommand("00", "00", useFixedAddress: true)) != "false")
 				{
                     FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(Command, false);
 				}
@@ -280,7 +279,7 @@ public class Transmitter_1601 : TransmitterBase
 				{
                     FormCommunication.AnswerFrom_9600_Port = "";
                     Command = "";
-					if ((Command = My330.BuildReadTabelCommand("00", "01", useFixradress: true)) != "false")
+					if ((Command = My330.BuildReadTabelCommand("00", "01", useFixedAddress: true)) != "false")
 					{
                         FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(Command, false);
 					}

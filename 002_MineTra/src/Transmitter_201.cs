@@ -249,7 +249,7 @@ namespace MineTra
             value = new AbsoluteTemperature(RangeUpper, TemperatureUnit.K);
             double dUpperRange = Math.Round(Convert.ToDouble(value[mUnit]), 0);
 
-            var brandService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
+            var brandService = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
             // "201" is the default model label; the three brand branches print the transmitter's
             // Name instead.
             string sBrandName = "201";

@@ -4,7 +4,7 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
 using Microsoft.VisualBasic;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace MineTra
 {
@@ -454,7 +454,7 @@ namespace MineTra
 
             // The printed model name depends on the current reseller brand. Unknown brands keep
             // the default name.
-            var brandService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
+            var brandService = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
             string transmitterModel = "IPAQ C/R 202";
             switch (brandService.BrandName) {
                 case "Peltador":

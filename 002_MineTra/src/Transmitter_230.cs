@@ -6,7 +6,6 @@ using System.Data;
 using System.IO.Ports;
 using MineTra._330;
 using MineTra.Properties;
-using RibbonControlsLibrary;
 
 
 using System.Drawing.Printing;
@@ -67,7 +66,7 @@ namespace MineTra
 
         public Boolean TransmitterConnected = false;
 
-        public Sensor MyCompleteSensor = new Sensor(13);
+        public _330.Sensor MyCompleteSensor = new _330.Sensor(13);
 
         public SC1504 My230 = new SC1504();
         #endregion // Properties
@@ -176,7 +175,7 @@ namespace MineTra
             }
 
             SensorNumber = My230.SensorType;
-            Sensor tempSensor = new Sensor(SensorNumber);
+            _330.Sensor tempSensor = new _330.Sensor(SensorNumber);
             My230.MyCompleteSensor = tempSensor;
 
             ComboBoxTransmitterName = My230.MyCompleteSensor.ComboBoxName;

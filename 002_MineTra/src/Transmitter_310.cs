@@ -39,7 +39,7 @@ namespace MineTra
 		public string VoNumber;
 		public string SoftwareVer;
 		public byte SensorNumber;
-		public Sensor MyCompleteSensor = new Sensor(13);
+		public _330.Sensor MyCompleteSensor = new _330.Sensor(13);
 		public string ComboBoxTransmitterName;
 		public string ComboBoxTransmitterConnection;
 		public bool TransmitterConnected;
@@ -159,7 +159,7 @@ namespace MineTra
 				MessageBox.Show("Please update MineTra3(API=01.01.00) / The transmitter has a newer API interface " + this.My300.APIVersion);
 			}
 			this.SensorNumber = this.My300.SensorType;
-			Sensor sensor = new Sensor(this.SensorNumber);
+			_330.Sensor sensor = new _330.Sensor(this.SensorNumber);
 			this.My300.MyCompleteSensor = sensor;
 			this.ComboBoxTransmitterName = this.My300.MyCompleteSensor.ComboBoxName;
 			this.ComboBoxTransmitterConnection = this.My300.MyCompleteSensor.ConnectionName;

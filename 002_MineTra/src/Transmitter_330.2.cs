@@ -11,7 +11,7 @@ namespace MineTra
 	/// Beschreibung für Transmitter_330.
 	/// </summary>
 	[Serializable]
-	public class Transmitter_330:TransmitterBase
+	public partial class Transmitter_330:TransmitterBase
 	{
         /// <summary>
         /// Custom sensor table held at transmitter level; reads store the device table in

@@ -7,19 +7,8 @@ using MineTra;
 using MineTra.Properties;
 namespace MineTra
 {
-    public class Transmitter_330 : TransmitterBase
+    public partial class Transmitter_330 : TransmitterBase
     {
-        public _330.SC1504 My330 = new _330.SC1504();
-        /// <summary>
-        /// The tag argument is not stored. Every instance starts with sensor number 13 and the
-        /// SC1504 type name.
-        /// </summary>
-        public Transmitter_330(string tag)
-        {
-            SensorNumber = 13;
-            _TransmitterType = TransmitterType.SC1504;
-            Name = TransmitterTag.TransmitterTypeString(_TransmitterType);   
-        }
         public override FormTransmitter SetupFrom()
         {
             return new Form_330(this);
@@ -29,20 +18,14 @@ namespace MineTra
             Internal, External, Fixed
         }
 
-        public enum ErrorIndication
-        {
-            NA,
-            DownScale,
-            UpScale
-        }
 
         /// <summary>
         /// Maps a sensor unit number to its unit text. Table units 201 to 204 take the name from a
         /// new, empty table, and unknown numbers return an empty string.
         /// </summary>
-        public string UnitName(Sensor mySensor)
+        public string UnitName(_330.Sensor mySensor)
         {
-            switch (mySensor.Unitnumber)
+            switch (mySensor.SensorNumber)
             {
                 case 2:
                 case 3:

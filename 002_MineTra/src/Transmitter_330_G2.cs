@@ -39,7 +39,7 @@ namespace MineTra
         public string VoNumber;
         public string SoftwareVer;
         public CustomTabel MyCustomTabel;
-        public Sensor MyCompleteSensor;
+        public _330.Sensor MyCompleteSensor;
         public SC1504 My330_G2;
         public string ComboBoxTransmitterName;
         public string ComboBoxTransmitterConnection;
@@ -49,7 +49,7 @@ namespace MineTra
         public Transmitter_330_G2(string name) : base(name)
         {
             this.MyCustomTabel = new CustomTabel();
-            this.MyCompleteSensor = new Sensor((byte)13);
+            this.MyCompleteSensor = new _330.Sensor((byte)13);
             this.My330_G2 = new SC1504();
             this.SetDefaultValues();
         }
@@ -153,7 +153,7 @@ namespace MineTra
                 MessageBox.Show("Please update MineTra3(API=01.01.00) / The transmitter has a newer API interface " + this.My330_G2.APIVersion);
             }
             this.SensorNumber = this.My330_G2.SensorType;
-            Sensor sensor = new Sensor(this.SensorNumber);
+            _330.Sensor sensor = new _330.Sensor(this.SensorNumber);
             this.My330_G2.MyCompleteSensor = sensor;
             this.ComboBoxTransmitterName = this.My330_G2.MyCompleteSensor.ComboBoxName;
             this.ComboBoxTransmitterConnection = this.My330_G2.MyCompleteSensor.ConnectionName;

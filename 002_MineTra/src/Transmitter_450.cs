@@ -45,7 +45,7 @@ namespace MineTra
         public string ComboBoxTransmitterName;
         public string ComboBoxTransmitterConnection;
         public SC1504 My330_G2 = new SC1504();
-        public Sensor MyCompleteSensor = new Sensor(13);
+        public _330.Sensor MyCompleteSensor = new _330.Sensor(13);
 
         public CustomTabel MyCustomTabel = new CustomTabel();
         public bool CustomTabel;
@@ -195,7 +195,7 @@ namespace MineTra
             SensorNumber = My330_G2.SensorType;
             // The sensor description is rebuilt from the sensor type the device reported, so the
             // combo box name and connection follow the device and not the previous selection.
-            Sensor MyCompleteSensor = new Sensor(SensorNumber);
+            _330.Sensor MyCompleteSensor = new _330.Sensor(SensorNumber);
             My330_G2.MyCompleteSensor = MyCompleteSensor;
             ComboBoxTransmitterName = My330_G2.MyCompleteSensor.ComboBoxName;
             ComboBoxTransmitterConnection = My330_G2.MyCompleteSensor.ConnectionName;

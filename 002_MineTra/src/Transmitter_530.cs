@@ -50,7 +50,7 @@ namespace MineTra
         public string ComboBoxTransmitterConnection;
 
         public CustomTabel MyCustomTabel = new CustomTabel();
-        public Sensor MyCompleteSensor = new Sensor(13);
+        public _330.Sensor MyCompleteSensor = new _330.Sensor(13);
 
         public bool CustomTabel = false;
         #endregion  
@@ -190,7 +190,7 @@ namespace MineTra
 
             // New method for assigning Sensor type and connections Type 
             SensorNumber = My530.SensorType;
-            Sensor SensorTemp = new Sensor(SensorNumber);
+            _330.Sensor SensorTemp = new _330.Sensor(SensorNumber);
             My530.MyCompleteSensor = SensorTemp;
 
             ComboBoxTransmitterName = My530.MyCompleteSensor.ComboBoxName;
@@ -1420,6 +1420,17 @@ namespace MineTra
         {
             DownScale = 0,
             UpScale = 1,
+        }
+
+        /// <summary>
+        /// The device switch codes of SensorBreakSwitch and SensorSCSwitch: 0 is output off,
+        /// 1 is down scale and 2 is up scale.
+        /// </summary>
+        public enum SwitchSetting : byte
+        {
+            None = 0,
+            DownScale = 1,
+            UpScale = 2
         }
     }
 }

@@ -1,4 +1,4 @@
-using MineTra.Resources.Texts;
+using MineTra.TextResources;
 using System.Windows.Input;
 
 namespace MineTra.Commands

@@ -7,7 +7,7 @@ namespace MineTra.My {
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-    internal class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase {
+    internal partial class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase {
         private static global::System.Collections.ArrayList __ENCList = new global::System.Collections.ArrayList();
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace MineTra.My {
         
         [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         protected override void OnCreateMainForm() {
-            this.MainForm = global::MineTra.My.MyProject.Forms.MineTraMainForm;
+            this.MainForm = global::MineTra.My.MyProject.Forms.FormConfiSoft;
         }
     }
 }

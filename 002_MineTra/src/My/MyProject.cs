@@ -66,31 +66,15 @@ namespace MineTra.My {
             
             public AboutMineTra m_AboutMineTra;
             
-            public AboutMineTraPeltador m_AboutMineTraPeltador;
-            
-            public AboutMineTraJaldeto m_AboutMineTraJaldeto;
-            
-            public AboutMineTraNeutral m_AboutMineTraNeutral;
-            
-            public MineTraMainForm m_MineTraMainForm;
-            
             public DialogCalibration m_DialogCalibration;
-            
-            public DialogPasswordSetup m_DialogPasswordSetup;
-            
-            public Form200 m_Form200;
             
             public Form201 m_Form201;
             
             public Form220 m_Form220;
             
-            public Form220ErrorCorrection m_Form220ErrorCorrection;
-            
             public Form220Soft m_Form220Soft;
             
             public Form_201 m_Form_201;
-            
-            public Form_PM0006 m_Form_PM0006;
             
             public FormAgilent m_FormAgilent;
             
@@ -103,8 +87,6 @@ namespace MineTra.My {
             public FormCalibrationControl m_FormCalibrationControl;
             
             public FormCalibrationError m_FormCalibrationError;
-            
-            public FormCalibrationOk m_FormCalibrationOk;
             
             public FormCalibrationReady m_FormCalibrationReady;
             
@@ -132,15 +114,11 @@ namespace MineTra.My {
             
             public FormMicroPAQSoft m_FormMicroPAQSoft;
             
-            public FormMonitoring220 m_FormMonitoring220;
-            
             public FormOpenFile m_FormOpenFile;
             
             public FormParameter m_FormParameter;
             
             public FormPrintDialog m_FormPrintDialog;
-            
-            public FormPrintProtocolStandard m_FormPrintProtocolStandard;
             
             public FormProgramList m_FormProgramList;
             
@@ -151,8 +129,6 @@ namespace MineTra.My {
             public FormStartTips m_FormStartTips;
             
             public FormTransmitter m_FormTransmitter;
-            
-            public FormUpdateDevice m_FormUpdateDevice;
             
             public FormUpdateUSB m_FormUpdateUSB;
             
@@ -185,74 +161,6 @@ namespace MineTra.My {
             }
             
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public AboutMineTraPeltador AboutMineTraPeltador {
-                get {
-                    this.m_AboutMineTraPeltador = Create__Instance__(this.m_AboutMineTraPeltador);
-                    return this.m_AboutMineTraPeltador;
-                }
-                set {
-                    if ((value == this.m_AboutMineTraPeltador)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_AboutMineTraPeltador);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public AboutMineTraJaldeto AboutMineTraJaldeto {
-                get {
-                    this.m_AboutMineTraJaldeto = Create__Instance__(this.m_AboutMineTraJaldeto);
-                    return this.m_AboutMineTraJaldeto;
-                }
-                set {
-                    if ((value == this.m_AboutMineTraJaldeto)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_AboutMineTraJaldeto);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public AboutMineTraNeutral AboutMineTraNeutral {
-                get {
-                    this.m_AboutMineTraNeutral = Create__Instance__(this.m_AboutMineTraNeutral);
-                    return this.m_AboutMineTraNeutral;
-                }
-                set {
-                    if ((value == this.m_AboutMineTraNeutral)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_AboutMineTraNeutral);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public MineTraMainForm MineTraMainForm {
-                get {
-                    this.m_MineTraMainForm = Create__Instance__(this.m_MineTraMainForm);
-                    return this.m_MineTraMainForm;
-                }
-                set {
-                    if ((value == this.m_MineTraMainForm)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_MineTraMainForm);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public DialogCalibration DialogCalibration {
                 get {
                     this.m_DialogCalibration = Create__Instance__(this.m_DialogCalibration);
@@ -266,40 +174,6 @@ namespace MineTra.My {
                         throw new System.ArgumentException("Property can only be set to Nothing");
                     }
                     this.Dispose__Instance__(ref this.m_DialogCalibration);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public DialogPasswordSetup DialogPasswordSetup {
-                get {
-                    this.m_DialogPasswordSetup = Create__Instance__(this.m_DialogPasswordSetup);
-                    return this.m_DialogPasswordSetup;
-                }
-                set {
-                    if ((value == this.m_DialogPasswordSetup)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_DialogPasswordSetup);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Form200 Form200 {
-                get {
-                    this.m_Form200 = Create__Instance__(this.m_Form200);
-                    return this.m_Form200;
-                }
-                set {
-                    if ((value == this.m_Form200)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_Form200);
                 }
             }
             
@@ -338,23 +212,6 @@ namespace MineTra.My {
             }
             
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Form220ErrorCorrection Form220ErrorCorrection {
-                get {
-                    this.m_Form220ErrorCorrection = Create__Instance__(this.m_Form220ErrorCorrection);
-                    return this.m_Form220ErrorCorrection;
-                }
-                set {
-                    if ((value == this.m_Form220ErrorCorrection)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_Form220ErrorCorrection);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public Form220Soft Form220Soft {
                 get {
                     this.m_Form220Soft = Create__Instance__(this.m_Form220Soft);
@@ -385,23 +242,6 @@ namespace MineTra.My {
                         throw new System.ArgumentException("Property can only be set to Nothing");
                     }
                     this.Dispose__Instance__(ref this.m_Form_201);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public Form_PM0006 Form_PM0006 {
-                get {
-                    this.m_Form_PM0006 = Create__Instance__(this.m_Form_PM0006);
-                    return this.m_Form_PM0006;
-                }
-                set {
-                    if ((value == this.m_Form_PM0006)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_Form_PM0006);
                 }
             }
             
@@ -504,23 +344,6 @@ namespace MineTra.My {
                         throw new System.ArgumentException("Property can only be set to Nothing");
                     }
                     this.Dispose__Instance__(ref this.m_FormCalibrationError);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public FormCalibrationOk FormCalibrationOk {
-                get {
-                    this.m_FormCalibrationOk = Create__Instance__(this.m_FormCalibrationOk);
-                    return this.m_FormCalibrationOk;
-                }
-                set {
-                    if ((value == this.m_FormCalibrationOk)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_FormCalibrationOk);
                 }
             }
             
@@ -746,23 +569,6 @@ namespace MineTra.My {
             }
             
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public FormMonitoring220 FormMonitoring220 {
-                get {
-                    this.m_FormMonitoring220 = Create__Instance__(this.m_FormMonitoring220);
-                    return this.m_FormMonitoring220;
-                }
-                set {
-                    if ((value == this.m_FormMonitoring220)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_FormMonitoring220);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public FormOpenFile FormOpenFile {
                 get {
                     this.m_FormOpenFile = Create__Instance__(this.m_FormOpenFile);
@@ -810,23 +616,6 @@ namespace MineTra.My {
                         throw new System.ArgumentException("Property can only be set to Nothing");
                     }
                     this.Dispose__Instance__(ref this.m_FormPrintDialog);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public FormPrintProtocolStandard FormPrintProtocolStandard {
-                get {
-                    this.m_FormPrintProtocolStandard = Create__Instance__(this.m_FormPrintProtocolStandard);
-                    return this.m_FormPrintProtocolStandard;
-                }
-                set {
-                    if ((value == this.m_FormPrintProtocolStandard)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_FormPrintProtocolStandard);
                 }
             }
             
@@ -912,23 +701,6 @@ namespace MineTra.My {
                         throw new System.ArgumentException("Property can only be set to Nothing");
                     }
                     this.Dispose__Instance__(ref this.m_FormTransmitter);
-                }
-            }
-            
-            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public FormUpdateDevice FormUpdateDevice {
-                get {
-                    this.m_FormUpdateDevice = Create__Instance__(this.m_FormUpdateDevice);
-                    return this.m_FormUpdateDevice;
-                }
-                set {
-                    if ((value == this.m_FormUpdateDevice)) {
-                        return;
-                    }
-                    if ((value != null)) {
-                        throw new System.ArgumentException("Property can only be set to Nothing");
-                    }
-                    this.Dispose__Instance__(ref this.m_FormUpdateDevice);
                 }
             }
             

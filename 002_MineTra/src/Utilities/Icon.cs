@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Collections.ObjectModel;
 using System.IO.Ports;
-using MineTra.Resources.Texts;
+using MineTra.TextResources;
 using System.Threading.Tasks;
 
 namespace MineTra.Utilities

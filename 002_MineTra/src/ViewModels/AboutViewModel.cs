@@ -3,9 +3,9 @@ using System.Reflection;
 using MineTra.Services;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using MineTra.Utilities;
-using MineTra.Resources.Texts;
+using MineTra.TextResources;
 
 namespace MineTra.ViewModels
 {

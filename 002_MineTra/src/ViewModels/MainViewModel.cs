@@ -6,7 +6,7 @@ using System.Windows;
 using MineTra.Properties;
 using MineTra.Services;
 using GalaSoft.MvvmLight;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace MineTra.ViewModels
 {
@@ -130,9 +130,9 @@ namespace MineTra.ViewModels
 
         protected virtual bool SelectTemperature(string unit)
         {
-            // Matching is by ToString text, and no match yields null. The method always returns
-            // true.
-            TemperatureUnit selectedUnit = null;
+            // Matching is by ToString text, and no match yields the default unit (Kelvin). The
+            // method always returns true.
+            TemperatureUnit selectedUnit = default(TemperatureUnit);
 
             selectedUnit = TemperatureUnits.FirstOrDefault(currentUnit => currentUnit.ToString() == unit);
             SelectedTemperatureUnit = selectedUnit;

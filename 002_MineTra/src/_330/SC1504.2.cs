@@ -591,6 +591,13 @@ namespace MineTra._330
             return true;
         }
         /// <summary>
+        /// Packet id a transmitter on the RS-485 line (1601) answers to whatever bus address it
+        /// is configured with. The builders put it in place of Packet_ID when called with
+        /// useFixedAddress, so the one transmitter on the configuration kit answers.
+        /// </summary>
+        private const string FIXED_ADDRESS = "FF";
+
+        /// <summary>
         /// This command should send a 41 code to request the transmitter start sending unsolicited Measured Response frames.
         /// </summary>        
         /// <param name="Packet_ID"></param>        
@@ -600,8 +607,13 @@ namespace MineTra._330
         public string BuildReadDeviceCommand_41( 
             string Packet_ID,
             string Active_history,           
-            bool CompleteCommand)
+            bool CompleteCommand = true,
+            bool useFixedAddress = false)
         {
+            if (useFixedAddress)
+            {
+                Packet_ID = FIXED_ADDRESS;
+            }
             string GetString = "";
             string tmpString = "";
             // On invalid input this method returns the text "True" rather than a command, so
@@ -733,8 +745,13 @@ namespace MineTra._330
         public string BuildReadTabelCommand(
             string Packet_ID,
             string Part,
-            bool CompleteCommand)
+            bool CompleteCommand = true,
+            bool useFixedAddress = false)
         {
+            if (useFixedAddress)
+            {
+                Packet_ID = FIXED_ADDRESS;
+            }
             string GetString = "";
             string tmpString = "";
             GetString = System.Convert.ToString(true);
@@ -774,8 +791,13 @@ namespace MineTra._330
         /// <returns></returns>
         public string BuildReadDeviceStatus(
             string Packet_ID,            
-            bool CompleteCommand)
+            bool CompleteCommand = true,
+            bool useFixedAddress = false)
         {
+            if (useFixedAddress)
+            {
+                Packet_ID = FIXED_ADDRESS;
+            }
             string GetString = "";
             string tmpString = "";
 
@@ -863,8 +885,13 @@ namespace MineTra._330
         public string BuildWriteUnLockCommand_08(
             string Packet_ID,            
             string Password,
-            bool CompleteCommand)
+            bool CompleteCommand = true,
+            bool useFixedAddress = false)
         {
+            if (useFixedAddress)
+            {
+                Packet_ID = FIXED_ADDRESS;
+            }
 
             string GetString = "";
             string tmpString = "";

@@ -563,9 +563,9 @@ namespace MineTra._330
 		/// widths, order, error handling and framing as the 330 builder. Any change to the layout
 		/// usually has to be made in both methods.
 		/// </summary>
-		public bool BuilWriteUserConfig_1601(ref string NewCommand, bool CompleteCommand)
+		public bool BuilWriteUserConfig_1601(ref string NewCommand, bool CompleteCommand = true, bool useFixedAddress = false)
 		{
-			string a = "00";
+			string a = useFixedAddress ? FIXED_ADDRESS : "00";
 			NewCommand = "40" + Checksum.NewcharSeparators + a + Checksum.NewcharSeparators;
 			string text = "";
 			try

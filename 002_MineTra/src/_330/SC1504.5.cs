@@ -6,87 +6,8 @@ namespace MineTra._330
     //<summary>
     // Builds command strings for the SC1504 to send to the sensor
     //</summary>
-    [Serializable()]
-    public class SC1504
+    public partial class SC1504
     {
-        //***************************************** Start storedvalues ***************************
-
-        #region Start right block form screen top left
-       public string Tag { get; set; }
-
-        public string Message { get; set; }
-
-        public string Descriptor { get; set; }
-
-        public string ConfigUserSign { get; set; }
-
-        public string ConfigDate { get; set; }
-
-        private string _ErrorInformation;
-
-        #endregion Start right block form screen top left
-
-        //**********************************New comands*****************
-        private string _newCommandString; // temporary storage string of build command
-
-     
-
-        #region factory data (Calibration status)
-
-        // Write -A (Not to save in GUI) Start
-        private uint _configurationCounter;
-        private uint _r_400;
-        private uint _r_4k;
-        private uint _r_10k;
-        private uint _vref100mV_85C;
-        private uint _vref100mV_25C;
-        private uint _vref100mV_0C;
-        private uint _vref100mV_n40C;
-        private uint _vref1V_85C;
-        private uint _vref1V_25C;
-        private uint _vref1V_0C;
-        private uint _vref1V_n40C;
-        // Write -A (Not to save in GUI) End
-        private string _password;
-        private byte _factoryCalibrationStatus;
-        private string _facttoryCalibrationDate;
-        private byte _calibrationStation;
-        #endregion factory data (Calibration status)
-
-        #region factory data (Current loop A/D D/A)
-        private ushort _dac_4mA;
-        private ushort _dac_8mA;
-        private ushort _dac_12mA;
-        private ushort _dac_16mA;
-        private ushort _dac_20mA;
-        private ushort _adc_4mA;
-        private ushort _adc_8mA;
-        private ushort _adc_12mA;
-        private ushort _adc_16mA;
-        private ushort _adc_20mA;
-
-        private ushort _adc_loop_voltage_40V;
-        private uint _RuntimeCounter;
-        #endregion factory data (Current loop A/D D/A)
-
-        public uint R_10k { get; set; }
-        public string Password { get; set; }
-
-        #region factory data (Current loop A/D D/A)
-        public ushort Dac_4mA { get; set; }
-        public ushort Dac_8mA { get; set; }
-        public ushort Dac_12mA { get; set; }
-        public ushort Dac_16mA { get; set; }
-        public ushort Dac_20mA { get; set; }
-
-        public ushort Adc_4mA { get; set; }
-        public ushort Adc_8mA { get; set; }
-        public ushort Adc_12mA { get; set; }
-        public ushort Adc_16mA { get; set; }
-        public ushort Adc_20mA { get; set; }
-        #endregion factory data (Current loop A/D D/A)
-
-        //***************************************** End storedvalues ***************************
 
         //**********************************New comands*****************
 
@@ -619,13 +540,13 @@ namespace MineTra._330
         //<param name="NewCommand"></param>
         //<param name="CompleteCommand"></param>
         //<returns></returns>
-        public bool BuildNewWriteIdentity(ref string NewCommand, bool CompleteCommand)
+        public bool BuildNewWriteIdentity(ref string NewCommand, bool CompleteCommand = true, bool useFixedAddress = false)
         {
 
 
             bool state = false;
             string LRC;
-            LRC = "00";
+            LRC = useFixedAddress ? FIXED_ADDRESS : "00";
             state = true;
             //05
             NewCommand = "05" + Checksum.NewcharSeparators + LRC + Checksum.NewcharSeparators;

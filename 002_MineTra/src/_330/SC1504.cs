@@ -9,7 +9,7 @@ namespace MineTra._330
 	/// renaming or retyping a field breaks records that were stored earlier.
 	/// </summary>
 	[Serializable]
-	public class SC1504
+	public partial class SC1504
 	{
 		/// <summary>
 		/// Field initializers run before this body. The assignments here therefore win over them.
@@ -19,9 +19,8 @@ namespace MineTra._330
 			// _newCommandString has no initializer and is not assigned before this point, so
 			// Checksum receives null.
 			this._Checksum = new Checksum(this._newCommandString);
-			// This replaces the initializer value 13, so 13 never survives construction. The
-			// sensor type ends up as DefaultSensor, the same value MyCompleteSensor was built
-			// with.
+			// The sensor type is set to DefaultSensor (13), the same value MyCompleteSensor was
+			// built with.
 			this._sensorType = SC1504.DefaultSensor;
 			// These repeat the initializer values, so both paths agree: 373150 here matches
 			// 373.15f in _spanHiFloat.
@@ -2496,10 +2495,5 @@ namespace MineTra._330
 
 		private byte _UnlockStatus;
 
-		/// <summary>
-		/// Not assigned anywhere in this class, so it holds the byte default 0 unless set from
-		/// outside. Both the constructor and MyCompleteSensor read it.
-		/// </summary>
-		private static byte DefaultSensor;
 	}
 }

@@ -1,4 +1,4 @@
-namespace My.Resources {
+namespace MineTra.My.Resources {
     using System;
     
     
@@ -2540,6 +2540,135 @@ namespace My.Resources {
         internal static string WrongTransmitter {
             get {
                 return ResourceManager.GetString("WrongTransmitter", resourceCulture);
+            }
+        }
+    
+        internal static string Found201 {
+            get {
+                return ResourceManager.GetString("Found201", resourceCulture);
+            }
+        }
+        
+        internal static string Found201OEM {
+            get {
+                return ResourceManager.GetString("Found201OEM", resourceCulture);
+            }
+        }
+        
+        internal static string Found220 {
+            get {
+                return ResourceManager.GetString("Found220", resourceCulture);
+            }
+        }
+        
+        internal static string Found520 {
+            get {
+                return ResourceManager.GetString("Found520", resourceCulture);
+            }
+        }
+        
+        internal static string FoundIPAQ {
+            get {
+                return ResourceManager.GetString("FoundIPAQ", resourceCulture);
+            }
+        }
+        
+        internal static string FoundMinIPAQ {
+            get {
+                return ResourceManager.GetString("FoundMinIPAQ", resourceCulture);
+            }
+        }
+        
+        internal static string FoundProfIPAQ {
+            get {
+                return ResourceManager.GetString("FoundProfIPAQ", resourceCulture);
+            }
+        }
+        
+        internal static string FoundTT51 {
+            get {
+                return ResourceManager.GetString("FoundTT51", resourceCulture);
+            }
+        }
+        
+        internal static global::System.Drawing.Icon SymezaIkon {
+            get {
+                object obj = ResourceManager.GetObject("SymezaIkon", resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Icon Peltador_Evominitra {
+            get {
+                object obj = ResourceManager.GetObject("Peltador_Evominitra", resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Icon peltador_icon {
+            get {
+                object obj = ResourceManager.GetObject("peltador_icon", resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static string PeltadorFileFilter {
+            get {
+                return ResourceManager.GetString("PeltadorFileFilter", resourceCulture);
+            }
+        }
+        
+        internal static string PeltadorRestartMineTra {
+            get {
+                return ResourceManager.GetString("PeltadorRestartMineTra", resourceCulture);
+            }
+        }
+        
+        internal static global::System.Drawing.Icon JaldetoIcon {
+            get {
+                object obj = ResourceManager.GetObject("JaldetoIcon", resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static string RestartMineTra {
+            get {
+                return ResourceManager.GetString("RestartMineTra", resourceCulture);
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap StartTips_de {
+            get {
+                object obj = ResourceManager.GetObject("StartTips_de", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap StartTips_en {
+            get {
+                object obj = ResourceManager.GetObject("StartTips_en", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap StartTips_fr {
+            get {
+                object obj = ResourceManager.GetObject("StartTips_fr", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap StartTips_it {
+            get {
+                object obj = ResourceManager.GetObject("StartTips_it", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap StartTips_sv {
+            get {
+                object obj = ResourceManager.GetObject("StartTips_sv", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
             }
         }
     }

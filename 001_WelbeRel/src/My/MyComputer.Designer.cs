@@ -1,0 +1,16 @@
+namespace WelbeRel.My {
+    /// <summary>
+    ///     This class contains events and Property's for specific Objects that reside
+    ///     on your local machine
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyComputer : global::Microsoft.VisualBasic.Devices.Computer {
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.Diagnostics.DebuggerHiddenAttribute()]
+        public MyComputer() : 
+                base() {
+        }
+    }
+}

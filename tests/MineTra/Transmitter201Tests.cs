@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using MineTra;
+using MineTra.Services;
+using MineTra.Transmitters;
+using Tests.WelbeRel;
+using Xunit;
+
+namespace Tests.MineTra
+{
+    /// <summary>
+    /// The 201 family (C/R201 over SPI, OEM 201 over RS-485) against stubs/interface/dev_201.py:
+    /// the EE memory is read through the catalogue entry, shown, edited, written and read back,
+    /// saved and printed, and used by the MicroPAQ configurator and the serial-number label form.
+    /// </summary>
+    public abstract class StandIn201 : IDisposable
+    {
+        readonly StandIn standIn;
+        readonly string state = Path.GetTempFileName();   // dev_201 writes its state here (DEV201_STATE)
+        readonly List<string> files = new List<string>();
+
+        protected StandIn201(string play, string identity)
+        {
+            Environment.SetEnvironmentVariable("DEV201_STATE", state);
+            standIn = new StandIn(identity, play);
+            try
+            {
+                Module1.ComPortNameText = StandIn.Port;          // as FormCommunication_Load would
+                Module1.BaudrateGlobal = global::MineTra.Properties.Settings.Default.BaudRate;
+                Module1.WriteSharpAndCustum = "";
+                FormCalibrationControl.Default.CheckBoxMessage.Checked = false;
+                FormCommunication.Default.SendCommand("Symeza USB On");
+            }
+            catch
+            {
+                standIn.Dispose();
+                throw;
+            }
+        }
+
+        public void Dispose()
+        {
+            FormCommunication.Default.CloseMicroPaqComport();
+            FormCommunication.Default.CloseComport();
+            standIn.Dispose();
+            foreach (var f in files.Concat(new[] { state })) File.Delete(f);
+        }
+
+        protected string TempFile(string extension)
+        {
+            var f = Path.Combine(Path.GetTempPath(), "t201-" + Guid.NewGuid().ToString("N") + extension);
+            files.Add(f);
+            return f;
+        }
+
+        /// <summary>The stand-in's state: EE memory (characters) and live registers.</summary>
+        protected string EE => (string)Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(state))["ee"];
+        protected string Registers => string.Concat(Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(state))["registers"].Select(r => (string)r));
+
+        protected static Transmitter Entry(string deviceId)
+        {
+            var serializer = new XmlSerializer(typeof(Transmitter));
+            string dir = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Transmitter201Tests).Assembly.CodeBase).LocalPath), "Configurations", "Transmitters");
+            return Directory.GetFiles(dir, "*.xml").Select(f => { using (var s = File.OpenRead(f)) return (Transmitter)serializer.Deserialize(s); })
+                .First(t => !string.IsNullOrWhiteSpace(t.DeviceId) && deviceId.StartsWith(t.DeviceId));
+        }
+
+        /// <summary>MainView's path: catalogue entry, transmitter, read polled until done.</summary>
+        internal static TransmitterBase Read(string deviceId, out CommunicationStatus status)
+        {
+            var entry = Entry(deviceId);
+            ModuleMicoPAQ.TypeOf201 = entry.ConnectionType;
+            ModuleMicoPAQ.Connected201Name = entry.Name;
+            ModuleMicoPAQ.Connected201Type = entry.DeviceId;
+            Module1.transmitterName = entry.Name;
+            var t = (TransmitterBase)Activator.CreateInstance(typeof(FormTransmitter).Assembly.GetType(entry.Type), "");
+            t.InitReadFromTransmitter();
+            var s = CommunicationStatus.Wait;
+            StandIn.Pump(() => (s = t.TryReadFromTransmitter()) != CommunicationStatus.Wait);
+            status = s;
+            return t;
+        }
+
+        protected static FormTransmitter Show(TransmitterBase t, string deviceId) =>
+            (FormTransmitter)Activator.CreateInstance(typeof(FormTransmitter).Assembly.GetType(Entry(deviceId).ControlType), t);
+
+        /// <summary>Answers the modal dialogs the program opens (message boxes, file dialogs).</summary>
+        protected sealed class Answer : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            public readonly List<string> Shown = new List<string>();
+
+            public Answer(DialogResult result, Action before = null)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        Shown.Add(form.Text);
+                        before?.Invoke();
+                        form.DialogResult = result;
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() => timer.Dispose();
+        }
+    }
+
+    /// <summary>The C/R201 over SPI (Form201, Transmitter201), the MicroPAQ configurator, the project file.</summary>
+    [Collection("Interface stand-in")]
+    public class Transmitter201Tests : StandIn201
+    {
+        public Transmitter201Tests() : base("201SPI", "201     01") { }
+
+        // ---- 1. read and show
+
+        [Fact]
+        public void CR201IsReadOverSpiAndShown()
+        {
+            var t = (Transmitter201)Read("201     01", out var status);
+            Assert.Equal(CommunicationStatus.Done, status);
+            Assert.Equal("86", t.FactoryId);
+            Assert.Equal("04", t.ProductId);
+            Assert.Equal("000123", t.CalibrationNumber);
+            Assert.Equal("240315", t.CalibrationDate);
+            Assert.Equal("201     01", FormCalibration.Default.TextBoxEEName.Text);
+            using (var form = (Form201)Show(t, "201     01"))
+            {
+                Assert.Equal(273, t.RangeLower);
+                Assert.Equal(373, t.RangeUpper);
+                Assert.Equal(0, form.ComboSensor.SelectedIndex);          // Pt100 0.00385
+                Assert.True(form.RadioUpScale.Checked);
+                Assert.Equal("Factory Tag", form.TextTag.Text.Trim());
+                Assert.Equal("000123", form.TextCalibrationNumber.Text);
+            }
+        }
+
+        // ---- 2. edit with validation
+
+        [Fact]
+        public void AnUpperRangeUnderTheLowerIsMarkedAndNotWritten()
+        {
+            var t = Read("201     01", out _);
+            using (var form = (Form201)Show(t, "201     01"))
+            {
+                StandIn.Pump(() => form.IsValidationOk);
+                form.TextRangeUpper.Text = form.ComboLowerRange.Text;   // span 0
+                form.TextRangeUpper_Validating(form.TextRangeUpper, new CancelEventArgs());
+                Assert.True(StandIn.Pump(() => !form.IsValidationOk));
+                Assert.Equal(Color.LightCoral, form.TextRangeUpper.BackColor);
+                Assert.Throws<Exception>(() => form.Transmitter);
+            }
+        }
+
+        // ---- 3. write EE memory and registers, read back
+
+        [Fact]
+        public void WrittenSettingsAndRegistersAreReadBack()
+        {
+            var t = (Transmitter201)Read("201     01", out _);
+            string registersBefore = Registers;
+            t.Tag = "Boiler 3";
+            t.RangeUpper = 423;
+            t.ErrorCorrectionLower = 0.5m;
+            t.Sensor = new RTDStandard("Pt", 100, 0.003902m);
+            Assert.Equal(CommunicationStatus.Done, t.InitWriteToTransmitter());
+            var s = CommunicationStatus.Wait;
+            Assert.True(StandIn.Pump(() => (s = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait));
+            Assert.Equal(CommunicationStatus.Done, s);
+            Assert.Equal("READY", Module1.WriteSharpAndCustum);
+
+            var again = (Transmitter201)Read("201     01", out var status);
+            Assert.Equal(CommunicationStatus.Done, status);
+            Assert.Equal("Boiler 3", again.Tag.Trim());
+            Assert.Equal(423, again.RangeUpper);
+            Assert.Equal(0.5m, again.ErrorCorrectionLower);
+            Assert.Equal(0.003902m, again.Sensor.Alpha);
+            // the new range went to the XTR108 and to the SHARP area of the EE memory alike
+            string registers = Registers.Substring(8);
+            Assert.NotEqual(registersBefore.Substring(8), registers);
+            Assert.Equal(registers, EE.Substring(8, 24));
+        }
+
+        // ---- 4. save the dump, print the protocol
+
+        [Fact]
+        public void EEMemoryDumpIsSavedToATextFile()
+        {
+            Read("201     01", out _);
+            string file = TempFile(".txt");
+            using (new Answer(DialogResult.OK, () => FormCalibration.Default.SaveFileDialogEEprom.FileName = file))
+                FormCalibration.Default.ButtonReadAllEEToFile_Click(null, null);
+            string text = File.ReadAllText(file);
+            Assert.Contains("FacoryId 86\r\n", text);
+            Assert.Contains("SerialNumber 000123\r\n", text);
+            Assert.Contains("UpperRange  373\r\n", text);
+            Assert.Contains("60\t\t20000\t20000\t4000\t", text);
+        }
+
+        [Fact]
+        public void ProtocolPageIsPrinted()
+        {
+            var t = (Transmitter201)Read("201     01", out _);
+            var pages = 0;
+            t.PrintDocument.PrintController = new System.Drawing.Printing.PreviewPrintController();
+            t.PrintDocument.EndPrint += (s, e) => pages++;
+            t.PrintDocument.Print();
+            Assert.Equal(1, pages);
+        }
+
+        // ---- 5. the MicroPAQ configurator
+
+        [Fact]
+        public void MicroPAQSoftReadsAndTransfersTheSettings()
+        {
+            ModuleMicoPAQ.TypeOf201 = "SPI";
+            var soft = FormMicroPAQSoft.Default;
+            soft.ButtonReadFromTransmitter_Click(null, null);
+            Assert.True(StandIn.Pump(() => soft.ReadFromDeviceTrue));
+            Assert.Equal("Factory Tag", soft.TextBoxTagID.Text.Trim());
+            Assert.Equal("373", soft.UpperRangeValueK.Trim());
+            Assert.Equal("000123", soft.TextBoxSerialNumber.Text);
+
+            soft.TextBoxTagID.Text = "Line 7";
+            using (new Answer(DialogResult.Yes))
+                soft.ButtonTransferToTransmitter_Click(null, null);
+            Assert.True(StandIn.Pump(() => Module1.WriteSharpAndCustum == "READY"));
+            Assert.Equal("Line 7", EE.Substring(0x380, 16).Trim());
+        }
+
+        [Fact]
+        public void MicroPAQSoftPrintsTheDeviceAfterReadingIt()
+        {
+            ModuleMicoPAQ.TypeOf201 = "SPI";
+            var soft = FormMicroPAQSoft.Default;
+            soft.ReadFromDeviceTrue = false;
+            soft.ButtonPrint_Click(null, null);
+            FormPrintDialog.Default.RadioButtonDevice.Checked = true;
+            FormPrintDialog.Default.TextBoxPrintLabelSerialNumber.Text = "01231124";
+            FormPrintDialog.Default.ButtonPrint_Click(null, null);
+            Assert.True(StandIn.Pump(() => !soft.TimerWaitPrint.Enabled && soft.ReadFromDeviceTrue));
+            Assert.Equal("Device", soft.PrintType);
+            Assert.Equal("01231124", soft.PrintLabelSerialNumber);
+        }
+
+        // ---- 7. project file
+
+        [Fact]
+        public void ProjectFileKeepsTheTransmitterAndItsJson()
+        {
+            var t = (Transmitter201)Read("201     01", out _);
+            string file = TempFile(".mtr");
+            using (var form = (Form201)Show(t, "201     01"))
+            using (var stream = new FileStream(file, FileMode.Create))
+            {
+                form.Name = "C/R201";
+                var formatter = new BinaryFormatter();
+                formatter.Serialize(stream, new Version(3, 0));
+                formatter.Serialize(stream, form.Transmitter);
+                global::MineTra.Utilities.ExportJson.SaveTransmitterJson(stream, form);
+            }
+            using (var stream = File.OpenRead(file))
+            {
+                var formatter = new BinaryFormatter();
+                Assert.Equal(3, ((Version)formatter.Deserialize(stream)).Major);
+                var back = (Transmitter201)formatter.Deserialize(stream);
+                Assert.Equal(t.RangeUpper, back.RangeUpper);
+                Assert.Equal(t.Tag, back.Tag);
+                Assert.Equal(t.Sensor.Alpha, back.Sensor.Alpha);
+                var rest = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                Assert.StartsWith("\u001e\u001e\u001e\u001e\u001e\u001e\u001e\n{", rest);
+                Assert.Contains("\"TransmitterTypeId\":\"C/R201\"", rest);
+                Assert.Contains("\"RangeUpper\":\"373\"", rest);
+            }
+        }
+    }
+
+    /// <summary>The OEM 201 over RS-485 (Form_201, Transmitter_201) and the label form.</summary>
+    [Collection("Interface stand-in")]
+    public class Transmitter201Rs485Tests : StandIn201
+    {
+        public Transmitter201Rs485Tests() : base("201RS485", "201 OEM 01") { }
+
+        [Fact]
+        public void Oem201IsReadOverRs485AndShown()
+        {
+            var t = (Transmitter_201)Read("201 OEM 01", out var status);
+            Assert.Equal(CommunicationStatus.Done, status);
+            Assert.Equal("86", t.FactoryId);
+            Assert.Equal("01231124", t.SerialNumber);     // serial 000123, calibrated in week 11 of 2024
+            Assert.Equal("201OEM V1.07", t.CPUno);
+            using (var form = (Form_201)Show(t, "201 OEM 01"))
+            {
+                Assert.Equal("Factory Tag", form.TextTag.Text.Trim());
+                Assert.Equal("01231124", form.TextCalibrationNumber.Text);
+            }
+        }
+
+        [Fact]
+        public void LabelFormReadsTheSerialNumberAndSavesThePrinterFile()
+        {
+            var form = new FormVelteVikSerialNumber();
+            form.FormVelteVikSerialNumber_Load(null, null);
+            form.TextBoxFileName.Text = TempFile(".txt");
+            form.TextBoxAddedText.Text = "Evomini+.svg";
+            form.ButtonRead_Click(null, null);
+            Assert.True(StandIn.Pump(() => !form.Timer1.Enabled));
+            Assert.Equal("01231124", form.TextBoxNewSerialNumber.Text);
+            Assert.Equal("Evomini+.svg;01231124;;", File.ReadAllText(form.TextBoxFileName.Text));
+        }
+    }
+}
