@@ -812,6 +812,13 @@ namespace MineTra
 			}
 			AnswerText.Text = value;
 			FormParameter.Default.UpdateParameter(parameter, value);
+			if (Module1.VersionRequest && parameter.ParameterName == "P0002")
+			{
+				// The identification on connecting (FormCommunication's C220 start): the device
+				// text names the connected transmitter.
+				Module1.ConnectedDeviceText = value;
+				Module1.VersionRequest = false;
+			}
 			if (UpDateLinTabel && name == "P2901")
 			{
 				UpDateLinTabel = false;

@@ -211,6 +211,34 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void Calibrated201TakesTheNextSerialNumberAndItsWarmUpIsLogged()
+        {
+            using (new Instruments(calibrators: false))
+            {
+                const string key = "HKEY_CURRENT_USER\\Software\\Symeza\\201_CalibrationParameters\\201\\";
+                string snr = Path.Combine(Instruments.Dir, "a.snr"), temp = Path.Combine(Instruments.Dir, "a.temp");
+                object oldSnr = Registry.GetValue(key, "MySerialNumberFile", null), oldTemp = Registry.GetValue(key, "MyTempLogFile", null);
+                File.WriteAllText(snr, "00000040\t01.12.2026\r\n00000041\t02.12.2026\r\n");
+                Registry.SetValue(key, "MySerialNumberFile", snr);
+                Registry.SetValue(key, "MyTempLogFile", temp);
+                try
+                {
+                    var control = FormCalibrationControl.Default;
+                    Assert.Equal("00000042", control.UpDateSerialNumberFromFile());
+                    Assert.StartsWith("00000042\t", File.ReadAllLines(snr)[2]);
+                    Assert.Equal("00000041", Registry.GetValue(key, "MySerialNumber", null));
+                    Assert.True(control.UpDateTempLogFile("00000042\t4001\t4001"));
+                    Assert.Equal("00000042\t4001\t4001\r\n", File.ReadAllText(temp));
+                }
+                finally
+                {
+                    Registry.SetValue(key, "MySerialNumberFile", oldSnr ?? "Select file");
+                    Registry.SetValue(key, "MyTempLogFile", oldTemp ?? "Select file");
+                }
+            }
+        }
+
+        [Fact]
         public void NextHartSerialNumberFollowsTheStoredOne()
         {
             var dialog = new DialogCalibration();

@@ -114,6 +114,29 @@ namespace Tests.MineTra
 
             public void Dispose() => timer.Dispose();
         }
+
+        /// <summary>Types the file name into Mono's file dialog and presses its Save/Open button.</summary>
+        protected static void Choose(FileDialog dialog, string file)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+        }
+
+        /// <summary>Draws a print page handler on a blank sheet and tells whether it put ink in the box.</summary>
+        protected static bool Inked(object owner, string handler, Rectangle box)
+        {
+            using (var sheet = new Bitmap(850, 1100))
+            using (var g = Graphics.FromImage(sheet))
+            {
+                g.Clear(Color.White);
+                StandIn.Call(owner, handler, null, new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                for (int x = box.Left; x < box.Right; x++)
+                    for (int y = box.Top; y < box.Bottom; y++)
+                        if (sheet.GetPixel(x, y).R < 128) return true;
+                return false;
+            }
+        }
     }
 
     /// <summary>The C/R201 over SPI (Form201, Transmitter201), the MicroPAQ configurator, the project file.</summary>
@@ -198,7 +221,7 @@ namespace Tests.MineTra
         {
             Read("201     01", out _);
             string file = TempFile(".txt");
-            using (new Answer(DialogResult.OK, () => FormCalibration.Default.SaveFileDialogEEprom.FileName = file))
+            using (new Answer(DialogResult.OK, () => Choose(FormCalibration.Default.SaveFileDialogEEprom, file)))
                 FormCalibration.Default.ButtonReadAllEEToFile_Click(null, null);
             string text = File.ReadAllText(file);
             Assert.Contains("FacoryId 86\r\n", text);
@@ -210,12 +233,14 @@ namespace Tests.MineTra
         [Fact]
         public void ProtocolPageIsPrinted()
         {
+            // No printer exists here (Mono: InvalidPrinterException), so the page is drawn on a sheet.
+            // The page names the brand, which the program takes from the service locator (App does this).
+            CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
+            if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<IBrandService>())
+                GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<IBrandService, BrandService>();
             var t = (Transmitter201)Read("201     01", out _);
-            var pages = 0;
-            t.PrintDocument.PrintController = new System.Drawing.Printing.PreviewPrintController();
-            t.PrintDocument.EndPrint += (s, e) => pages++;
-            t.PrintDocument.Print();
-            Assert.Equal(1, pages);
+            Assert.True(Inked(t, "OnPrintProtocolPage", new Rectangle(400, 200, 200, 200)));   // the values
+            Assert.True(Inked(t, "OnPrintProtocolPage", new Rectangle(100, 560, 100, 280)));   // the check table
         }
 
         // ---- 5. the MicroPAQ configurator
@@ -248,7 +273,11 @@ namespace Tests.MineTra
             FormPrintDialog.Default.RadioButtonDevice.Checked = true;
             FormPrintDialog.Default.TextBoxPrintLabelSerialNumber.Text = "01231124";
             FormPrintDialog.Default.ButtonPrint_Click(null, null);
-            Assert.True(StandIn.Pump(() => !soft.TimerWaitPrint.Enabled && soft.ReadFromDeviceTrue));
+            // the print comes once the read is done; no printer exists here, so it ends in InvalidPrinterException
+            var printed = Record.Exception(() => StandIn.Pump(() => !soft.TimerWaitPrint.Enabled && soft.ReadFromDeviceTrue));
+            Assert.IsType<System.Drawing.Printing.InvalidPrinterException>(printed);
+            Assert.True(soft.ReadFromDeviceTrue);
+            Assert.True(Inked(soft, "Print201Page", new Rectangle(400, 200, 200, 200)));
             Assert.Equal("Device", soft.PrintType);
             Assert.Equal("01231124", soft.PrintLabelSerialNumber);
         }
