@@ -8,11 +8,14 @@ fi
 dotnet build tests/Tests.csproj -c Release -nologo -v q
 for p in 001_WelbeRel/example/*.csproj; do [ -f "$p" ] && dotnet build "$p" -c Release -nologo -v q; done
 export MONO_IOMAP=all
-runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+# The runner sits beside the tests and keeps them in its own AppDomain (-noappdomain): unloading a second domain
+# runs Windows Forms finalizers that crash Mono; so the program's base directory is the tests' folder.
+bin=tests/bin/Release/net48
+cp -n ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$bin"/
 out=$(mktemp)
 set +e
 # Output goes to a file, not a pipe: a stand-in left over by a failed test must not hold the run open.
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" mono "$runner" tests/bin/Release/net48/Tests.dll -parallel none >"$out" 2>&1
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" mono "$bin/xunit.console.exe" "$bin/Tests.dll" -parallel none -noappdomain >"$out" 2>&1
 rc=$?
 pkill -f "$PWD/stubs/" || true
 set -e
