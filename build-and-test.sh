@@ -12,21 +12,31 @@ export MONO_IOMAP=all
 # runs Windows Forms finalizers that crash Mono; so the program's base directory is the tests' folder.
 bin=tests/bin/Release/net48
 cp -n ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$bin"/
-out=$(mktemp)
+# One runner a test class: Mono's Windows Forms can take a whole process down, and then only that class is lost.
+classes=$(awk '/^namespace /{ns=$2} /^ *public (sealed )?class [A-Za-z0-9_]+/{for(i=1;i<=NF;i++) if($i=="class"){c=$(i+1); sub(/[^A-Za-z0-9_].*/,"",c); print ns"."c}}' $(find tests -name '*.cs' -not -path '*/bin/*' -not -path '*/obj/*') | sort -u)
 set +e
-# Output goes to a file, not a pipe: a stand-in left over by a failed test must not hold the run open.
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" mono "$bin/xunit.console.exe" "$bin/Tests.dll" -parallel none -noappdomain >"$out" 2>&1
-rc=$?
-pkill -f "$PWD/stubs/" || true
-set -e
-cat "$out"
-summary=$(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -n 1)
-if [ -n "$summary" ]; then
-  total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
-  errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
-  failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
-  skipped=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-  echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
-fi
-rm -f "$out"
+rc=0; total=0; failed=0; skipped=0
+for c in $classes; do
+  out=$(mktemp)
+  # Output goes to a file, not a pipe: a stand-in left over by a failed test must not hold the run open.
+  timeout 300 xvfb-run -a env LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" mono "$bin/xunit.console.exe" "$bin/Tests.dll" \
+    -parallel none -noappdomain -class "$c" >"$out" 2>&1
+  r=$?
+  pkill -f "$PWD/stubs/" || true
+  summary=$(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -n 1)
+  if [ -z "$summary" ]; then
+    cat "$out"; echo "$c: the runner stopped without a summary (exit $r)"; rc=1; failed=$((failed + 1))
+  else
+    n=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
+    [ "$n" = 0 ] && { rm -f "$out"; continue; }
+    f=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+), Failed: ([0-9]+).*/\1 + \2/')
+    k=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+    grep -E '\[FAIL\]|^      [A-Za-z.]+Exception|Assert' "$out" | head -40
+    echo "$c: $summary"
+    total=$((total + n)); failed=$((failed + f)); skipped=$((skipped + k))
+    [ "$r" = 0 ] || rc=1
+  fi
+  rm -f "$out"
+done
+echo "$((total - failed - skipped)) passed, $failed failed, $skipped skipped"
 exit $rc

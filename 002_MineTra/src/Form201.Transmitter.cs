@@ -298,7 +298,7 @@ namespace MineTra
             decimal decimalTest = default(decimal);
             if (!Decimal.TryParse(TextBoxLowerRange.Text, out decimalTest))
             {
-                SetError(TextBox1, MineTra.My.Resources.Resources.MustBeNumeric);
+                SetError(TextBoxLowerRange, MineTra.My.Resources.Resources.MustBeNumeric);
             }
             else
             {

@@ -797,7 +797,7 @@ namespace MineTra
                 Serialport.DataBits = 8;
                 Serialport.StopBits = System.IO.Ports.StopBits.Two;
                 Serialport.Parity = System.IO.Ports.Parity.None;
-                Serialport.ReceivedBytesThreshold = 12;
+                try { Serialport.ReceivedBytesThreshold = 12; } catch (System.Exception ex) { } // Mono: the setter is not implemented
                 // this means all were received
 
                 try

@@ -41,7 +41,9 @@ namespace MineTra
 		public static string CommandStatus = "";
 		public static string WriteSharpAndCustum = "";
 		public static bool ReadHistory = false;
-		public static bool AskForId = false;
+		// A connect identifies the transmitter behind NEW_TRA_01 (and checks the private label);
+		// forms that only reconnect to the same transmitter set it false for one connect.
+		public static bool AskForId = true;
 		public static bool FinalWriting = false;
 		public static bool LoggingInProgress = false;
 		public static bool VersionRequest = false;

@@ -1471,7 +1471,7 @@ namespace MineTra {
 
 			try {
 				index = ReadConfigMessageIndex.FactoryStation;
-				Read202Device.FactoryCalibration = System.Convert.ToByte(Arr[(int)index], 16);
+				ReadDevice202Factory.CalibrationStation = System.Convert.ToByte(Arr[(int)index], 16);
 				MineTra.Form202Control.Default.TextBox202CalibrationStation.Text = Arr[(int)index];
 			}
 			catch (Exception) {

@@ -812,6 +812,15 @@ namespace MineTra
 			}
 			AnswerText.Text = value;
 			FormParameter.Default.UpdateParameter(parameter, value);
+			if (parameter == ModuleUser.PC_P1002 || parameter == ModuleUser.PC_P2002)
+			{
+				// The sensor word shows in the channel's combo boxes, as when a file is loaded;
+				// DeviceParametersToPc reads the sensor and connection from them.
+				SetComboGain_32((PM_Int32)parameter);
+				SetComboConnection_32((PM_Int32)parameter);
+				SetComboSensor_32((PM_Int32)parameter);
+				SetUserLin_32((PM_Int32)parameter);
+			}
 			if (Module1.VersionRequest && parameter.ParameterName == "P0002")
 			{
 				// The identification on connecting (FormCommunication's C220 start): the device

@@ -471,8 +471,8 @@ namespace MineTra
 
                         FormMCC.Default.TimerUSBSoftwareUpDate.Enabled = false;
                         FormMCC.Default.TabPageF.Cursor = Cursors.Default;
-
-
+                        // the update is done: the button goes back to starting the next one
+                        FormMCC.Default.ButtonUpDateUSBSoftware_Click(null, null);
                     }
                     else if (TimeOutFunction(50, false))
                     {

@@ -898,7 +898,7 @@ namespace MineTra
                     PGA_1_Range1_MAX_SPANN = 890;
                     break;
                 default: 
-                    if (FormCalibrationControl.Default.CheckBoxMessage.Checked = true)
+                    if (FormCalibrationControl.Default.CheckBoxMessage.Checked == true)
                     {
                         MessageBox.Show(" Type of 201 not defined in Set_resistors ");
                         functionReturnValue = false;

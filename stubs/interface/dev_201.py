@@ -17,7 +17,7 @@
 #                       hex digits each, a zero word, then the 8-digit byte sum of the currents
 #                0x340  customer area. RS-485: the whole customer string (tag 16, upper range 4,
 #                       lower range 4, connection 2, R compensation 4, RTD type 2, error
-#                       corrections 5 + 5, sensor break 1). SPI: only its last 12 characters
+#                       corrections 5 + 5, sensor break 1). SPI: only its last 11 characters
 #                       (error corrections and sensor break)
 #                0x380  SPI: first 32 characters of the customer string (tag .. RTD type).
 #                       RS-485: factory record (see below) and at +31 the 12-character program

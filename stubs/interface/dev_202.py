@@ -10,15 +10,17 @@
 # loop current, 00 stop simulation, 09 one log reading.
 # The module stores what is written (01/03/06) and returns it when read (02/04/07); the readings
 # (05/09) follow its input: a Pt100 (alpha 0.00385) whose resistance in ohm is taken from the
-# environment variable TT202_INPUT_OHM (default 100, i.e. 0 degC), and the loop current follows
-# the stored span (or the simulated current while a simulation runs).
+# environment variable TT202_INPUT_OHM (default 100, i.e. 0 degC) or, when that names a file, from
+# the file at each reading (a calibrator whose setting changes). The sensor channel's AD counts
+# (20000 per ohm above an offset of 1500) become ohm through the stored calibration (AD low at
+# 0 ohm, AD 400 at 400 ohm); the loop current follows the stored span (or the simulated current
+# while a simulation runs).
 import math
-
-STX, ETX, EOT, HT, NAK = 0x02, 0x03, 0x04, 0x09, 0x15
 
 
 class TT202(Device):
     CVD_A, CVD_B = 3.9083e-3, -5.775e-7
+    STX, ETX, EOT, NAK = 0x02, 0x03, 0x04, 0x15  # kept in the class: the plugins share one namespace
 
     def __init__(self, identity, interface):
         super().__init__(identity, interface)
@@ -33,12 +35,20 @@ class TT202(Device):
                      "Factory 0.00    ", "    ", "YYYYMMDD"]
         # the rest of 06 / 07: factory calibration, station, runtime counter, AD high, AD low,
         # AD 400, DAC offset
-        self.factory = ["01", "99", "00000000", "00000000", "00000000", "00000000", "00"]
+        self.factory = ["01", "99", "00000000", "00000000", self.hex8(self.ad(0)), self.hex8(self.ad(400)), "00"]
         self.simulated = None  # loop current in uA while a simulation runs
 
     # ---- the input and what the module measures from it
     def ohm(self):
-        return float(os.environ.get("TT202_INPUT_OHM", "100"))
+        value = os.environ.get("TT202_INPUT_OHM", "100")
+        if os.path.isfile(value):
+            with open(value) as f:
+                value = f.read()
+        return float(value)
+
+    def measured(self, r):  # ohm from the AD counts through the stored calibration
+        low, high = int(self.factory[4], 16), int(self.factory[5], 16)
+        return 400.0 * (self.ad(r) - low) / (high - low) if high != low else r
 
     def celsius(self, r):
         a, b = self.CVD_A, self.CVD_B
@@ -46,7 +56,7 @@ class TT202(Device):
 
     @staticmethod
     def ad(r):  # AD counts of the sensor channel
-        return int(round(r * 20000))
+        return int(round(1500 + r * 20000))
 
     @staticmethod
     def hex8(v):
@@ -64,7 +74,7 @@ class TT202(Device):
         return "00"
 
     def log(self):
-        r = self.ohm()
+        r = self.measured(self.ohm())
         status = self.status(r)
         milli_kelvin = int(round(self.celsius(min(max(r, 18.52), 390.48)) * 1000)) + 273150
         hi, lo = int(self.user[2], 16), int(self.user[3], 16)
@@ -77,7 +87,7 @@ class TT202(Device):
         else:
             current = int(round(4000 + 16000.0 * (milli_kelvin - lo) / (hi - lo))) if hi != lo else 4000
         return ["09", status, self.hex8(current), self.hex8(milli_kelvin), self.hex8(int(round(r * 1000))),
-                self.hex8(self.ad(0)), self.hex8(self.ad(r)), "0", "0", "0"]
+                self.hex8(self.ad(0)), self.hex8(self.ad(self.ohm())), "0", "0", "0"]
 
     # ---- frames
     @staticmethod
@@ -85,8 +95,8 @@ class TT202(Device):
         return ("%02X" % (sum(body) & 0xFF)).encode("latin-1")
 
     def answer(self, fields):
-        body = bytes([STX]) + ",".join(fields).encode("latin-1") + bytes([ETX])
-        return body + self.checksum(body) + bytes([EOT])
+        body = bytes([self.STX]) + ",".join(fields).encode("latin-1") + bytes([self.ETX])
+        return body + self.checksum(body) + bytes([self.EOT])
 
     def command(self, fields):
         cmd, args = fields[0], fields[1:]
@@ -121,11 +131,11 @@ class TT202(Device):
         self.buffer += data
         out = bytearray()
         while True:
-            start = self.buffer.find(bytes([STX]))
+            start = self.buffer.find(bytes([self.STX]))
             if start < 0:
                 self.buffer.clear()
                 break
-            end = self.buffer.find(bytes([ETX]), start)
+            end = self.buffer.find(bytes([self.ETX]), start)
             if end < 0 or len(self.buffer) < end + 3:
                 del self.buffer[:start]
                 break
@@ -135,8 +145,8 @@ class TT202(Device):
             fields = body[1:-1].decode("latin-1").split(",")
             reply = self.command(fields) if good else None
             if reply is None:
-                body = bytes([STX, NAK, ETX])
-                out += body + self.checksum(body) + bytes([EOT])
+                body = bytes([self.STX, self.NAK, self.ETX])
+                out += body + self.checksum(body) + bytes([self.EOT])
             else:
                 out += self.answer(reply)
         return bytes(out)

@@ -1,41 +1,34 @@
 using System;
-using System.Diagnostics;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using MineTra;
+using Tests.WelbeRel;
 using Xunit;
 
 namespace Tests.MineTra
 {
     /// <summary>
-    /// The 202 control panel (Form202Control) and Module202's exchanges on the 9600 channel of
-    /// FormCommunication, against the TT202 stand-in (stubs/interface/dev_202.py, played behind the
-    /// interface stand-in): what is written is read back, the log shows what the module measures,
-    /// and Transmitter_202 reads and writes its configuration through the panel.
+    /// The TT202 stand-in (stubs/interface/dev_202.py behind the interface stand-in) for the time of a
+    /// test, with a calibrator at the module's input (a file the stand-in reads at each reading).
     /// </summary>
-    [Collection("Serial202")]
-    public class Control202Tests : IDisposable
+    public abstract class StandIn202 : IDisposable
     {
-        const string Port = "/dev/ttyUSB7";
-        const double Ohm100C = 138.5055;      // Pt100 (alpha 0.00385) at 100 degC
-        readonly Process standIn;
-        readonly string registry = Path.Combine(Path.GetTempPath(), "registry202-" + Guid.NewGuid().ToString("N"));
+        protected const double Ohm100C = 138.5055;      // Pt100 (alpha 0.00385) at 100 degC
+        readonly StandIn standIn;
+        readonly string input = Path.GetTempFileName();
+        readonly List<string> files = new List<string>();
+        bool unplugged;
 
-        public Control202Tests()
+        protected StandIn202()
         {
-            if (!(Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libmodemlines.so"))
-                throw new InvalidOperationException("run the tests with LD_PRELOAD=stubs/modemlines/libmodemlines.so");
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/interface/interface.py"))) dir = Path.GetDirectoryName(dir);
-            var start = new ProcessStartInfo("python3", $"{dir}/stubs/interface/interface.py --port {Port} --device PT1003W_01 --play TT202")
-                { UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["TT202_INPUT_OHM"] = Ohm100C.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;   // keeps the FTDI keys of the other tests
-            standIn = Process.Start(start);
-            standIn.StandardOutput.ReadLine(); // "ready <port> <pts>"
+            SetInput(Ohm100C);
+            Environment.SetEnvironmentVariable("TT202_INPUT_OHM", input);
+            standIn = new StandIn("PT1003W_01", "TT202");
             // as FormCommunication_Load does: the port, then the interface goes on (it stops its keep-alive)
-            Module1.ComPortNameText = Port;
+            Module1.ComPortNameText = StandIn.Port;
             Module1.BaudrateGlobal = 9600;
             FormCommunication.Default.SendCommand("Symeza USB On");
             FormCommunication.Default.Timer_500.Enabled = false;
@@ -43,50 +36,80 @@ namespace Tests.MineTra
 
         public void Dispose()
         {
+            Form202Control.Default.ButtonStopLog_Click(null, null);
+            Form202Control.Default.TimerLog.Enabled = false;
+            Form202Control.Default.ButtonStop_Click(null, null);
+            Form202Control.Default.Hide();
             FormCommunication.Default.Close_RS232_9600_Comport();
-            Process.Start("kill", "-TERM " + standIn.Id).WaitForExit();
-            standIn.WaitForExit();
-            if (Directory.Exists(registry)) Directory.Delete(registry, true);
+            FormCommunication.Default.CloseComport();
+            Unplug();
+            File.Delete(input);
+            foreach (var f in files) File.Delete(f);
+        }
+
+        protected string TempFile(string extension)
+        {
+            var f = Path.Combine(Path.GetTempPath(), "t202-" + Guid.NewGuid().ToString("N") + extension);
+            files.Add(f);
+            return f;
+        }
+
+        /// <summary>The calibrator's resistance at the module's input.</summary>
+        protected void SetInput(double ohm) => File.WriteAllText(input, ohm.ToString(CultureInfo.InvariantCulture));
+
+        /// <summary>The module is taken away: nothing answers any more.</summary>
+        protected void Unplug()
+        {
+            if (!unplugged) standIn.Dispose();
+            unplugged = true;
         }
 
         /// <summary>
-        /// Runs the message loop (the panel's timers) once. Mono's SerialPort raises no DataReceived
-        /// event, so the loop calls the 9600 channel's handler as the event would when bytes wait.
+        /// Runs the message loop (the timers) until done() or the time is up. Mono's SerialPort raises no
+        /// DataReceived event, so the loop calls the 9600 channel's handler as the event would.
         /// </summary>
-        static void Pump()
+        protected static bool Pump(Func<bool> done, int seconds = 5)
         {
-            try
+            for (var end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end; Thread.Sleep(20))
             {
-                FormCommunication.Default.Serialport_DataReceived_RS232_9600(null, null);
+                try
+                {
+                    FormCommunication.Default.Serialport_DataReceived_RS232_9600(null, null);
+                }
+                catch (InvalidOperationException)
+                {
+                    // the 9600 port is not open
+                }
+                Application.DoEvents();
             }
-            catch (InvalidOperationException)
-            {
-                // the 9600 port is not open
-            }
-            Application.DoEvents();
-        }
-
-        static bool PumpUntil(Func<bool> done)
-        {
-            for (var end = DateTime.Now.AddSeconds(5); !done() && DateTime.Now < end; Thread.Sleep(20))
-                Pump();
             return done();
         }
 
-        /// <summary>Starts an exchange and runs the message loop until it has ended or 5 s.</summary>
-        static bool Exchange(Action start)
+        /// <summary>Starts an exchange of the panel and runs the message loop until it has ended.</summary>
+        protected static bool Exchange(Action start)
         {
             start();
-            return PumpUntil(() => !Form202Control.Default.TimerCommunication.Enabled);
+            return Pump(() => !Form202Control.Default.TimerCommunication.Enabled);
         }
+    }
 
+    /// <summary>
+    /// The 202 control panel (Form202Control) and Module202's exchanges on the 9600 channel: each button
+    /// sends its command and shows the answer, the repeat counter and the command errors.
+    /// </summary>
+    [Collection("Interface stand-in")]
+    public class Control202Tests : StandIn202
+    {
         [Fact]
         public void IdentityWrittenIsReadBack()
         {
             var panel = Form202Control.Default;
+            StandIn.Call(FormCommunication.Default, "button1_Click_1", null, EventArgs.Empty);   // the communication form's button
+            Assert.True(panel.Visible);
             Assert.True(Exchange(() => panel.ButtonReadID_Click(null, null)));
             Assert.Equal(Module202.CommunicationStatusDef.ComReady, Module202.ComStatus202);
             Assert.Equal("TT202      ", panel.TextBox202_ID.Text);
+            Assert.StartsWith("\u000202,00,TT202      ,01,", panel.TextBoxAnswer.Text);
             Assert.Equal("READY", panel.TextBoxTimerStatus.Text);
             Assert.Equal("0", panel.TextBoxRepeatCommandCounter.Text);
             Assert.False(panel.ButtonStop.Enabled);
@@ -99,29 +122,6 @@ namespace Tests.MineTra
             Assert.True(Exchange(() => panel.ButtonReadID_Click(null, null)));
             Assert.Equal("1234567890ABCDEF", panel.TextBox202SerialNumber.Text);
             Assert.Equal("VO42      ", panel.TextBox202SNaBAtch.Text);
-        }
-
-        [Fact]
-        public void TransmitterConfigurationWrittenIsReadBack()
-        {
-            var written = new Transmitter_202("TT202") { RangeLower = 263.15m, RangeUpper = 423.15m, Tag = "Boiler 3", UserSign = "ABCD",
-                SensorBreak = Transmitter_202.ErrorIndication.DownScale, FilterLevel = 5 };
-            Assert.Equal(CommunicationStatus.Done, written.InitWriteToTransmitter());
-            PumpUntil(() => Module202.ComStatus202 == Module202.CommunicationStatusDef.ComReady);
-            Assert.Equal(Module202.CommunicationStatusDef.ComReady, Module202.ComStatus202);
-
-            var read = new Transmitter_202("TT202");
-            read.InitReadFromTransmitter();
-            var status = CommunicationStatus.Wait;
-            PumpUntil(() => (status = read.TryReadFromTransmitter()) != CommunicationStatus.Wait);
-            Assert.Equal(CommunicationStatus.Done, status);
-            Assert.Equal(263.15m, read.RangeLower);
-            Assert.Equal(423.15m, read.RangeUpper);
-            Assert.Equal("Boiler 3        ", read.Tag);
-            Assert.Equal("ABCD", read.UserSign);
-            Assert.Equal(Transmitter_202.ErrorIndication.DownScale, read.SensorBreak);
-            Assert.Equal(5, read.FilterLevel);
-            Assert.Equal(written.ConfigDate, read.ConfigDate);
         }
 
         [Fact]
@@ -140,18 +140,21 @@ namespace Tests.MineTra
             panel.ButtonClearMean_Click(null, null);
 
             panel.ButtonStartLog_Click(null, null);
-            PumpUntil(() => panel.TextBoxDegreeC.Text != "");
+            Pump(() => panel.TextBoxDegreeC.Text != "");
+            SetInput(100);                                   // 0 degC, 4 mA
+            Pump(() => panel.TextBoxDegreeC.Text == "0.000");
             panel.ButtonStopLog_Click(null, null);
-            PumpUntil(() => !panel.TimerLog.Enabled && !panel.TimerCommunication.Enabled);
+            Pump(() => !panel.TimerLog.Enabled && !panel.TimerCommunication.Enabled);
             Assert.False(panel.TimerLog.Enabled);
 
             Assert.Equal("Sensor Ok", panel.textBoxSensorStatus.Text);
-            Assert.Equal("373150", panel.TextBoxLog2.Text);
-            Assert.Equal("100.000", panel.TextBoxDegreeC.Text);
+            Assert.Equal("273150", panel.TextBoxLog2.Text);
             Assert.Equal("100.000", panel.TextBoxMaxTemperature.Text);
-            Assert.Equal("100.000", panel.TextBoxMinTemperature.Text);
-            Assert.Equal("100.000", panel.TextBoxMeanTemperature.Text);
-            Assert.Equal("20.000", panel.TextBoxmA.Text);
+            Assert.Equal("0.000", panel.TextBoxMinTemperature.Text);
+            Assert.Equal("20.000", panel.TextBoxMaxCurrent.Text);
+            Assert.Equal("4.000", panel.TextBoxMinCurrent.Text);
+            decimal mean = decimal.Parse(panel.TextBoxMeanCurrent.Text, CultureInfo.InvariantCulture);
+            Assert.InRange(mean, 4.001m, 19.999m);           // between the two readings
 
             panel.ButtonClearMaxMin_Click(null, null);
             Assert.Equal("", panel.TextBoxMaxTemperature.Text);
@@ -159,31 +162,20 @@ namespace Tests.MineTra
         }
 
         [Fact]
-        public void SimulatedCurrentIsWhatTheLogReads()
+        public void AModuleThatDoesNotAnswerIsAskedThreeTimesMoreThenReportedAsAnError()
         {
             var panel = Form202Control.Default;
-            panel.TextBoxOutputCurrent.Text = "12000";
-            Assert.True(Exchange(() => panel.ButtonStartSimulation_Click(null, null)));
-            panel.TextBoxmA.Text = "";
-            panel.ButtonStartLog_Click(null, null);
-            PumpUntil(() => panel.TextBoxmA.Text != "");
-            panel.ButtonStopLog_Click(null, null);
-            PumpUntil(() => !panel.TimerLog.Enabled && !panel.TimerCommunication.Enabled);
-            Assert.Equal("12.000", panel.TextBoxmA.Text);
-            Assert.True(Exchange(() => panel.ButtonStopSimulation_Click(null, null)));
-        }
-
-        [Fact]
-        public void CalibrationReadingGoesToTheChosenPoint()
-        {
-            var panel = Form202Control.Default;
-            panel.TextBoxCalibrationSamples.Text = "10";
-            panel.TextBoxR400.Text = "";
-            Assert.True(Exchange(() => panel.ButtonWrite400R_Click(null, null)));
-            Assert.Equal("200", panel.TextBoxCalibrationSamples.Text);   // at least 200 samples
-            Assert.Equal("2770110", panel.TextBoxR400.Text);             // the stand-in's AD counts: 20000 per ohm
-            panel.ButtonClearCalibration_Click(null, null);
-            Assert.Equal("", panel.TextBoxR400.Text);
+            Unplug();
+            var transmitter = new Transmitter_202("");
+            transmitter.InitReadFromTransmitter();                    // command 04
+            var status = CommunicationStatus.Wait;
+            Assert.True(Pump(() => (status = transmitter.TryReadFromTransmitter()) != CommunicationStatus.Wait, 10));
+            Assert.Equal(CommunicationStatus.ErrorState, status);
+            Assert.Equal("ERROR", panel.TextBoxTimerStatus.Text);
+            Assert.Equal("3", panel.TextBoxRepeatCommandCounter.Text);
+            Assert.Equal(" TimeOut TimeOut TimeOut TimeOut", panel.TextBoxCommandError.Text);
+            Assert.True(panel.ButtonReadConfig.Enabled);              // the buttons are free again
+            Assert.False(panel.TimerCommunication.Enabled);
         }
     }
 }

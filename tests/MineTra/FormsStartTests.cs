@@ -35,6 +35,8 @@ namespace Tests.MineTra
                 main.Timer1.Enabled = false;
                 main.Timer2.Enabled = false;
                 main.Dispose();
+                // Disposed without closing: the next FormConfiSoft.Default must be a new form.
+                typeof(FormConfiSoft).GetField("defaultInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             }
         }
 

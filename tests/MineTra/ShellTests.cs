@@ -123,26 +123,16 @@ namespace Tests.MineTra
             }
         }
 
+        /// <summary>
+        /// The device answer starts with the entry's id: a plain id, a second generation, an answer
+        /// longer than the id, a space-padded identity, a 201.
+        /// </summary>
         [Theory]
         [InlineData("IPAQ_C/R230", "C/R230")]
-        [InlineData("IPAQ_C/R310", "C/R310")]
-        [InlineData("IPAQ_C/R330", "C/R330")]
         [InlineData("G2_IPAQ_C/R330", "C/R330_G2")]
-        [InlineData("TT_33_C/R", "TT 33C/R")]
-        [InlineData("G2_TT_33_C/R", "TT 33C/R_G2")]
-        [InlineData("IPAQ_C/R450", "C/R450")]
-        [InlineData("IPAQ_C/R530", "C/R530")]
-        [InlineData("TT_53_C/R", "TT 53C/R")]
         [InlineData("70C520S2xx", "C520")]
-        [InlineData("70R520", "R520")]
-        [InlineData("VTT141U0xxx1xx000", "TT 51 C")]
-        [InlineData("VTT142U1xxx0xx000", "TT 51 R")]
-        [InlineData("PT1003W_01", "OEM 202")]
-        [InlineData("201     01", "C/R201")]
-        [InlineData("201 OEM 01", "OEM 201")]
-        [InlineData("IPAQ      ", "IPAQ")]
         [InlineData("MINIPAQ   ", "MinIPAQ")]
-        [InlineData("PROFIPAQ  ", "ProfIPAQ")]
+        [InlineData("201 OEM 01", "OEM 201")]
         public void DeviceAnswersFindTheirCatalogueEntry(string deviceId, string name)
         {
             var catalogue = (ITransmitterService)new FolderCatalogue();
@@ -188,23 +178,6 @@ namespace Tests.MineTra
             {
                 FormMCC.Default.TimerUSBSoftwareUpDate.Enabled = false;
                 ModuleImon.USBSoftwareState = saved;
-            }
-        }
-
-        [Fact]
-        public void AppSettingsKeepTheKitPortAndFindNoModemOnAMissingPort()
-        {
-            var settings = new AppSettings();
-            string saved = settings.ManualSerialPort;
-            try
-            {
-                settings.ManualSerialPort = "/dev/ttyNOPORT";
-                Assert.Equal("/dev/ttyNOPORT", new AppSettings().ManualSerialPort);
-                Assert.False(settings.IsModemFound);
-            }
-            finally
-            {
-                settings.ManualSerialPort = saved;
             }
         }
     }

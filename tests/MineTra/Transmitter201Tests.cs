@@ -52,6 +52,7 @@ namespace Tests.MineTra
             FormCommunication.Default.CloseComport();
             standIn.Dispose();
             foreach (var f in files.Concat(new[] { state })) File.Delete(f);
+            Environment.SetEnvironmentVariable("DEV201_STATE", null);
         }
 
         protected string TempFile(string extension)
@@ -196,6 +197,7 @@ namespace Tests.MineTra
             t.RangeUpper = 423;
             t.ErrorCorrectionLower = 0.5m;
             t.Sensor = new RTDStandard("Pt", 100, 0.003902m);
+            t.SensorBreak = Transmitter201.ErrorIndication.DownScale;
             Assert.Equal(CommunicationStatus.Done, t.InitWriteToTransmitter());
             var s = CommunicationStatus.Wait;
             Assert.True(StandIn.Pump(() => (s = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait));
@@ -208,6 +210,7 @@ namespace Tests.MineTra
             Assert.Equal(423, again.RangeUpper);
             Assert.Equal(0.5m, again.ErrorCorrectionLower);
             Assert.Equal(0.003902m, again.Sensor.Alpha);
+            Assert.Equal(Transmitter201.ErrorIndication.DownScale, again.SensorBreak);
             // the new range went to the XTR108 and to the SHARP area of the EE memory alike
             string registers = Registers.Substring(8);
             Assert.NotEqual(registersBefore.Substring(8), registers);
@@ -282,6 +285,45 @@ namespace Tests.MineTra
             Assert.Equal("01231124", soft.PrintLabelSerialNumber);
         }
 
+        [Fact]
+        public void MicroPAQSoftCalibrationStepsRunInOrderFromTheInitialValues()
+        {
+            ModuleMicoPAQ.TypeOf201 = "SPI";
+            var soft = FormMicroPAQSoft.Default;
+            var settings = global::MineTra.Properties.Settings.Default;
+            string unit = settings.CurrentTemperatureUnit;
+            try
+            {
+                settings.CurrentTemperatureUnit = "°C";
+                soft.FormMicroPAQSoft_Load(null, null);
+                Assert.Equal("0", soft.TextBoxLowerRangeValue.Text);          // the initial 273..373 K
+                Assert.Equal("100", soft.TextBoxUpperRangeValue.Text);
+                soft.TextBoxLowerRangeValueCal.Text = "0";
+                soft.TextBoxUpperRangeValueCal.Text = "100";
+            }
+            finally
+            {
+                settings.CurrentTemperatureUnit = unit;
+            }
+            Assert.Equal("273.15", FormCalibration.Default.TextBoxMinTemp.Text);
+            Assert.Equal("373.15", FormCalibration.Default.TextBoxMaxTemp.Text);
+
+            FormCalibration.Default.ButtonWR_XTR_CALC.Enabled = false;
+            soft.ButtonInitialMicroPAQ_Click(null, null);                 // reads, then sets up step one after 7 s
+            Func<bool> stepOne = () => FormCalibration.Default.ButtonWR_XTR_CALC.Enabled;
+            Assert.True(StandIn.Pump(stepOne) || StandIn.Pump(stepOne) || StandIn.Pump(stepOne));
+            Assert.True(soft.ButtonStart.Enabled);
+            Assert.False(soft.ButtonMeasure.Enabled);
+            soft.ButtonStart_Click(null, null);
+            Assert.False(soft.ButtonMeasureLin.Enabled);
+            soft.ButtonMeasure_Click(null, null);
+            Assert.False(soft.ButtonFinal.Enabled);
+            soft.ButtonMeasureLin_Click(null, null);
+            soft.ButtonFinal_Click(null, null);
+            Assert.False(soft.Enabled || soft.ButtonStart.Enabled || soft.ButtonFinal.Enabled);
+            Assert.True(StandIn.Pump(() => soft.Enabled));
+        }
+
         // ---- 7. project file
 
         [Fact]
@@ -336,6 +378,28 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void Oem201WrittenOverRs485IsReadBack()
+        {
+            var t = (Transmitter_201)Read("201 OEM 01", out _);
+            t.Tag = "Pump 2";
+            t.RangeUpper = 398;
+            t.ErrorCorrectionUpper = -0.25m;
+            t.SensorBreak = Transmitter_201.ErrorIndication.DownScale;
+            Assert.Equal(CommunicationStatus.Done, t.InitWriteToTransmitter());
+            var s = CommunicationStatus.Wait;
+            Assert.True(StandIn.Pump(() => (s = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait));
+            Assert.Equal(CommunicationStatus.Done, s);
+
+            var again = (Transmitter_201)Read("201 OEM 01", out var status);
+            Assert.Equal(CommunicationStatus.Done, status);
+            Assert.Equal("Pump 2", again.Tag.Trim());
+            Assert.Equal(398, again.RangeUpper);
+            Assert.Equal(-0.25m, again.ErrorCorrectionUpper);
+            Assert.Equal(Transmitter_201.ErrorIndication.DownScale, again.SensorBreak);
+            Assert.Equal(Registers.Substring(8), EE.Substring(8, 24));
+        }
+
+        [Fact]
         public void LabelFormReadsTheSerialNumberAndSavesThePrinterFile()
         {
             var form = new FormVelteVikSerialNumber();
@@ -346,6 +410,26 @@ namespace Tests.MineTra
             Assert.True(StandIn.Pump(() => !form.Timer1.Enabled));
             Assert.Equal("01231124", form.TextBoxNewSerialNumber.Text);
             Assert.Equal("Evomini+.svg;01231124;;", File.ReadAllText(form.TextBoxFileName.Text));
+        }
+
+        [Fact]
+        public void ALabelOfAClearedFactoryRecordIsRefusedWithADateError()
+        {
+            ModuleMicoPAQ.TypeOf201 = "RS485";
+            FormCalibration.Default.ButtonClearFacory_Click(null, null);   // the init sector all F
+            Assert.True(StandIn.Pump(() => Module1.CommandStatus == "DONE"));
+            var form = new FormVelteVikSerialNumber();
+            form.FormVelteVikSerialNumber_Load(null, null);
+            form.TextBoxFileName.Text = TempFile(".txt");
+            var answer = new Answer(DialogResult.OK);
+            using (answer)
+            {
+                form.ButtonRead_Click(null, null);
+                Assert.True(StandIn.Pump(() => !form.Timer1.Enabled && answer.Shown.Count > 0));
+            }
+            Assert.Equal("FFFFFFFFFF", form.TextBoxPrintFile.Text);
+            Assert.Equal("", form.TextBoxNewSerialNumber.Text);
+            Assert.False(File.Exists(form.TextBoxFileName.Text));
         }
     }
 }

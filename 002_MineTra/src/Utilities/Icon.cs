@@ -29,7 +29,7 @@ namespace MineTra.Utilities
                     var subKeyNames = FTDIIN.GetSubKeyNames();
                     foreach (var subKeyName in subKeyNames)
                     {
-                        if (!subKeyName.StartsWith($"VID_{usb_vid:X4}+PID_{usb_pid:X4}"))
+                        if (!subKeyName.StartsWith($"VID_{usb_vid:X4}+PID_{usb_pid:X4}", StringComparison.OrdinalIgnoreCase))
                             continue;
                         var path = $"{Microsoft.Win32.Registry.LocalMachine.Name}\\SYSTEM\\CurrentControlSet\\Enum\\FTDIBUS\\{subKeyName}\\0000\\Device Parameters";
                         var portName = (string)Microsoft.Win32.Registry.GetValue(path, "PortName", null);

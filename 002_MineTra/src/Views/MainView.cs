@@ -1128,7 +1128,7 @@ namespace MineTra.Views
 						}
 						if (transmitterBase is Transmitter201)
 						{
-							Module1.transmitterName = "C/R 201";
+							Module1.transmitterName = "C/R201";
 						}
 						if (transmitterBase is Transmitter_202)
 						{
@@ -1136,7 +1136,7 @@ namespace MineTra.Views
 						}
 						if (transmitterBase is Transmitter_330)
 						{
-							Module1.transmitterName = "C/R 330";
+							Module1.transmitterName = "C/R330";
 						}
 						if (transmitterBase is Transmitter_330_G2)
 						{
@@ -1148,7 +1148,7 @@ namespace MineTra.Views
 						}
 						if (transmitterBase is Transmitter_530)
 						{
-							Module1.transmitterName = "C/R 530";
+							Module1.transmitterName = "C/R530";
 						}
 						if (transmitterBase is Transmitter_1601)
 						{

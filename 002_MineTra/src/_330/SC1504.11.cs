@@ -1247,7 +1247,7 @@ namespace MineTra._330
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + _TemString);
+                MessageBox.Show("Error convert answer " + _TemString);
             }
 
             //remove space from array
@@ -1502,7 +1502,7 @@ namespace MineTra._330
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + _TemString);
+                MessageBox.Show("Error convert answer " + _TemString);
                 return _temp;
             }
 
@@ -1616,7 +1616,7 @@ namespace MineTra._330
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + _TemString);
+                MessageBox.Show("Error convert answer " + _TemString);
             }
 
             //remove space from array

@@ -2,6 +2,7 @@
 using System;
 using System.Linq;
 using System.Windows;
+using MessageBox = System.Windows.Forms.MessageBox; // the Windows Forms box, as the other SC1504 files use (WPF is not there under Mono)
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;

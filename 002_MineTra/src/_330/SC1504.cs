@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using MessageBox = System.Windows.Forms.MessageBox; // the Windows Forms box, as the other SC1504 files use (WPF is not there under Mono)
 
 namespace MineTra._330
 {

@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MineTra;
+using Tests.WelbeRel;
+using Xunit;
+
+namespace Tests.MineTra
+{
+    /// <summary>
+    /// The C220X and the C520/R520/TT 51 family (Transmitter220, Form220, FormMCC, FormParameter and
+    /// ModuleFormParameter's C220 channel) against the stand-in stubs/interface/dev_c220.py.
+    /// </summary>
+    [Collection("Interface stand-in")]
+    public class C220Tests : IDisposable
+    {
+        readonly StandIn standIn;
+        readonly Timer answer = new Timer { Interval = 50 };
+        // The messages shown. Mono's SerialPort.ReceivedBytesThreshold setter throws, and
+        // OpenAndSendTo_C220Comport says so in a message box each time it opens the port.
+        readonly List<string> shown = new List<string>();
+        // types a file name into Mono's file dialog when it shows
+        Action choose;
+        const string MonoThreshold = "Couldn't find comport in OpenAndSendTo_C220Comport";
+
+        public C220Tests()
+        {
+            standIn = new StandIn("C220X     ", play: "C520");
+            Module1.ComPortNameText = StandIn.Port;
+            Module1.BaudrateGlobal = 19200;
+            FormCommunication.Default.Timer_500.Enabled = false;
+            // the answers are handed on by BeginInvoke: the form needs its window
+            var unused = FormCommunication.Default.Handle;
+            ModuleFormParameter.ClearCommandArray();
+            ModuleC220Globals.ParameterStatus = 0;
+            Module220Global.StationErrString = "";
+            answer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+                    if (choose != null)
+                    {
+                        choose();
+                        continue;
+                    }
+                    if (!MonoThreshold.Equals(text)) shown.Add((string)text ?? form.Text);
+                    form.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            // the main view's data context is the temperature service (App.OnStartup)
+            CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
+            if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<global::MineTra.Services.ITemperatureService>())
+                GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<global::MineTra.Services.ITemperatureService>(() => Units);
+        }
+
+        /// <summary>Stands for MainView's temperature scale.</summary>
+        sealed class Scale : global::MineTra.Services.ITemperatureService
+        {
+            public string Unit;
+            public bool SelectTemperature(string unit) { Unit = unit; return true; }
+        }
+        static readonly Scale Units = new Scale();
+
+        public void Dispose()
+        {
+            answer.Dispose();
+            FormCommunication.Default.CloseC220Comport();
+            standIn.Dispose();
+        }
+
+        /// <summary>
+        /// Runs the message loop until done or 5 s; Mono's SerialPort raises no DataReceived, so
+        /// the loop calls the C220 channel's handler as the event would.
+        /// </summary>
+        static bool Pump(Func<bool> done) => StandIn.Pump(() =>
+        {
+            FormCommunication.Default.Serialport_DataReceived_C220(null, null);
+            return done();
+        });
+
+        /// <summary>A whole parameter list takes longer than one Pump: up to 20 s.</summary>
+        static bool Done(Func<bool> done)
+        {
+            for (int i = 0; i < 4; i++)
+                if (Pump(done)) return true;
+            return false;
+        }
+
+        static Transmitter220 Read()
+        {
+            var t = (Transmitter220)Activator.CreateInstance(typeof(Transmitter220), "");
+            t.InitReadFromTransmitter();
+            var status = CommunicationStatus.Wait;
+            for (int i = 0; i < 4 && status == CommunicationStatus.Wait; i++)
+                Pump(() => (status = t.TryReadFromTransmitter()) != CommunicationStatus.Wait);
+            Assert.Equal(CommunicationStatus.Done, status);
+            return t;
+        }
+
+        // ---- 1. identify and read
+
+        [Fact]
+        public void C520IsIdentifiedReadAndShown()
+        {
+            FormCommunication.Default.TimerC220Start_Tick(null, null);
+            Assert.True(Pump(() => !Module1.VersionRequest));
+            Assert.StartsWith("70C520", Module1.ConnectedDeviceText);
+
+            var t = Read();
+            Assert.Empty(shown);
+            Assert.Equal(3, t.ConnectionSensor1.Wires);
+            Assert.Contains("Pt100", t.Channel1.Name);
+            Assert.Equal("TAG 1", t.Tag.Trim());
+            // Form220 itself cannot be made under Mono: its constructor hands the password to the
+            // WPF MainView (UpdateFormPassword).
+        }
+
+        // ---- 3. write (C520: the password and the SIL check first, as MainView does), read back
+
+        static string ReadUser(int id, TextBox box)
+        {
+            box.Text = "";
+            FormParameter.Default.ReadUserDevice(id);
+            Assert.True(Pump(() => box.Text != ""));
+            return box.Text;
+        }
+
+        [Fact]
+        public void WrittenConfigurationIsReadBackWithItsPassword()
+        {
+            var t = Read();
+            // MainView.WriteSILSupportedTransmitterAsync: the device's password (P0108) ...
+            Assert.Equal("", ReadUser(MainViewButtonCheckPasswordId, FormParameter.Default.TextBox255).Trim());
+            // ... and the device text (P0002) for the SIL check
+            FormParameter.Default.TextBox3.Text = "";
+            FormParameter.Default.ReadFactoryDevice(6, null);
+            Assert.True(Pump(() => FormParameter.Default.TextBox3.Text != ""));
+            Assert.StartsWith("70C520", FormParameter.Default.TextBox3.Text);
+
+            t.Tag = "Boiler 3";
+            t.Password = "4321";
+            t.RangeUpperCK = 42315;
+            Assert.Equal(CommunicationStatus.Wait, t.InitWriteToTransmitter());
+            var status = CommunicationStatus.Wait;
+            for (int i = 0; i < 4 && status == CommunicationStatus.Wait; i++)
+                Pump(() => (status = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait);
+            Assert.Equal(CommunicationStatus.Done, status);
+
+            Assert.Equal("4321", ReadUser(MainViewButtonCheckPasswordId, FormParameter.Default.TextBox255).Trim());
+            var again = Read();
+            Assert.Equal("Boiler 3", again.Tag.Trim());
+            Assert.Equal(42315, again.RangeUpperCK);
+            Assert.Empty(shown);
+        }
+
+        const int MainViewButtonCheckPasswordId = 488;
+
+        /// <summary>Types the file name into Mono's file dialog and presses its Save/Open button.</summary>
+        static void Choose(FileDialog dialog, string file)
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+        }
+
+        // ---- 5. FormParameter: a .usr parameter file is loaded and written to the device
+
+        [Fact]
+        public void LoadedUserFileIsWrittenToTheDevice()
+        {
+            Read();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".usr");
+            System.IO.File.WriteAllText(file, "P0103 Boiler 7\r\nP0518 05\r\n");
+            choose = () => Choose(FormParameter.Default.OpenFileDialogUserPM, file);
+            FormParameter.Default.ButtonLoadUserFile_Click(null, null);
+            choose = null;
+            System.IO.File.Delete(file);
+            Assert.Equal("Boiler 7", ModuleUser.PC_P0103.Value.ToString().Trim());
+
+            ModuleC220Globals.ParameterStatus = 0;
+            FormMCC.Default.ButtonWriteField_Click(null, null);
+            for (int i = 0; i < 4 && ModuleC220Globals.ParameterStatus != ModuleC220Globals.PARAMETER_READY; i++)
+                Pump(() => ModuleC220Globals.ParameterStatus == ModuleC220Globals.PARAMETER_READY);
+            ModuleUser.PC_P0103.Value = "";
+            var again = Read();
+            Assert.Equal("Boiler 7", again.Tag.Trim());
+            Assert.Equal(5, Convert.ToInt32(ModuleUser.PC_P0518.Value));
+            Assert.Empty(shown);
+        }
+
+        // ---- 7. FormMCC: the end of a USB kit update (reconnect and version), then the next update
+
+        [Fact]
+        public void AfterAUsbUpdateTheButtonStartsTheNextOne()
+        {
+            var mcc = FormMCC.Default;
+            // the port FormCommunication_Load found (its port check looks for it)
+            typeof(FormCommunication).GetField("ComPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(FormCommunication.Default, StandIn.Port);
+            FormCommunication.Default.SendCommand("Symeza USB On");   // the interface stops its keep-alive
+            FormCommunication.Default.Timer_500.Enabled = false;
+            // the kit was programmed and verified: the update reconnects and asks for the version
+            mcc.ButtonUpDateUSBSoftware.Text = "Stop update";
+            ModuleImon.USBSoftwareState = ModuleImon.USBSoftwareDownLoad.StartNewConnection;
+            FormParameter.Default.LabelAnswerString.Text = "";
+            mcc.TimerUSBSoftwareUpDate.Enabled = true;
+            Assert.True(StandIn.Pump(() =>
+            {
+                var kit = (System.IO.Ports.SerialPort)StandIn.Field(FormCommunication.Default, "Serialport");
+                if (kit.IsOpen && kit.BytesToRead > 0)
+                    StandIn.Call(FormCommunication.Default, "Serialport_DataReceived", null, null);
+                return ModuleImon.USBSoftwareState == ModuleImon.USBSoftwareDownLoad.WaitingForStart;
+            }), ModuleImon.USBSoftwareState + " | " + FormParameter.Default.LabelAnswerString.Text + " | " + mcc.TextBoxImonStatus.Text + " | " + FormCommunication.Default.LabelVersionConfigurationKit.Text);
+            Assert.StartsWith("Ready USB", mcc.TextBoxImonStatus.Text);
+            Assert.False(mcc.TimerUSBSoftwareUpDate.Enabled);
+            // the next click starts an update again
+            Assert.Equal("Update USB kit software", mcc.ButtonUpDateUSBSoftware.Text);
+            FormCommunication.Default.CloseComport();
+        }
+
+        // ---- 8. project file (BinaryFormatter, as MainView saves it), its JSON part, the protocol page
+
+        [Fact]
+        public void ProjectFileJsonAndProtocolPageKeepTheReadConfiguration()
+        {
+            var t = Read();
+            var stream = new System.IO.MemoryStream();
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.Serialize(stream, new Version(2, 0));
+            formatter.Serialize(stream, t);
+            stream.Position = 0;
+            Assert.Equal(2, ((Version)formatter.Deserialize(stream)).Major);
+            var back = (Transmitter220)formatter.Deserialize(stream);
+            Assert.Equal("TAG 1", back.Tag.Trim());
+            Assert.Equal(3, back.ConnectionSensor1.Wires);
+            Assert.Equal(t.RangeUpperCK, back.RangeUpperCK);
+
+            var json = (string[])typeof(Transmitter220).Assembly.GetType("MineTra.Utilities.ExportJson")
+                .GetMethod("GetTransmitterSettings", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(string), typeof(object) }, null)
+                .Invoke(null, new object[] { "C520", back });
+            Assert.Contains(json, line => line.StartsWith("\"Tag\":\"TAG 1"));
+
+            using (var sheet = new System.Drawing.Bitmap(850, 1100))
+            using (var g = System.Drawing.Graphics.FromImage(sheet))
+            {
+                g.Clear(System.Drawing.Color.White);
+                StandIn.Call(back, "OnPrintProtocolPage", null, new System.Drawing.Printing.PrintPageEventArgs(g,
+                    new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null));
+                bool inked = false;
+                for (int x = 100; x < 750 && !inked; x += 2)
+                    for (int y = 100; y < 400 && !inked; y += 2)
+                        inked = sheet.GetPixel(x, y).R < 128;
+                Assert.True(inked);
+            }
+        }
+
+        // ---- 6. Form220Soft, the earlier configurator: what it transferred shows again on a read
+
+        [Fact]
+        public void Form220SoftShowsWhatItTransferredWhenReading()
+        {
+            var soft = Form220Soft.Default;
+            soft.TextBoxTag.Text = "Kiln 2";
+            soft.ButtonTransferToTransmitter_Click(null, null);
+            Assert.False(soft.Enabled);
+            Assert.True(Done(() => soft.Enabled && ModuleC220Globals.ParameterStatus == ModuleC220Globals.PARAMETER_READY));
+            soft.TextBoxTag.Text = "";
+            soft.ButtonReadFromTransmitter_Click(null, null);
+            Assert.True(Done(() => soft.Enabled && ModuleC220Globals.ParameterStatus == ModuleC220Globals.PARAMETER_READY));
+            Assert.Equal("Kiln 2", soft.TextBoxTag.Text);
+            Assert.Empty(shown);
+        }
+
+        // ---- 4. monitor: live values from the user log
+
+        [Fact]
+        public void MonitorShowsTheLiveValuesOfTheUserLog()
+        {
+            var t = Read();
+            using (var monitor = new FormMonitoring220(t))
+            {
+                monitor.Show();
+                Assert.True(Pump(() => monitor.TextBoxInputSignalsCh1.Text != ""));
+                // the stand-in measures 298.15 K on channel 1, 8 mA on the loop (0..100 degC span)
+                Assert.Equal(new AbsoluteTemperature(298.15m, TemperatureUnit.K).ToString("0.##",
+                    new TemperatureUnit(global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit)), monitor.TextBoxInputSignalsCh1.Text);
+                Assert.StartsWith("8000 ", FormParameter.Default.TextBoxLogFiled_4.Text);
+                Assert.True(ModuleFormParameter.LogMode);
+                monitor.Close();
+                Assert.False(ModuleFormParameter.LogMode);
+            }
+            Assert.Empty(shown);
+        }
+    }
+}
