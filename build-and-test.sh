@@ -24,7 +24,9 @@ for c in $classes; do
   r=$?
   pkill -f "$PWD/stubs/" || true
   summary=$(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -n 1)
-  if [ -z "$summary" ]; then
+  if [ -z "$summary" ] && grep -qE 'Total: 0$' "$out"; then
+    rm -f "$out"; continue  # a helper class: no tests
+  elif [ -z "$summary" ]; then
     cat "$out"; echo "$c: the runner stopped without a summary (exit $r)"; rc=1; failed=$((failed + 1))
   else
     n=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')

@@ -143,9 +143,7 @@ namespace Tests.MineTra
         public void ConnectGivesTheIdentityOfTheDevice()
         {
             Start("PT1003W_01");
-            Console.WriteLine("DBG port=" + Module1.ComPortNameText + " cpn=" + ComPortName.GetValue(Com) + " names=" + string.Join(",", System.IO.Ports.SerialPort.GetPortNames()) + " open=" + Port(Com, "Serialport").IsOpen + " minisoft=" + Module1.MiniSoft + " mon=" + ModuleImon.MonitorRequest + " prog=" + ModuleImon.MonitorProgram);
             Connect();
-            Console.WriteLine("DBG t500=" + Com.Timer_500.Enabled + " label=" + Com.LabelConnectedDevice.Text + " open=" + Port(Com, "Serialport").IsOpen);
             Assert.Equal("PT1003W_01", Module1.ConnectedDeviceText);
             Assert.Equal("PT1003W_01", Com.LabelConnectedDevice.Text);
             Assert.False(Com.Timer_500.Enabled);
@@ -214,6 +212,7 @@ namespace Tests.MineTra
         public void InterfaceVersionIsAskedAndComparedWithTheEntrysMinimum()
         {
             Start("USB       ");
+            Com.LabelVersionConfigurationKit.Text = "";
             Connect();
             Assert.Equal("USB       ", Module1.ConnectedDeviceText);
             Assert.True(StandIn.Pump(() => Com.LabelVersionConfigurationKit.Text == "V  1.2.07E"));
