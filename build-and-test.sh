@@ -36,7 +36,9 @@ for c in $classes; do
     grep -E '\[FAIL\]|^      [A-Za-z.]+Exception|Assert' "$out" | head -40
     echo "$c: $summary"
     total=$((total + n)); failed=$((failed + f)); skipped=$((skipped + k))
-    [ "$r" = 0 ] || rc=1
+    # The summary decides: Mono may still fail while it tears Windows Forms down after the last test.
+    [ "$((f))" = 0 ] || rc=1
+    [ "$r" = 0 ] || echo "$c: the runner exited with $r after its summary"
   fi
   rm -f "$out"
 done
