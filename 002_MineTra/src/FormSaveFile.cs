@@ -45,7 +45,7 @@ namespace MineTra
 			SaveFileDialog1.Filter = SaveFileType;
 			if (SaveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				RichTextBoxSave.SaveFile(SaveFileDialog1.FileName, RichTextBoxStreamType.PlainText);
+				System.IO.File.WriteAllText(SaveFileDialog1.FileName, RichTextBoxSave.Text);
 				SaveFileName = SaveFileDialog1.FileName;
 			}
 		}

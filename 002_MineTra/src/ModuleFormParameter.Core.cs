@@ -621,6 +621,11 @@ namespace MineTra
 			{
 				ModuleCalibration.NextStateOPM(ModuleCalibration.OPMCalibrationMode);
 			}
+			// The 520 calibration waits for its lists (factory read, trim writes, set-points).
+			if (ModuleCalibration.AutoCalibrationRunning)
+			{
+				ModuleCalibration.NextStateAutoCalibration();
+			}
 		}
 
 		/// <summary>

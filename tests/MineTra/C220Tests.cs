@@ -14,93 +14,8 @@ namespace Tests.MineTra
     /// ModuleFormParameter's C220 channel) against the stand-in stubs/interface/dev_c220.py.
     /// </summary>
     [Collection("Interface stand-in")]
-    public class C220Tests : IDisposable
+    public class C220Tests : C220StandIn
     {
-        readonly StandIn standIn;
-        readonly Timer answer = new Timer { Interval = 50 };
-        // The messages shown. Mono's SerialPort.ReceivedBytesThreshold setter throws, and
-        // OpenAndSendTo_C220Comport says so in a message box each time it opens the port.
-        readonly List<string> shown = new List<string>();
-        // types a file name into Mono's file dialog when it shows
-        Action choose;
-        const string MonoThreshold = "Couldn't find comport in OpenAndSendTo_C220Comport";
-
-        public C220Tests()
-        {
-            standIn = new StandIn("C220X     ", play: "C520");
-            Module1.ComPortNameText = StandIn.Port;
-            Module1.BaudrateGlobal = 19200;
-            FormCommunication.Default.Timer_500.Enabled = false;
-            // the answers are handed on by BeginInvoke: the form needs its window
-            var unused = FormCommunication.Default.Handle;
-            ModuleFormParameter.ClearCommandArray();
-            ModuleC220Globals.ParameterStatus = 0;
-            Module220Global.StationErrString = "";
-            answer.Tick += (s, e) =>
-            {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
-                    if (choose != null)
-                    {
-                        choose();
-                        continue;
-                    }
-                    if (!MonoThreshold.Equals(text)) shown.Add((string)text ?? form.Text);
-                    form.DialogResult = DialogResult.OK;
-                }
-            };
-            answer.Start();
-            // the main view's data context is the temperature service (App.OnStartup)
-            CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
-            if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<global::MineTra.Services.ITemperatureService>())
-                GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<global::MineTra.Services.ITemperatureService>(() => Units);
-        }
-
-        /// <summary>Stands for MainView's temperature scale.</summary>
-        sealed class Scale : global::MineTra.Services.ITemperatureService
-        {
-            public string Unit;
-            public bool SelectTemperature(string unit) { Unit = unit; return true; }
-        }
-        static readonly Scale Units = new Scale();
-
-        public void Dispose()
-        {
-            answer.Dispose();
-            FormCommunication.Default.CloseC220Comport();
-            standIn.Dispose();
-        }
-
-        /// <summary>
-        /// Runs the message loop until done or 5 s; Mono's SerialPort raises no DataReceived, so
-        /// the loop calls the C220 channel's handler as the event would.
-        /// </summary>
-        static bool Pump(Func<bool> done) => StandIn.Pump(() =>
-        {
-            FormCommunication.Default.Serialport_DataReceived_C220(null, null);
-            return done();
-        });
-
-        /// <summary>A whole parameter list takes longer than one Pump: up to 20 s.</summary>
-        static bool Done(Func<bool> done)
-        {
-            for (int i = 0; i < 4; i++)
-                if (Pump(done)) return true;
-            return false;
-        }
-
-        static Transmitter220 Read()
-        {
-            var t = (Transmitter220)Activator.CreateInstance(typeof(Transmitter220), "");
-            t.InitReadFromTransmitter();
-            var status = CommunicationStatus.Wait;
-            for (int i = 0; i < 4 && status == CommunicationStatus.Wait; i++)
-                Pump(() => (status = t.TryReadFromTransmitter()) != CommunicationStatus.Wait);
-            Assert.Equal(CommunicationStatus.Done, status);
-            return t;
-        }
-
         // ---- 1. identify and read
 
         [Fact]
@@ -117,6 +32,38 @@ namespace Tests.MineTra
             Assert.Equal("TAG 1", t.Tag.Trim());
             // Form220 itself cannot be made under Mono: its constructor hands the password to the
             // WPF MainView (UpdateFormPassword).
+        }
+
+        // ---- 2. Form220's sensor choice: SensorDialog, then CustomSensorDialog on the chosen sensor
+
+        [Fact]
+        public void AMistakeInTheCustomSensorIsShownAndNotKept()
+        {
+            // ButtonSensor1Change_Click: the dialog on the channel's sensor (the stand-in's Pt100);
+            // the user picks the custom one
+            var pt100 = PredefinedSensors220.ThePt100_385();
+            using (var choice = new SensorDialog(pt100))
+            {
+                choice.Show();
+                Assert.Equal(pt100.Name, choice.ListBoxSensor.SelectedItem.ToString());
+                choice.ListBoxSensor.SelectedIndex = choice.ListBoxSensor.Items.Count - 1;
+                choice.ButtonOK_Click(null, null);
+                var custom = Assert.IsType<CustomSensor>(choice.Sensor);
+                // ButtonDetails1_Click: its details; a letter in the range is refused
+                using (var details = new CustomSensorDialog(custom))
+                {
+                    details.Show();
+                    details.TextBoxMaxLimit.Text = "6OO";
+                    details.ButtonOK_Click(null, null);
+                    Assert.Equal(new[] { "The range and output values must be numbers" }, shown);
+                    Assert.Equal(DialogResult.None, details.DialogResult);
+                    Assert.Equal(850m, custom.MaxLimit[TemperatureUnit.C]);
+                    details.TextBoxMaxLimit.Text = "600";
+                    details.ButtonOK_Click(null, null);
+                    Assert.Equal(DialogResult.OK, details.DialogResult);
+                    Assert.Equal(600m, custom.MaxLimit[TemperatureUnit.C]);
+                }
+            }
         }
 
         // ---- 3. write (C520: the password and the SIL check first, as MainView does), read back
@@ -158,14 +105,6 @@ namespace Tests.MineTra
         }
 
         const int MainViewButtonCheckPasswordId = 488;
-
-        /// <summary>Types the file name into Mono's file dialog and presses its Save/Open button.</summary>
-        static void Choose(FileDialog dialog, string file)
-        {
-            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
-        }
 
         // ---- 5. FormParameter: a .usr parameter file is loaded and written to the device
 
@@ -257,42 +196,137 @@ namespace Tests.MineTra
             }
         }
 
-        // ---- 6. Form220Soft, the earlier configurator: what it transferred shows again on a read
+        // ---- 4. monitor: live values from the user log, and the CSV file it writes
 
         [Fact]
-        public void Form220SoftShowsWhatItTransferredWhenReading()
+        public void MonitorShowsAndLogsTheLiveValuesOfTheUserLog()
         {
-            var soft = Form220Soft.Default;
-            soft.TextBoxTag.Text = "Kiln 2";
-            soft.ButtonTransferToTransmitter_Click(null, null);
-            Assert.False(soft.Enabled);
-            Assert.True(Done(() => soft.Enabled && ModuleC220Globals.ParameterStatus == ModuleC220Globals.PARAMETER_READY));
-            soft.TextBoxTag.Text = "";
-            soft.ButtonReadFromTransmitter_Click(null, null);
-            Assert.True(Done(() => soft.Enabled && ModuleC220Globals.ParameterStatus == ModuleC220Globals.PARAMETER_READY));
-            Assert.Equal("Kiln 2", soft.TextBoxTag.Text);
-            Assert.Empty(shown);
-        }
-
-        // ---- 4. monitor: live values from the user log
-
-        [Fact]
-        public void MonitorShowsTheLiveValuesOfTheUserLog()
-        {
+            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
             var t = Read();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
             using (var monitor = new FormMonitoring220(t))
             {
                 monitor.Show();
                 Assert.True(Pump(() => monitor.TextBoxInputSignalsCh1.Text != ""));
-                // the stand-in measures 298.15 K on channel 1, 8 mA on the loop (0..100 degC span)
-                Assert.Equal(new AbsoluteTemperature(298.15m, TemperatureUnit.K).ToString("0.##",
-                    new TemperatureUnit(global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit)), monitor.TextBoxInputSignalsCh1.Text);
-                Assert.StartsWith("8000 ", FormParameter.Default.TextBoxLogFiled_4.Text);
+                // the stand-in measures 298.15 K on channel 1, 296.15 K on the terminals and
+                // 8 mA on the loop (0..100 degC span)
+                Assert.Equal("25", monitor.TextBoxInputSignalsCh1.Text);
                 Assert.True(ModuleFormParameter.LogMode);
-                monitor.Close();
+
+                monitor.TextBox3.Text = 0.5m.ToString();   // the log interval, s
+                choose = () => Choose(monitor.SaveFileDialog, file);
+                monitor.Button2_Click(null, null);
+                choose = null;
+                Assert.True(Pump(() => monitor.LineText != null));
+                monitor.Close();   // stops the log and closes the file
                 Assert.False(ModuleFormParameter.LogMode);
             }
+            var lines = System.IO.File.ReadAllLines(file).Where(l => l != "").ToArray();
+            System.IO.File.Delete(file);
+            // no channel 2 on this C520, so neither it nor the difference is logged
+            Assert.Equal("Time;Channel 1;;Current loop;;Terminal temp;;Sensor 1", lines[0]);
+            Assert.EndsWith(";25;Celsius;8;mA;23;Celsius;Sensor Ok", lines[1]);
             Assert.Empty(shown);
+        }
+    }
+
+    /// <summary>
+    /// The stand-in playing a C520 and the program's C220 channel on its port, for the C220 test
+    /// classes (no tests of its own).
+    /// </summary>
+    public abstract class C220StandIn : IDisposable
+    {
+        readonly StandIn standIn;
+        readonly Timer answer = new Timer { Interval = 50 };
+        // The messages shown. Mono's SerialPort.ReceivedBytesThreshold setter throws, and
+        // OpenAndSendTo_C220Comport says so in a message box each time it opens the port.
+        protected readonly List<string> shown = new List<string>();
+        // types a file name into Mono's file dialog when it shows
+        protected Action choose;
+        const string MonoThreshold = "Couldn't find comport in OpenAndSendTo_C220Comport";
+
+        protected C220StandIn()
+        {
+            standIn = new StandIn("C220X     ", play: "C520");
+            Module1.ComPortNameText = StandIn.Port;
+            Module1.BaudrateGlobal = 19200;
+            FormCommunication.Default.Timer_500.Enabled = false;
+            // the answers are handed on by BeginInvoke: the form needs its window
+            var unused = FormCommunication.Default.Handle;
+            ModuleFormParameter.ClearCommandArray();
+            ModuleC220Globals.ParameterStatus = 0;
+            Module220Global.StationErrString = "";
+            answer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+                    if (choose != null)
+                    {
+                        choose();
+                        continue;
+                    }
+                    if (!MonoThreshold.Equals(text)) shown.Add((string)text ?? form.Text);
+                    form.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            // the main view's data context is the temperature service (App.OnStartup)
+            CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
+            if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<global::MineTra.Services.ITemperatureService>())
+                GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<global::MineTra.Services.ITemperatureService>(() => Units);
+        }
+
+        /// <summary>Stands for MainView's temperature scale.</summary>
+        sealed class Scale : global::MineTra.Services.ITemperatureService
+        {
+            public string Unit;
+            public bool SelectTemperature(string unit) { Unit = unit; return true; }
+        }
+        static readonly Scale Units = new Scale();
+
+        public void Dispose()
+        {
+            answer.Dispose();
+            FormCommunication.Default.CloseC220Comport();
+            standIn.Dispose();
+        }
+
+        /// <summary>
+        /// Runs the message loop until done or 5 s; Mono's SerialPort raises no DataReceived, so
+        /// the loop calls the C220 channel's handler as the event would.
+        /// </summary>
+        protected static bool Pump(Func<bool> done) => StandIn.Pump(() =>
+        {
+            FormCommunication.Default.Serialport_DataReceived_C220(null, null);
+            return done();
+        });
+
+        /// <summary>A whole parameter list takes longer than one Pump: up to 20 s.</summary>
+        protected static bool Done(Func<bool> done)
+        {
+            for (int i = 0; i < 4; i++)
+                if (Pump(done)) return true;
+            return false;
+        }
+
+        protected static Transmitter220 Read()
+        {
+            var t = (Transmitter220)Activator.CreateInstance(typeof(Transmitter220), "");
+            t.InitReadFromTransmitter();
+            var status = CommunicationStatus.Wait;
+            for (int i = 0; i < 4 && status == CommunicationStatus.Wait; i++)
+                Pump(() => (status = t.TryReadFromTransmitter()) != CommunicationStatus.Wait);
+            Assert.Equal(CommunicationStatus.Done, status);
+            return t;
+        }
+
+        /// <summary>Types the file name into Mono's file dialog and presses its Save/Open button.</summary>
+        protected static void Choose(FileDialog dialog, string file)
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
         }
     }
 }
