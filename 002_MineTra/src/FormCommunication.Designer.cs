@@ -1477,6 +1477,9 @@ namespace MineTra
 
                 if (RS232_9600Port.IsOpen)
                     Close_RS232_9600_Comport();
+
+                if (RS485_Port.IsOpen)
+                    CloseRS485Comport();
             }
             catch (System.Exception ex)
             {

@@ -21,10 +21,14 @@ namespace Tests.MineTra
     {
         readonly StandIn standIn;
         readonly Timer receive = new Timer { Interval = 20 };
+        // The command channel on a timer of its own: updateLabel waits there for the 9600 answer.
+        readonly Timer command = new Timer { Interval = 20 };
         /// <summary>The texts of the message boxes the program showed (each answered with OK).</summary>
         public static readonly List<string> Shown = new List<string>();
         /// <summary>What the user does in the custom table dialog when the program opens it.</summary>
         public static Action<DialogTabel> OnTable;
+        /// <summary>The file name the user types in the program's save dialog (then presses Save).</summary>
+        public static string SaveAs;
 
         public SC1504StandIn(string play, string identity = "NEW_TRA_01")
         {
@@ -32,6 +36,7 @@ namespace Tests.MineTra
             Reset();
             standIn = new StandIn(identity, play);
             Module1.ComPortNameText = StandIn.Port;          // as FormCommunication_Load would
+            typeof(FormCommunication).GetField("ComPortName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(FormCommunication.Default, StandIn.Port);
             Module1.Password = "";
             CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
             if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<global::MineTra.Services.IBrandService>())
@@ -51,13 +56,30 @@ namespace Tests.MineTra
                         OnTable(dialog);
                         continue;
                     }
+                    if (SaveAs != null && form.GetType().DeclaringType == typeof(CommonDialog))
+                    {
+                        var files = (FileDialog)StandIn.Field(form, "owner");
+                        Func<string, object> part = name => typeof(FileDialog).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(files);
+                        ((ComboBox)part("fileNameComboBox")).Text = SaveAs;
+                        SaveAs = null;
+                        ((Button)part("openSaveButton")).PerformClick();
+                        continue;
+                    }
                     Shown.Add(form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string ?? form.Text);
                     form.DialogResult = DialogResult.OK;
                 }
             };
+            command.Tick += (s, e) =>
+            {
+                var port = (System.IO.Ports.SerialPort)StandIn.Field(FormCommunication.Default, "Serialport");
+                if (port != null && port.IsOpen && port.BytesToRead >= 11)
+                    FormCommunication.Default.updateLabel();   // a connect's answer: the device text
+            };
             Shown.Clear();
             OnTable = null;
+            SaveAs = null;
             receive.Start();
+            command.Start();
         }
 
         /// <summary>No connection left over from another test: ports closed, no connect running.</summary>
@@ -76,6 +98,7 @@ namespace Tests.MineTra
         public void Dispose()
         {
             receive.Dispose();
+            command.Dispose();
             Reset();
             standIn.Dispose();
         }
@@ -141,15 +164,15 @@ namespace Tests.MineTra
             new object[] { "TT53", "TT_53_C/R", "TT 53 C" }, new object[] { "1601", "PT1003W", "OEM 1601" },
         };
 
-        static SC1504StandIn Play(string play) => new SC1504StandIn(play, play == "1601" ? "PT1003W_01" : "NEW_TRA_01");
+        internal static SC1504StandIn Play(string play) => new SC1504StandIn(play, play == "1601" ? "PT1003W_01" : "NEW_TRA_01");
 
-        static Control Get(Form form, string control) =>
+        internal static Control Get(Form form, string control) =>
             (Control)form.GetType().GetField(control, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 
-        static string Text(Form form, string control) => Get(form, control).Text;
+        internal static string Text(Form form, string control) => Get(form, control).Text;
 
         /// <summary>Validates the form as its timer does; the names of the controls marked in error.</summary>
-        static string Errors(FormTransmitter form)
+        internal static string Errors(FormTransmitter form)
         {
             form.ValidateChildren();
             var marked = (List<Control>)typeof(FormValidated).GetField("errorControls", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
@@ -338,69 +361,8 @@ namespace Tests.MineTra
             }
         }
 
-        static void Click(Form form, string handler) => StandIn.Call(form, handler, null, EventArgs.Empty);
-
-        /// <summary>Form_330 changes the password (07); a wrong old password is refused.</summary>
-        [Fact]
-        public void PasswordChanged330()
-        {
-            using (Play("C330"))
-            {
-                var t = SC1504StandIn.Read<TransmitterBase>("IPAQ_C/R330", out var status);
-                using (var form = SC1504StandIn.Show<FormTransmitter>(t, "IPAQ_C/R330"))
-                {
-                    Module1.ConnectedDeviceText = "IPAQ_C/R330";   // connected, as MainView left it
-                    Get(form, "textBoxPassword").Text = "1111";
-                    Get(form, "textBoxNewPassword").Text = Get(form, "textBoxNewPassword_2").Text = "4321";
-                    Click(form, "buttonSaveNewPassword_Click");
-                    Assert.Equal(new[] { "Invalid password" }, SC1504StandIn.Shown);
-                    SC1504StandIn.Shown.Clear();
-
-                    FormCommunication.Default.SendCommand("Symeza USB On");
-                    Module1.ConnectedDeviceText = "IPAQ_C/R330";
-                    Get(form, "textBoxPassword").Text = "1234";
-                    Get(form, "textBoxNewPassword").Text = Get(form, "textBoxNewPassword_2").Text = "4321";
-                    Click(form, "buttonSaveNewPassword_Click");
-                    FormCommunication.Default.Timer_500.Enabled = false;
-                    Assert.Empty(SC1504StandIn.Shown);
-                    Assert.Equal("4321", Module1.Password);
-
-                    FormCommunication.Default.SendCommand("Symeza USB On");
-                    Get(form, "textBoxPassword").Text = "1234";      // the old one no longer unlocks
-                    Assert.Equal(CommunicationStatus.ErrorState, form.Transmitter.InitWriteToTransmitter());
-                    Assert.Equal(new[] { "Invalid password" }, SC1504StandIn.Shown);
-                    SC1504StandIn.Shown.Clear();
-                    Get(form, "textBoxPassword").Text = "4321";
-                    SC1504StandIn.Done(form.Transmitter.InitWriteToTransmitter());
-                }
-            }
-        }
-
-        /// <summary>Form_330 monitors the live values (0A); a simulated current (42) is what the loop then reads.</summary>
-        [Fact]
-        public void MonitoredAndSimulated330()
-        {
-            using (Play("C330"))
-            {
-                var t = SC1504StandIn.Read<TransmitterBase>("IPAQ_C/R330", out var status);
-                using (var form = SC1504StandIn.Show<FormTransmitter>(t, "IPAQ_C/R330"))
-                {
-                    var loop = Get(form, "textBoxMonitorCurrentLoop");
-                    Click(form, "buttonStartMonitor_Click");
-                    Assert.True(StandIn.Pump(() => loop.Text != ""), string.Join(" | ", SC1504StandIn.Shown));
-                    Assert.Equal("8.000", loop.Text);               // 25 degC on a 0..100 degC span
-                    Assert.Equal("25.00", Text(form, "textBoxMonitorTemperature"));
-
-                    Assert.Equal("", Errors(form));                // the simulation current 12 mA
-                    Click(form, "buttonStartSimulation_Click");
-                    Assert.True(StandIn.Pump(() => loop.Text == "12.000"), loop.Text);
-                    Click(form, "buttonStopSimulation_Click");
-                    Assert.True(StandIn.Pump(() => loop.Text == "8.000"), loop.Text);
-                    Click(form, "buttonStopMonitor_Click");
-                    Assert.Empty(SC1504StandIn.Shown);
-                }
-            }
-        }
+        internal static void Click(Form form, string handler) =>
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
         /// <summary>Form_330: a linearisation table edited in DialogTabel is written (43) and read back (44).</summary>
         [Fact]
@@ -430,41 +392,6 @@ namespace Tests.MineTra
                 SC1504StandIn.Done(status);
                 Assert.True(t.My330.SensorType > 200);
                 var rows = t.My330.MainCustomTabel.MyCustomTabel.Rows;
-                Assert.Equal(3, rows.Count);
-                Assert.Equal(119.4m, Convert.ToDecimal(rows[1][0], System.Globalization.CultureInfo.InvariantCulture));
-                Assert.Equal(50m, Convert.ToDecimal(rows[1][1], System.Globalization.CultureInfo.InvariantCulture));
-            }
-        }
-        /// <summary>Form_530: the linearisation table goes to the HART table (54 clear, 53 write, 51
-        /// activate) and is read back (50 info, 52 rows).</summary>
-        [Fact]
-        public void HartTableWrittenAndReadBack530()
-        {
-            using (Play("C530"))
-            {
-                var t = SC1504StandIn.Read<Transmitter_530>("IPAQ_C/R530", out var status);
-                using (var form = SC1504StandIn.Show<FormTransmitter>(t, "IPAQ_C/R530"))
-                {
-                    ((ComboBox)Get(form, "comboBoxSensors")).SelectedIndex = 7;      // Resistance, linearised
-                    ((CheckBox)Get(form, "checkBoxLinearize")).Checked = true;
-                    SC1504StandIn.OnTable = dialog =>
-                    {
-                        SC1504StandIn.OnTable = null;
-                        var data = (System.Data.DataTable)dialog.DataGridViewCustomTab.DataSource;
-                        data.Rows.Add("100", "0");
-                        data.Rows.Add("119.4", "50");
-                        data.Rows.Add("138.5", "100");
-                        StandIn.Call(dialog, "buttonSaveTabel_Click", dialog.buttonSaveTabel, EventArgs.Empty);
-                    };
-                    Click(form, "buttonEditTabel_Click");
-                    Assert.Equal("", Errors(form));
-                    Module1.Password = "1234";
-                    SC1504StandIn.Done(form.Transmitter.InitWriteToTransmitter());
-                }
-                t = SC1504StandIn.Read<Transmitter_530>("IPAQ_C/R530", out status);
-                SC1504StandIn.Done(status);
-                Assert.Equal(1, t.My530.CustomTableSwitch);
-                var rows = t.My530.MainCustomTabel.MyCustomTabel.Rows;
                 Assert.Equal(3, rows.Count);
                 Assert.Equal(119.4m, Convert.ToDecimal(rows[1][0], System.Globalization.CultureInfo.InvariantCulture));
                 Assert.Equal(50m, Convert.ToDecimal(rows[1][1], System.Globalization.CultureInfo.InvariantCulture));

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using MineTra;
+using Tests.WelbeRel;
+using Xunit;
+using static Tests.MineTra.SC1504Tests;
+
+namespace Tests.MineTra
+{
+    /// <summary>
+    /// Password, monitor with its samples file, simulation and the linearisation table, through
+    /// each SC1504 form's own code (TT 33 and TT 53 use the forms of the 330 and the 530).
+    /// </summary>
+    [Collection("Interface stand-in")]
+    public class SC1504MoreTests
+    {
+        /// <summary>play, catalogue device id, product id the stand-in reports</summary>
+        public static IEnumerable<object[]> Forms => new[]
+        {
+            new object[] { "C230", "IPAQ_C/R230", "IPAQ C230" }, new object[] { "C310", "IPAQ_C/R310", "IPAQ C310" },
+            new object[] { "C330", "IPAQ_C/R330", "IPAQ C330" }, new object[] { "C330G2", "G2_IPAQ_C/R330", "IPAQ C330" },
+            new object[] { "C450", "IPAQ_C/R450", "IPAQ C450" }, new object[] { "C530", "IPAQ_C/R530", "IPAQ C530" },
+            new object[] { "1601", "PT1003W", "OEM 1601" },
+        };
+
+        /// <summary>The interface on again after the form disconnected (its connect timer left off).</summary>
+        static void On()
+        {
+            FormCommunication.Default.SendCommand("Symeza USB On");
+            FormCommunication.Default.Timer_500.Enabled = false;
+        }
+
+        static void ChangePassword(Form form, string deviceId, string old)
+        {
+            On();
+            Module1.ConnectedDeviceText = deviceId;            // connected, as MainView left it
+            Get(form, "textBoxPassword").Text = old;
+            Get(form, "textBoxNewPassword").Text = Get(form, "textBoxNewPassword_2").Text = "4321";
+            Click(form, "buttonSaveNewPassword_Click");
+            FormCommunication.Default.Timer_500.Enabled = false;
+        }
+
+        /// <summary>The password is changed (07); a wrong old one is refused, the new one unlocks.</summary>
+        [Theory, MemberData(nameof(Forms))]
+        public void PasswordChanged(string play, string deviceId, string product)
+        {
+            using (Play(play))
+            {
+                var t = SC1504StandIn.Read<TransmitterBase>(deviceId, out var status);
+                using (var form = SC1504StandIn.Show<FormTransmitter>(t, deviceId))
+                {
+                    ChangePassword(form, deviceId, "1111");
+                    Assert.Equal(new[] { "Invalid password" }, SC1504StandIn.Shown);
+                    SC1504StandIn.Shown.Clear();
+                    ChangePassword(form, deviceId, "1234");
+                    Assert.Empty(SC1504StandIn.Shown);
+                    Assert.Equal("4321", Module1.Password);
+
+                    On();
+                    Get(form, "textBoxPassword").Text = "1234";      // the old one no longer unlocks
+                    Assert.Equal(CommunicationStatus.ErrorState, form.Transmitter.InitWriteToTransmitter());
+                    Assert.Equal(new[] { "Invalid password" }, SC1504StandIn.Shown);
+                    SC1504StandIn.Shown.Clear();
+                    Get(form, "textBoxPassword").Text = "4321";
+                    SC1504StandIn.Done(form.Transmitter.InitWriteToTransmitter());
+                }
+            }
+        }
+
+        /// <summary>Live values (0A) in the form, logged to the samples file the user names; a
+        /// simulated current (42) is what the loop then reads, until the simulation stops.</summary>
+        [Theory, MemberData(nameof(Forms))]
+        public void MonitoredLoggedAndSimulated(string play, string deviceId, string product)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "samples-" + play + ".csv");
+            File.Delete(file);
+            using (Play(play))
+            {
+                var t = SC1504StandIn.Read<TransmitterBase>(deviceId, out var status);
+                using (var form = SC1504StandIn.Show<FormTransmitter>(t, deviceId))
+                {
+                    var loop = Get(form, "textBoxMonitorCurrentLoop");
+                    Click(form, "buttonStartMonitor_Click");
+                    Assert.True(StandIn.Pump(() => loop.Text != ""), string.Join(" | ", SC1504StandIn.Shown));
+                    Assert.Equal("8.000", loop.Text);               // 25 degC on a 0..100 degC span
+                    Assert.Equal("25.00", Text(form, "textBoxMonitorTemperature"));
+
+                    int samples = 0;
+                    ((Timer)StandIn.Field(form, "TimerLogToFile")).Tick += (s, e) => samples++;
+                    Get(form, "textBoxSampling").Text = "0.1";
+                    SC1504StandIn.SaveAs = file;
+                    Click(form, "buttonSave330Samples_Click");
+                    Assert.True(StandIn.Pump(() => samples > 0));
+
+                    form.ValidateChildren();                        // takes the simulation current, 12 mA
+                    Click(form, "buttonStartSimulation_Click");
+                    Assert.True(StandIn.Pump(() => loop.Text == "12.000"), loop.Text);
+                    int mark = samples;
+                    Assert.True(StandIn.Pump(() => samples > mark));
+                    Click(form, "buttonStopSimulation_Click");
+                    Assert.True(StandIn.Pump(() => loop.Text == "8.000"), loop.Text);
+                    Click(form, "buttonSave330Samples_Click");      // the file is closed
+                    Click(form, "buttonStopMonitor_Click");
+                    Assert.Empty(SC1504StandIn.Shown);
+                }
+            }
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.StartsWith("Id: " + product + ";PO number: PO000001;SN:12345678", lines[0]);
+            string rows = string.Join("\n", lines);
+            Assert.Contains(";25.00;Celsius;8.000;mA;", rows);
+            Assert.Contains(";25.00;Celsius;12.000;mA;", rows);
+        }
+
+        /// <summary>A linearisation table typed in the form's table tab goes to the HART table (54
+        /// clear, 53 write, 51 activate), is read back (50 info, 52 rows) and shown again.</summary>
+        [Theory]
+        [InlineData("C330G2", "G2_IPAQ_C/R330")] [InlineData("C450", "IPAQ_C/R450")] [InlineData("C530", "IPAQ_C/R530")]
+        public void HartTableWrittenAndReadBack(string play, string deviceId)
+        {
+            using (Play(play))
+            {
+                var t = SC1504StandIn.Read<TransmitterBase>(deviceId, out var status);
+                using (var form = SC1504StandIn.Show<FormTransmitter>(t, deviceId))
+                {
+                    ((ComboBox)Get(form, "comboBoxSensors")).SelectedIndex = 21;     // linearised
+                    var data = (DataTable)((DataGridView)Get(form, "DataGridViewCustomTab")).DataSource;
+                    data.Rows.Add("100", "0");
+                    data.Rows.Add("119.4", "50");
+                    data.Rows.Add("138.5", "100");
+                    Click(form, "buttonSaveTabel_Click");
+                    Assert.Equal("", Errors(form));
+                    Module1.Password = "1234";
+                    var written = form.Transmitter;
+                    status = written.InitWriteToTransmitter();
+                    if (status == CommunicationStatus.Done)
+                        status = SC1504StandIn.Until(written.TryWaitForWriteComplete);
+                    SC1504StandIn.Done(status);
+                }
+                t = SC1504StandIn.Read<TransmitterBase>(deviceId, out status);
+                SC1504StandIn.Done(status);
+                using (var form = SC1504StandIn.Show<FormTransmitter>(t, deviceId))
+                {
+                    Assert.True(((CheckBox)Get(form, "checkBoxLinearize")).Checked);
+                    var rows = ((DataTable)((DataGridView)Get(form, "DataGridViewCustomTab")).DataSource).Rows;
+                    Assert.Equal(3, rows.Count);
+                    Assert.Equal(new object[] { "119.4", "50" }, rows[1].ItemArray);
+                }
+            }
+        }
+    }
+}
