@@ -7859,6 +7859,7 @@ namespace MineTra
 			// ComboBoxConnection_CH1_32
 			//
 			this.ComboBoxConnection_CH1_32.FormattingEnabled = true;
+			this.ComboBoxConnection_CH1_32.Items.AddRange(new object[] { "Off", "EMF", "Two Wire", "Three Wire", "Four Wire", "I EMF" });
 			this.ComboBoxConnection_CH1_32.Location = new System.Drawing.Point(90, 20);
 			this.ComboBoxConnection_CH1_32.Name = "ComboBoxConnection_CH1_32";
 			this.ComboBoxConnection_CH1_32.Size = new System.Drawing.Size(200, 21);
@@ -7875,6 +7876,7 @@ namespace MineTra
 			// ComboBoxSensor_CH1_32
 			//
 			this.ComboBoxSensor_CH1_32.FormattingEnabled = true;
+			this.ComboBoxSensor_CH1_32.Items.AddRange(new object[] { "Off", "Voltage", "High Voltage", "Current", "High Current", "Resistance", "Potentiometer", "T/C ULIN", "T/C X", "T/C B", "T/C C", "T/C D", "T/C E", "T/C G", "T/C J", "T/C K", "T/C L", "T/C N", "T/C R", "T/C S", "T/C T", "T/C U", "T/C W", "T/C W3", "T/C W5", "RTD ULIN", "Pt10_385", "Pt50_385", "Pt100_385", "Pt200_385", "Pt500_385", "Pt1000_385", "Pt10_3902", "Pt50_3902", "Pt100_3902", "Pt200_3902", "Pt500_3902", "Pt1000_3902", "Pt10_3916", "Pt50_3916", "Pt100_3916", "Pt200_3916", "Pt500_3916", "Pt1000_3916", "Pt10_392", "Pt50_392", "Pt100_392", "Pt200_392", "Pt500_392", "Pt1000_392", "Pt10_3923", "Pt50_3923", "Pt100_3923", "Pt200_3923", "Pt500_3923", "Pt1000_3923", "PtX", "Ni50_618", "Ni100_618", "Ni120_618", "Ni1000_618", "Ni50_672", "Ni100_672", "Ni120_672", "Ni1000_672", "Cu10_427" });
 			this.ComboBoxSensor_CH1_32.Location = new System.Drawing.Point(90, 48);
 			this.ComboBoxSensor_CH1_32.Name = "ComboBoxSensor_CH1_32";
 			this.ComboBoxSensor_CH1_32.Size = new System.Drawing.Size(200, 21);
@@ -7891,6 +7893,7 @@ namespace MineTra
 			// ComboBoxGain_CH1_32
 			//
 			this.ComboBoxGain_CH1_32.FormattingEnabled = true;
+			this.ComboBoxGain_CH1_32.Items.AddRange(new object[] { "Off", "G1", "G12" });
 			this.ComboBoxGain_CH1_32.Location = new System.Drawing.Point(90, 76);
 			this.ComboBoxGain_CH1_32.Name = "ComboBoxGain_CH1_32";
 			this.ComboBoxGain_CH1_32.Size = new System.Drawing.Size(200, 21);
@@ -7925,6 +7928,7 @@ namespace MineTra
 			// ComboBoxConnection_CH2_32
 			//
 			this.ComboBoxConnection_CH2_32.FormattingEnabled = true;
+			this.ComboBoxConnection_CH2_32.Items.AddRange(new object[] { "Off", "EMF", "Two Wire", "Three Wire", "Four Wire", "I EMF" });
 			this.ComboBoxConnection_CH2_32.Location = new System.Drawing.Point(90, 20);
 			this.ComboBoxConnection_CH2_32.Name = "ComboBoxConnection_CH2_32";
 			this.ComboBoxConnection_CH2_32.Size = new System.Drawing.Size(200, 21);
@@ -7941,6 +7945,7 @@ namespace MineTra
 			// ComboBoxSensor_CH2_32
 			//
 			this.ComboBoxSensor_CH2_32.FormattingEnabled = true;
+			this.ComboBoxSensor_CH2_32.Items.AddRange(new object[] { "Off", "Voltage", "High Voltage", "Current", "High Current", "Resistance", "Potentiometer", "T/C ULIN", "T/C X", "T/C B", "T/C C", "T/C D", "T/C E", "T/C G", "T/C J", "T/C K", "T/C L", "T/C N", "T/C R", "T/C S", "T/C T", "T/C U", "T/C W", "T/C W3", "T/C W5", "RTD ULIN", "Pt10_385", "Pt50_385", "Pt100_385", "Pt200_385", "Pt500_385", "Pt1000_385", "Pt10_3902", "Pt50_3902", "Pt100_3902", "Pt200_3902", "Pt500_3902", "Pt1000_3902", "Pt10_3916", "Pt50_3916", "Pt100_3916", "Pt200_3916", "Pt500_3916", "Pt1000_3916", "Pt10_392", "Pt50_392", "Pt100_392", "Pt200_392", "Pt500_392", "Pt1000_392", "Pt10_3923", "Pt50_3923", "Pt100_3923", "Pt200_3923", "Pt500_3923", "Pt1000_3923", "PtX", "Ni50_618", "Ni100_618", "Ni120_618", "Ni1000_618", "Ni50_672", "Ni100_672", "Ni120_672", "Ni1000_672", "Cu10_427" });
 			this.ComboBoxSensor_CH2_32.Location = new System.Drawing.Point(90, 48);
 			this.ComboBoxSensor_CH2_32.Name = "ComboBoxSensor_CH2_32";
 			this.ComboBoxSensor_CH2_32.Size = new System.Drawing.Size(200, 21);
@@ -7957,6 +7962,7 @@ namespace MineTra
 			// ComboBoxGain_CH2_32
 			//
 			this.ComboBoxGain_CH2_32.FormattingEnabled = true;
+			this.ComboBoxGain_CH2_32.Items.AddRange(new object[] { "Off", "G1", "G12" });
 			this.ComboBoxGain_CH2_32.Location = new System.Drawing.Point(90, 76);
 			this.ComboBoxGain_CH2_32.Name = "ComboBoxGain_CH2_32";
 			this.ComboBoxGain_CH2_32.Size = new System.Drawing.Size(200, 21);

@@ -249,7 +249,7 @@ namespace MineTra
             }
             // Each line runs through states A to P. Any missing delimiter sends it to END with row
             // cleared, so a partial row is never appended.
-            while (line != null)
+            while (!string.IsNullOrEmpty(line))
             {
                 state = "A";
                 if (line.Contains("ACK") && !line.Contains("NAK"))
@@ -274,7 +274,7 @@ namespace MineTra
                                 // The first character of the line is dropped, and the first two
                                 // space-separated fields form the first column.
                                 row = line.Substring(1, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -283,7 +283,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab.ToString();
                             state = "B";
                             break;
@@ -298,7 +298,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -308,7 +308,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -320,7 +320,7 @@ namespace MineTra
                                 row = row + line.Substring(0, i);
                                 // i + 3 - 1 skips the delimiter and one extra character before the
                                 // ">" search.
-                                line = line.Substring(i + 3 - 1, line.Length);
+                                line = line.Substring(i + 3 - 1);
                             }
                             if (NextChar(ref i, line, ">") == false)
                             {
@@ -331,7 +331,7 @@ namespace MineTra
                             // Up to i + 4 is kept: the ">" and three characters after it. The line
                             // resumes at i + 5.
                             row = row + line.Substring(0, i + 4);
-                            line = line.Substring(i + 6 - 1, line.Length);
+                            line = line.Substring(i + 6 - 1);
                             row = row + tab.ToString();
                             state = "C";
                             break;
@@ -343,7 +343,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i + 1);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab.ToString();
                             state = "D";
                             break;
@@ -351,7 +351,7 @@ namespace MineTra
                             // A fixed three-character field, so the log layout must keep this
                             // width at this point.
                             row = row + line.Substring(0, 3) + tab.ToString();
-                            line = line.Substring(3, line.Length);
+                            line = line.Substring(3);
                             state = "E";
                             break;
                         case "E":
@@ -362,7 +362,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab.ToString();
                             state = "F";
                             break;
@@ -370,7 +370,7 @@ namespace MineTra
                             // The fixed two-character fields after the comma values are copied
                             // without a search.
                             row = row + line.Substring(0, 2) + tab.ToString();
-                            line = line.Substring(2, line.Length);
+                            line = line.Substring(2);
                             state = "G";
                             break;
                         case "G":
@@ -381,13 +381,13 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab.ToString();
                             state = "H";
                             break;
                         case "H":
                             row = row + line.Substring(0, 2) + tab.ToString();
-                            line = line.Substring(2, line.Length);
+                            line = line.Substring(2);
                             state = "I";
                             break;
                         case "I":
@@ -400,13 +400,13 @@ namespace MineTra
                             row = row + line.Substring(0, i);
                             // The "@" is left at the start of the line, and state J copies it as
                             // its own column.
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             row = row + tab.ToString();
                             state = "J";
                             break;
                         case "J":
                             row = row + line.Substring(0, 1) + tab.ToString();
-                            line = line.Substring(1, line.Length);
+                            line = line.Substring(1);
                             state = "K";
                             break;
                         case "K":
@@ -417,25 +417,25 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             row = row + tab.ToString();
                             state = "L";
                             break;
                         case "L":
                             row = row + line.Substring(0, 1) + tab.ToString();
-                            line = line.Substring(1, line.Length);
+                            line = line.Substring(1);
                             state = "M";
                             break;
                         case "M":
                             // A fixed six-character field followed by a fixed three-character
                             // field.
                             row = row + line.Substring(0, 6) + tab.ToString();
-                            line = line.Substring(6, line.Length);
+                            line = line.Substring(6);
                             state = "N";
                             break;
                         case "N":
                             row = row + line.Substring(0, 3) + tab.ToString();
-                            line = line.Substring(3, line.Length);
+                            line = line.Substring(3);
                             state = "O";
                             break;
                         case "O":
@@ -448,7 +448,7 @@ namespace MineTra
                             }
                             else
                             {
-                                line = line.Substring(i + 1 - 1, line.Length);
+                                line = line.Substring(i + 1 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -458,7 +458,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -467,7 +467,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab.ToString();
                             state = "P";
                             break;
@@ -480,7 +480,7 @@ namespace MineTra
                             }
                             // Everything from the "T" to the end of the line becomes the last
                             // column, ended with CRLF.
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             line = line.Substring(0, line.Length);
                             row = row + line + "\r\n";
                             FormParameter.Default.RichTextBoxFilter.AppendText(row);
@@ -565,7 +565,7 @@ namespace MineTra
                 }
                 return;
             }
-            while (line != null)
+            while (!string.IsNullOrEmpty(line))
             {
                 state = "A";
                 if (line.Contains("ACK") && !line.Contains("NAK"))
@@ -588,7 +588,7 @@ namespace MineTra
                             else
                             {
                                 row = line.Substring(1, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -597,7 +597,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "B";
                             break;
@@ -610,7 +610,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -620,7 +620,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -630,7 +630,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 3 - 1, line.Length);
+                                line = line.Substring(i + 3 - 1);
                             }
                             if (NextChar(ref i, line, ">") == false)
                             {
@@ -639,7 +639,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i + 4);
-                            line = line.Substring(i + 6 - 1, line.Length);
+                            line = line.Substring(i + 6 - 1);
                             row = row + tab;
                             state = "C1";
                             break;
@@ -653,7 +653,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             row = row + tab;
                             state = "C2";
                             break;
@@ -668,7 +668,7 @@ namespace MineTra
                             // the "<".
                             string str = row + line.Substring(0, i - 3);
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             row = row + tab;
                             state = "C3";
                             break;
@@ -681,13 +681,13 @@ namespace MineTra
                             }
                             // The "<...>" group, including the ">", forms one column.
                             row = row + line.Substring(0, i + 1);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "D";
                             break;
                         case "D":
                             row = row + line.Substring(0, 3) + tab;
-                            line = line.Substring(3, line.Length);
+                            line = line.Substring(3);
                             state = "E";
                             break;
                         case "E":
@@ -698,7 +698,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "F";
                             break;
@@ -707,7 +707,7 @@ namespace MineTra
                             // consumed it. Four characters are copied and the line resumes at 5,
                             // skipping one separator.
                             row = row + "@" + tab + line.Substring(0, 4) + tab;
-                            line = line.Substring(5, line.Length);
+                            line = line.Substring(5);
                             state = "G";
                             break;
                         case "G":
@@ -719,7 +719,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "G1";
                             break;
@@ -731,7 +731,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "G2";
                             break;
@@ -743,7 +743,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "G3";
                             break;
@@ -755,7 +755,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "G4";
                             break;
@@ -774,12 +774,12 @@ namespace MineTra
                         case "H":
                             // Fixed widths of four and then three characters.
                             row = row + line.Substring(0, 4) + tab;
-                            line = line.Substring(4, line.Length);
+                            line = line.Substring(4);
                             state = "I";
                             break;
                         case "I":
                             row = row + line.Substring(0, 3) + tab;
-                            line = line.Substring(3, line.Length);
+                            line = line.Substring(3);
                             state = "O";
                             break;
                         case "O":
@@ -790,7 +790,7 @@ namespace MineTra
                             }
                             else
                             {
-                                line = line.Substring(i + 1 - 1, line.Length);
+                                line = line.Substring(i + 1 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -802,7 +802,7 @@ namespace MineTra
                                 // Unlike ReadAllFile, the two fields after "N" are written as
                                 // separate columns.
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                                 row = row + tab;
                             }
                             if (NextChar(ref i, line, " ") == false)
@@ -812,7 +812,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "P";
                             break;
@@ -823,7 +823,7 @@ namespace MineTra
                                 state = "END";
                                 break;
                             }
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             line = line.Substring(0, line.Length);
                             row = row + line + "\r\n";
                             FormParameter.Default.RichTextBoxFilter.AppendText(row);
@@ -888,7 +888,7 @@ namespace MineTra
             // This reads the text already in the debug view's answer box; this method does not
             // load a file itself.
             line = FormDebugView.Default.RichTextBoxAnswer.Lines[lineIndex];
-            while (line != null)
+            while (!string.IsNullOrEmpty(line))
             {
                 state = "A";
                 // Lines that acknowledge without a NAK carry no data and are skipped before
@@ -918,7 +918,7 @@ namespace MineTra
                                 // i + 2 - 1 = i + 1 resumes just past the delimiter. The same
                                 // offset is used for every field that is followed by one separator
                                 // character.
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -927,7 +927,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "B";
                             break;
@@ -940,7 +940,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -950,7 +950,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -961,7 +961,7 @@ namespace MineTra
                             {
                                 row = row + line.Substring(0, i);
                                 // i + 3 - 1 = i + 2 skips the delimiter and one more character.
-                                line = line.Substring(i + 3 - 1, line.Length);
+                                line = line.Substring(i + 3 - 1);
                             }
                             if (NextChar(ref i, line, ">") == false)
                             {
@@ -973,7 +973,7 @@ namespace MineTra
                             // characters after it. The line then resumes at i + 5, skipping one
                             // more separator.
                             row = row + line.Substring(0, i + 4);
-                            line = line.Substring(i + 6 - 1, line.Length);
+                            line = line.Substring(i + 6 - 1);
                             row = row + tab;
                             state = "C";
                             break;
@@ -985,13 +985,13 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i + 1);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "D";
                             break;
                         case "D":
                             row = row + line.Substring(0, 3) + tab;
-                            line = line.Substring(3, line.Length);
+                            line = line.Substring(3);
                             state = "E";
                             break;
                         case "E":
@@ -1018,13 +1018,13 @@ namespace MineTra
                             }
                             index1++;
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "F";
                             break;
                         case "F":
                             row = row + line.Substring(0, 2) + tab;
-                            line = line.Substring(2, line.Length);
+                            line = line.Substring(2);
                             state = "G";
                             break;
                         case "G":
@@ -1045,13 +1045,13 @@ namespace MineTra
                             }
                             index2++;
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "H";
                             break;
                         case "H":
                             row = row + line.Substring(0, 2) + tab;
-                            line = line.Substring(2, line.Length);
+                            line = line.Substring(2);
                             state = "I";
                             break;
                         case "I":
@@ -1074,13 +1074,13 @@ namespace MineTra
                             row = row + line.Substring(0, i);
                             // i + 1 - 1 = i keeps the "@" at the start of the line, and the next
                             // one-character step copies it into the row.
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             row = row + tab;
                             state = "J";
                             break;
                         case "J":
                             row = row + line.Substring(0, 1) + tab;
-                            line = line.Substring(1, line.Length);
+                            line = line.Substring(1);
                             state = "K";
                             break;
                         case "K":
@@ -1101,13 +1101,13 @@ namespace MineTra
                             }
                             index4++;
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             row = row + tab;
                             state = "L";
                             break;
                         case "L":
                             row = row + line.Substring(0, 1) + tab;
-                            line = line.Substring(1, line.Length);
+                            line = line.Substring(1);
                             state = "M";
                             break;
                         case "M":
@@ -1126,12 +1126,12 @@ namespace MineTra
                             row = row + line.Substring(0, 4) + tab;
                             // The line resumes at 5, skipping the four stored characters and one
                             // separator after them.
-                            line = line.Substring(5, line.Length);
+                            line = line.Substring(5);
                             state = "N";
                             break;
                         case "N":
                             row = row + line.Substring(0, 3) + tab;
-                            line = line.Substring(3, line.Length);
+                            line = line.Substring(3);
                             state = "O";
                             break;
                         case "O":
@@ -1143,7 +1143,7 @@ namespace MineTra
                             else
                             {
                                 // Text before the "N" is dropped without being written to the row.
-                                line = line.Substring(i + 1 - 1, line.Length);
+                                line = line.Substring(i + 1 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -1153,7 +1153,7 @@ namespace MineTra
                             else
                             {
                                 row = row + line.Substring(0, i);
-                                line = line.Substring(i + 2 - 1, line.Length);
+                                line = line.Substring(i + 2 - 1);
                             }
                             if (NextChar(ref i, line, " ") == false)
                             {
@@ -1162,7 +1162,7 @@ namespace MineTra
                                 break;
                             }
                             row = row + line.Substring(0, i);
-                            line = line.Substring(i + 2 - 1, line.Length);
+                            line = line.Substring(i + 2 - 1);
                             row = row + tab;
                             state = "P";
                             break;
@@ -1175,7 +1175,7 @@ namespace MineTra
                             }
                             // The remainder from the "T" to the end of the line goes into the row
                             // unchanged.
-                            line = line.Substring(i + 1 - 1, line.Length);
+                            line = line.Substring(i + 1 - 1);
                             line = line.Substring(0, line.Length);
                             row = row + line + "\r\n";
                             FormParameter.Default.RichTextBoxFilter.AppendText(row);

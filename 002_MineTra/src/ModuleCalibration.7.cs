@@ -214,9 +214,9 @@ namespace MineTra {
                     // value falls outside the int range, the cast throws OverflowException.
                     hexValue = Conversion.Hex((int)System.Math.Round((Convert.ToDecimal(ModuleFactory.PC_P0241.Value) - Convert.ToDecimal(ModuleFactory.PC_P0243.Value)) / new decimal(4000) * new decimal(32768)));
                     // Conversion.Hex writes a negative int as eight two's-complement digits, and
-                    // int.Parse with HexNumber reads those eight digits back as the same negative
-                    // int. The stored value therefore equals the rounded slope, sign included.
-                    ModuleFactory.PC_P0247.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    // uint.Parse with HexNumber reads those eight digits as the 32-bit pattern the
+                    // parameter holds, so a negative slope is stored in two's complement.
+                    ModuleFactory.PC_P0247.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0247");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0247.StringValue;
                 }
@@ -242,7 +242,7 @@ namespace MineTra {
                     // Uses the 25 and 0 points written above; the divisor 2500 matches the 0 - 25
                     // span.
                     hexValue = Conversion.Hex((int)System.Math.Round((Convert.ToDecimal(ModuleFactory.PC_P0239.Value) - Convert.ToDecimal(ModuleFactory.PC_P0241.Value)) / new decimal(2500) * new decimal(32768)));
-                    ModuleFactory.PC_P0246.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0246.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0246");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0246.StringValue;
                 }
@@ -265,7 +265,7 @@ namespace MineTra {
                 {
                     // Uses the 85 and 25 points; the divisor 6000 matches the 25 - 85 span.
                     hexValue = Conversion.Hex((int)System.Math.Round((Convert.ToDecimal(ModuleFactory.PC_P0237.Value) - Convert.ToDecimal(ModuleFactory.PC_P0239.Value)) / new decimal(6000) * new decimal(32768)));
-                    ModuleFactory.PC_P0245.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0245.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0245");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0245.StringValue;
                 }
@@ -398,7 +398,7 @@ namespace MineTra {
                     // resistance paths. Changing one path's scale without the others breaks that
                     // parity.
                     hexValue = Conversion.Hex((int)System.Math.Round((System.Convert.ToDecimal(ModuleFactory.PC_P0230.Value) - Convert.ToDecimal(ModuleFactory.PC_P0232.Value)) / new decimal(4000) * new decimal(32768)));
-                    ModuleFactory.PC_P0236.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0236.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0236");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0236.StringValue;
                 }
@@ -420,7 +420,7 @@ namespace MineTra {
                 try
                 {
                     hexValue = Conversion.Hex((int)System.Math.Round((System.Convert.ToDecimal(ModuleFactory.PC_P0228.Value) - System.Convert.ToDecimal(ModuleFactory.PC_P0230.Value)) / new decimal(2500) * new decimal(32768)));
-                    ModuleFactory.PC_P0235.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0235.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0235");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0235.StringValue;
                 }
@@ -442,7 +442,7 @@ namespace MineTra {
                 try
                 {
                     hexValue = Conversion.Hex((int)System.Math.Round((System.Convert.ToDecimal(ModuleFactory.PC_P0226.Value) - System.Convert.ToDecimal(ModuleFactory.PC_P0228.Value)) / new decimal(6000) * new decimal(32768)));
-                    ModuleFactory.PC_P0234.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0234.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0234");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0234.StringValue;
                 }
@@ -675,7 +675,7 @@ namespace MineTra {
                     // The -40 - 0 slope becomes P0214, 0 - 25 becomes P0213 and 25 - 85 becomes
                     // P0212; the parameter numbers run in reverse of the temperature order.
                     hexValue = Conversion.Hex((int)System.Math.Round((System.Convert.ToDecimal(ModuleFactory.PC_P0210.Value) - System.Convert.ToDecimal(ModuleFactory.PC_P0211.Value)) / new decimal(4000) * new decimal(32768)));
-                    ModuleFactory.PC_P0214.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0214.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0214");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0214.StringValue;
                 }
@@ -699,7 +699,7 @@ namespace MineTra {
                 try
                 {
                     hexValue = Conversion.Hex((int)System.Math.Round((System.Convert.ToDecimal(ModuleFactory.PC_P0209.Value) - System.Convert.ToDecimal(ModuleFactory.PC_P0210.Value)) / new decimal(2500) * new decimal(32768)));
-                    ModuleFactory.PC_P0213.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0213.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0213");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0213.StringValue;
                 }
@@ -723,7 +723,7 @@ namespace MineTra {
                 try
                 {
                     hexValue = Conversion.Hex((int)System.Math.Round((System.Convert.ToDecimal(ModuleFactory.PC_P0208.Value) - System.Convert.ToDecimal(ModuleFactory.PC_P0209.Value)) / new decimal(6000) * new decimal(32768)));
-                    ModuleFactory.PC_P0212.Value = int.Parse(hexValue, NumberStyles.HexNumber);
+                    ModuleFactory.PC_P0212.Value = uint.Parse(hexValue, NumberStyles.HexNumber);
                     ModuleFormParameter.GetParameter("P0212");
                     ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0212.StringValue;
                 }

@@ -613,7 +613,8 @@ namespace MineTra
 			{
 				ModuleCalibration.NextStateInCircuitTest(ModuleCalibration.StatusDeviceManager);
 			}
-			if (ModuleCalibration.RunningIPMCalibration)
+			// The IPM steps wait for their setup lists (WaitStart100mV ...); Done has no next step.
+			if (ModuleCalibration.IPMCalibrationMode != ModuleCalibration.IPMCalibrationState.Done)
 			{
 				ModuleCalibration.NextStateIPM(ModuleCalibration.IPMCalibrationMode);
 			}
@@ -754,6 +755,10 @@ namespace MineTra
 			// Log answers (mode E) and every answer while the user log runs
 			if (LogMode || (frame.Length > 1 && frame[1] == MODE_LOG[0]))
 			{
+				// The communication view keeps each log answer with its time and command (its error
+				// codes are added by TimerC220Answer_Tick); ModuleCalibration.ReadLogfile takes the
+				// IPM calibration's samples from these lines.
+				FormDebugView.Default.RichTextBoxAnswer.AppendText("\"" + DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss.fff") + " TX " + LastCommand.Length + " bytes " + LastCommand + " RX " + frame.TrimEnd('\r') + " NumberOfTry " + NumberOfTry + " TimeOutCounter " + TimeOutCounter + "\r\n");
 				DoLogCommand(frame);
 				CommandAnswered();
 				return true;
@@ -782,6 +787,12 @@ namespace MineTra
 		{
 			int typeStart = Command.IndexOf(Strings.Chr(COMMAND_SEP));
 			return typeStart >= 0 && typeStart + 1 < Command.Length && Command[typeStart + 1] == '2';
+		}
+
+		private static bool IsSystemCommand(string Command)
+		{
+			int typeStart = Command.IndexOf(Strings.Chr(COMMAND_SEP));
+			return typeStart >= 0 && typeStart + 1 < Command.Length && Command[typeStart + 1] == COMMAND_SYSTEM_SAVE[0];
 		}
 
 		/// <summary>
@@ -851,6 +862,11 @@ namespace MineTra
 			if (CommandArrayIndex > 0)
 			{
 				FormParameter.Default.TimerCommandArray.Enabled = true;
+			}
+			else if (IsSystemCommand(LastCommand))
+			{
+				// A save sent on its own (FormParameter's save buttons) ends as a list of one.
+				CommandListDone();
 			}
 		}
 

@@ -8,10 +8,20 @@
 #   (P0417 2736, P0416 13728) are a few counts off and the calibration has to step them.
 #   After every change the loop current (mA) is written to <bench>/loop_mA, the file the Agilent
 #   stand-in (stubs/AgilentStandIn.cs) reads: bench = $STANDIN_BENCH, default /tmp/standin-bench.
+# The IPM's input stage: the log request (mode E) is answered in mode E with channel 1's value as
+# its sensor word P1002 sets it (bits 16..31: 5 resistance, else voltage) and the raw converter
+# counts of the input, from what is connected to it (<bench>/input_volt and input_ohm, written by
+# the calibrators' stand-in stubs/instruments/instruments.py, or by hand):
+#   "V09"|"R09" value (6 hex, uV | mOhm), "00" voltage count (6 hex), "00" resistance count (6 hex)
+#   "@" terminal temperature (4 hex, cK), loop current (4 hex, uA), status (4 hex)
+# This IPM's converter counts 2^24 for 2.5 V / GAIN_V and for 8050 ohm / GAIN_R; each answer adds
+# a dither of -1, 0 or +1 count, so the calibration finds this unit's references.
 
 
 class _C520Bench:
     DAC_4MA, DAC_20MA = 2740, 13732
+    GAIN_V, GAIN_R = 1.0004, 1.001
+    samples = 0
 
     def __init__(self, identity, interface):
         super().__init__(identity, interface)
@@ -23,6 +33,29 @@ class _C520Bench:
         if dac == 0xFFFFFFFF:
             return self.output_ua() / 1000.0
         return 4 + 16.0 * (dac - self.DAC_4MA) / (self.DAC_20MA - self.DAC_4MA)
+
+    def bench(self, name, default):
+        try:
+            with open(os.path.join(os.environ.get("STANDIN_BENCH") or "/tmp/standin-bench", name)) as f:
+                return float(f.read())
+        except (OSError, ValueError):
+            return default
+
+    def feed(self, data):
+        text = bytes(data).decode("latin-1")
+        start, end = text.find(STX), text.find(ETX)
+        if start < 0 or text[start + 1:start + 2] != "E" or end < 0 or text[end + 1:end + 3].upper() != c220_checksum(text[start:end + 1]):
+            return super().feed(data)  # parameters, and the NAK of a bad frame
+        self.samples += 1
+        volt, ohm = self.bench("input_volt", 0.0), self.bench("input_ohm", 1e9)
+        kind, value = ("R", ohm * 1000) if int(self.value("P1002"), 16) >> 16 == 5 else ("V", volt * 1e6)
+        return self.answer("E", "00", "%s09%06X,00%06X,00%06X@%04X,%04X,0000" % (
+            kind, min(int(round(value)), 0xFFFFFF), self.count(volt / 2.5 * self.GAIN_V),
+            self.count(ohm / 8050.0 * self.GAIN_R), self.terminal_ck, int(round(self.loop_ma() * 1000))))
+
+    def count(self, fraction):
+        """A converter count (24 bits) of the fraction of full scale, with the dither of this answer."""
+        return min(max(int(round(fraction * (1 << 24))) + self.samples % 3 - 1, 0), 0xFFFFFF)
 
     def dump(self):
         super().dump()

@@ -23,7 +23,7 @@ namespace Tests.MineTra
     {
         static readonly string state = Path.Combine(Instruments.Dir, "c520.json");
         static Calibration520Tests() => Environment.SetEnvironmentVariable("C220_STATE", state);
-        readonly Instruments bench = new Instruments(calibrators: false);  // before the stand-in: its loop_mA
+        readonly Instruments bench = new Instruments();  // before the stand-in: its loop_mA; the Martel sources the voltages
         readonly StandIn standIn = new StandIn("C220X     ", play: "C520CAL");
         readonly string user = Path.Combine(Instruments.Dir, "C520.usr");
         readonly FormCalibration520 form = FormCalibration520.Default;
@@ -51,6 +51,7 @@ namespace Tests.MineTra
                 }
             };
             answer.Start();
+            FormMartel3001.Default.Show();  // the bench's voltage source, its port from CalibParameter\ComPort
             StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
             FormAgilent.Default.SelfTest();     // the meter's identity heads the log
             File.WriteAllText(user, "P0103 TANK 7\r\nP0101 7\r\n");
@@ -69,21 +70,28 @@ namespace Tests.MineTra
             answer.Dispose();
             Registry.SetValue(form.RegisterParameters, "HART_Use_SerialFile", "false");  // the registry outlives the class
             form.Close();
+            FormMartel3001.Default.CloseMartelComPort();
             FormCommunication.Default.CloseC220Comport();
             standIn.Dispose();
             bench.Dispose();
         }
 
         /// <summary>Runs the timers until done or 40 s; Mono raises no DataReceived: the C220 channel's handler is called.</summary>
-        bool Run(Func<bool> done)
+        static bool Run(Func<bool> done)
         {
-            for (var end = DateTime.Now.AddSeconds(40); DateTime.Now < end;)
-                if (StandIn.Pump(() =>
-                {
-                    FormCommunication.Default.Serialport_DataReceived_C220(null, null);
-                    return done();
-                })) return true;
-            return false;
+            for (var end = DateTime.Now.AddSeconds(40); !done() && DateTime.Now < end; System.Threading.Thread.Sleep(2))
+            {
+                Application.DoEvents();
+                FormCommunication.Default.Serialport_DataReceived_C220(null, null);
+            }
+            return done();
+        }
+
+        /// <summary>The operator has done what the status line asked: the run goes on to its next request.</summary>
+        void Continue(string next)
+        {
+            form.ButtonContinue_Click(null, null);
+            Assert.True(Run(() => form.TextBoxStatusCalibration.Text == next && form.ButtonContinue.Enabled), form.RichTextBoxAutoCalibration_520.Text);
         }
 
         JObject Device() => JObject.Parse(File.ReadAllText(state));
@@ -91,13 +99,18 @@ namespace Tests.MineTra
         [Fact]
         public void C520OutputIsCalibratedAgainstTheMeter()
         {
+            FormParameter.Default.TextBoxNumberOfSamples.Text = "300";  // the operator's log length per IPM point
             form.ButtonStart_Click(null, null);
             Assert.True(Run(() => form.ButtonContinue.Enabled), form.RichTextBoxAutoCalibration_520.Text);
-            // the OPM is calibrated; the IPM waits for the voltage source: the operator stops here
+            // the OPM is calibrated; the IPM waits for the voltage source (the Martel, driven by the program)
             Assert.Equal("CONNECT VOLTAGE", form.TextBoxStatusCalibration.Text);
-            form.ButtonStop_Click(null, null);
-            Assert.True(Run(() => !form.TimerCalibrationManager.Enabled));
-            Assert.True(form.ButtonStart.Enabled);
+            Continue("CONNECT RESISTANCE");
+            bench.Write("input_volt", "0");     // the operator takes the Martel off the input
+            bench.Write("input_ohm", "400");    // and connects the 400 ohm resistor
+            Continue("DISCONNECT INSTRUMENTS");
+            form.ButtonContinue_Click(null, null);
+            Assert.True(Run(() => !form.TimerCalibrationManager.Enabled), form.RichTextBoxAutoCalibration_520.Text);
+            Assert.Equal("READY", form.TextBoxStatusCalibration.Text);
 
             string log = form.RichTextBoxAutoCalibration_520.Text;
             Assert.Contains("Agilent Technologies", log);
@@ -108,7 +121,19 @@ namespace Tests.MineTra
             Assert.Contains("FinalCurrent(20mA)= 200000", log);
             Assert.Contains("Checked 20mA current = 20000", log);
             Assert.Contains("END OPM CALIBRATION", log);
-            Assert.Contains("STOP", log);
+            // the medians of the device's log (its converter counts 2.5 V / 1.0004 full scale), the references
+            // 2.5 V / 1.0004 and their slopes over temperature (negative: two's complement)
+            Assert.Contains("Median100mV = 671357", log);
+            Assert.Contains("P0239 = 002621B8", log);
+            Assert.Contains("P0247 = FFFF95BA", log);
+            Assert.Contains("Median1000mV = 6713571", log);
+            Assert.Contains("P0228 = 002621B8", log);
+            Assert.Contains("P0209 = 007AB5E7", log);          // 8050 ohm / 1.001
+            Assert.Contains("Transfer User parameters ready", log);
+            var saved = Device()["saved"];                      // the references and the user file saved in the device
+            Assert.Equal("002621B8", (string)saved["P0239"]);
+            Assert.Equal("007AB5E7", (string)saved["P0209"]);
+            Assert.Equal("TANK 7", (string)Device()["params"]["P0103"]);
             Assert.Equal("TANK 7", ModuleUser.PC_P0103.Value.ToString().Trim());  // from the user file
             // the trims the stand-in's OPM needs for 4 and 20 mA; the DAC back on the measurement
             var device = Device()["params"];
