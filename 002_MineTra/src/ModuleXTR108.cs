@@ -141,8 +141,8 @@ namespace MineTra
         public static int PGA_1_Range5_MIN_SPANN = 631;
         public static int PGA_1_Range5_MAX_SPANN = 800;
 
-		public static float LowCalibrationPoint;
-		public static float HighCalibrationPoint;
+		public static float LowCalibrationPoint => (float)FormFacoryCalibrationMicroPAQ.Default.LowCalibrationPoint;
+		public static float HighCalibrationPoint => (float)FormFacoryCalibrationMicroPAQ.Default.HighCalibrationPoint;
 		public const int STATIC_ZERO = 1;
 		public const int FLOATING_ZERO = 2;
 		public const int STATIC_ZERO_CRYO = 3;

@@ -54,6 +54,7 @@ namespace MineTra
 				FormAgilent.Default.Show();
 				FormAgilent.Default.SelfTest();
 			}
+			FormFacoryCalibrationMicroPAQ.Default.Show();	// its Load reads the limits and the factory settings
 			FormCalibrationControl.Default.Show();
 			Hide();
 		}

@@ -6,7 +6,7 @@
 #                     "C220X" STX <command> ETX <byte sum STX..ETX, 2 hex digits> TAB
 #
 # ---- State (all in memory; with DEV201_STATE=<file> it is also written to that JSON file after
-#      every command, so another stand-in or a test can read it)
+#      every command and whenever its loop current changes, so another stand-in or a test can read it)
 #   ee         the EE memory as the program reads it: 1024 characters. Numbers are kept as hex
 #              text (two characters a byte), texts (tag, ranges, name) as the characters written.
 #              Character offsets:
@@ -29,23 +29,27 @@
 #   input_ohm  the RTD at the input: DEV201_INPUT_OHM, a number of ohm or the name of a file holding
 #              one (read at each use); default 100 (0 degC)
 #
-# ---- Output current (current_ma(), also in the state file as "current_ma")
-#   gain   A    = 6.25 * 2 ** (reg6 & 7)             (PGA step, as ModuleXTR108's A[] table)
-#   span   Iref = s(reg11) * 16 + s(reg10)           (coarse * 16 + signed fine, s() = signed byte,
-#   zero   Zero = s(reg13) * 16 + s(reg12)            as FormRegisterControl.BuildIntegerRegister)
-#   R0     = 100 ohm * (1 + (Zero - ZERO0) / 4096)   (input giving 4 mA)
-#   I      = 4 mA + 16 mA * (A / 100) * (1 + (Iref - IREF0) / 1024) * (R - R0) / 38.51 ohm
+# ---- Output current (current_ma(); in the state file as "current_ma", which is rewritten whenever
+#      the input or the registers change, so a meter reading the file follows the calibrator at once)
+#   The XTR108 in its 2-wire loop, with the board's resistors Rset 12.1 kohm, Rvi 6.34 kohm and
+#   Rlin 22.1 kohm (s() = signed byte, R = input_ohm):
+#   Iset  = 1.193 V / Rset
+#   Iref  = Iset * (5 + s(reg11) / 64 + s(reg10) / 1024)            excitation (coarse, fine DAC)
+#   Izero = 5.965 V / (8 * Rvi) * (35 + s(reg13) / 4 + s(reg12) / 64)  zero (coarse, fine DAC)
+#   A     = 6.25 * 2 ** (reg6 & 7)                                  PGA gain
+#   RZ    = the board's zero resistor chosen by reg8 & 7 (ZERO_OHM; codes 0, 6, 7: none, 0 ohm)
+#   G     = reg14 / (16 * Rlin)                                     linearisation feedback
+#   I     = Izero + 50 * A * Iref * (R - RZ) / (Rvi * (1 - G * (R - RZ)))
 #   limited to 3.6 .. 23.0 mA; an open (> 10 kohm) or shorted (< 1 ohm) input gives 23.0 mA when
-#   register 7 is not 0 (up scale), else 3.6 mA.
-#   IREF0 = 387 and ZERO0 = -44 are the default image (LoadDefault: 01 14 04 FF 03 03 73 11 14 FC
-#   88 57), so that image with a Pt100 gives 4 mA at 0 degC and 20 mA at 100 degC.
+#   register 7 is not 0 (up scale), else 3.6 mA. The default image (LoadDefault: 01 14 04 FF 03 03
+#   73 11 14 FC 88 57) with a Pt100 gives about 4 mA at 0 degC and 20 mA at 100 degC.
 #
 # ---- Answers
 #   SPI:    STX <data> <16-bit byte sum of STX and data, 4 hex digits> CR
 #   RS-485: STX <data> ETX <8-bit byte sum STX..ETX, 2 hex digits> CR
 #   A read answers its data, a write answers ACK; a malformed command (unknown, wrong checksum, data
 #   not hex where hex is stored, empty write) answers NAK and changes nothing.
-import json
+import json, threading
 
 ACK, NAK = 0x06, 0x15
 EE_SIZE = 1024
@@ -62,7 +66,7 @@ def _s8(v):
 
 class T201(Device):
     LINK = "SPI"
-    IREF0, ZERO0 = 387, -44
+    ZERO_OHM = (0, 80.31, 90.19, 100, 109.73, 119.4, 0, 0)  # static-zero board: -50 .. 50 degC
     FACTORY = "860406" + "240315" + "000123" + "00"   # factory 86, product 04, software 06, date, serial, PC
     NAME = "201     01"
     CUSTOM = "     Factory Tag 373 273 3   0 1 0.00 0.001"
@@ -76,6 +80,9 @@ class T201(Device):
         self.put(0x040, self.table(4000, 20000, 20000))
         self.put_custom(self.CUSTOM)
         self.registers = [int(REG_DEFAULT[i:i + 2], 16) for i in range(0, 32, 2)]
+        self.lock, self.saved_ma = threading.Lock(), None
+        if os.environ.get("DEV201_STATE"):
+            threading.Thread(target=self.follow, daemon=True).start()
 
     # ---- the EE memory
     def put(self, at, text):
@@ -111,20 +118,30 @@ class T201(Device):
         r, reg = self.input_ohm(), self.registers
         if r > 10000 or r < 1:
             return 23.0 if reg[7] else 3.6
+        iref = 1.193 / 12100 * (5 + _s8(reg[11]) / 64.0 + _s8(reg[10]) / 1024.0)
+        izero = 5.965 / (8 * 6340) * (35 + _s8(reg[13]) / 4.0 + _s8(reg[12]) / 64.0)
         a = 6.25 * 2 ** (reg[6] & 7)
-        iref = _s8(reg[11]) * 16 + _s8(reg[10])
-        zero = _s8(reg[13]) * 16 + _s8(reg[12])
-        r0 = 100.0 * (1 + (zero - self.ZERO0) / 4096.0)
-        i = 4 + 16 * (a / 100.0) * (1 + (iref - self.IREF0) / 1024.0) * (r - r0) / 38.51
+        rz = self.ZERO_OHM[reg[8] & 7]
+        g = reg[14] / (16.0 * 22100)
+        i = 1000 * (izero + 50 * a * iref * (r - rz) / (6340 * (1 - g * (r - rz))))
         return min(max(i, 3.6), 23.0)
+
+    def follow(self):  # the state file follows the input and the registers
+        while True:
+            time.sleep(0.02)
+            if round(self.current_ma(), 4) != self.saved_ma:
+                self.save_state()
 
     def save_state(self):
         path = os.environ.get("DEV201_STATE")
         if path:
-            with open(path, "w") as f:
-                json.dump({"link": self.LINK, "ee": self.get(0, EE_SIZE),
-                           "registers": ["%02X" % v for v in self.registers],
-                           "input_ohm": self.input_ohm(), "current_ma": round(self.current_ma(), 4)}, f, indent=1)
+            with self.lock:
+                self.saved_ma = round(self.current_ma(), 4)
+                with open(path + ".new", "w") as f:
+                    json.dump({"link": self.LINK, "ee": self.get(0, EE_SIZE),
+                               "registers": ["%02X" % v for v in self.registers],
+                               "input_ohm": self.input_ohm(), "current_ma": self.saved_ma}, f, indent=1)
+                os.replace(path + ".new", path)
 
     def set_registers(self, text):  # registers 4..15
         if len(text) != 24 or not _hex(text):
@@ -185,6 +202,7 @@ class T201Spi(T201):
 class T201Rs485(T201):
     """RS-485: STX frames with the byte-sum checksum."""
     LINK = "RS485"
+    ZERO_OHM = (0, 84.27, 92.16, 100, 107.79, 115.54, 0, 0)  # floating-zero board: -40 .. 40 degC
     NAME = "201 OEM 01"
     VERSION = "201OEM V1.07"
     SECTORS = {0x1A: 0x340, 0x1E: 0x380}  # SW/SR sectors: customer (64 chars), factory record

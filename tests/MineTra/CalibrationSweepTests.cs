@@ -46,14 +46,15 @@ namespace Tests.MineTra
                 sweep.ButtonStop_Click(null, null);
                 StandIn.Pump(() => !sweep.TimerManager.Enabled);
 
-                var cells = row();   // zero point, low level, current there, current at the low level, Zero, IRef
+                var cells = row();   // zero point, low level, current at the zero point, current at the low level, Zero, IRef
                 Assert.True(cells.Length >= 7, sweep.RichTextBoxRegisterTest.Text);
                 Assert.Equal(sweep.ComboBoxLowLevel.Text, cells[0]);
                 var state = JObject.Parse(File.ReadAllText(Environment.GetEnvironmentVariable("DEV201_STATE")));
                 var reg = state["registers"].Select(r => (string)r).ToArray();
                 Assert.Equal(sweep.BuildIntegerRegister(reg[13], reg[12]).ToString(), cells[4]);
                 Assert.Equal(sweep.BuildIntegerRegister(reg[11], reg[10]).ToString(), cells[5]);
-                Assert.InRange(decimal.Parse(cells[2], CultureInfo.InvariantCulture), 3.6m, 23m);
+                Assert.InRange(decimal.Parse(cells[2], CultureInfo.InvariantCulture), 3.99m, 4.01m);  // 4 mA at the zero point
+                Assert.InRange(decimal.Parse(cells[3], CultureInfo.InvariantCulture), 16m, 20m);      // following the input up
                 sweep.Close();
                 martel.CloseMartelComPort();
             }
