@@ -364,6 +364,7 @@ namespace MineTra
                     }
                     break;
                 case USBSoftwareDownLoad.VerifyProgram:
+                    FormParameter.Default.LabelAnswerString.Text = "";
                     FormMCC.Default.ButtonVerifyMonitor_Click(null, null);
                     FormMCC.Default.TextBoxImonStatus.Text = "Verify";
                     USBSoftwareState = USBSoftwareDownLoad.WaitVerifyProgram;

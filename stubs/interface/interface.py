@@ -5,7 +5,8 @@ It opens a pseudo-terminal, links it under a name that Mono's SerialPort.GetPort
 (default /dev/ttyUSB9), writes the FTDI registry values that point at it into Mono's registry files
 ($MONO_REGISTRY_PATH, else /etc/mono/registry) and answers as the interface does:
   idle (after start and after "OFF USB")  sends the keep-alive line INORICON every 100 ms,
-                          pausing for 1 s after each input
+                          pausing for 1 s after each input (3 s after "OFF USB": the program's
+                          connect polls, one a second, come first)
   "\\r<command>\\n" frames:
     Symeza USB On          the interface goes on (keep-alive stops), no answer
     Device connected[ ?]   answers the identity of the connected device (10 characters)
@@ -18,7 +19,9 @@ It opens a pseudo-terminal, links it under a name that Mono's SerialPort.GetPort
   other bytes              go to the device
 The device is chosen by --device (the identity); DEVICES maps an identity to its class, and Device
 (the default) stores what is written and returns it when read: an echo. A later stand-in of a
-transmitter subclasses Device and registers itself in DEVICES.
+transmitter subclasses Device and registers itself in DEVICES. KIT_MONITOR, if a plugin sets it,
+is the interface's own monitor: it is asked first about every command (take(text) gives the answer,
+or None to leave it to the interface), and while it runs (.running) there is no keep-alive.
 
   python3 stubs/interface/interface.py [--port /dev/ttyUSB9] [--device PT1003W_01]
         [--version "V  1.2.07E"] [--pid 6001|BE10] [--play NAME]
@@ -55,6 +58,7 @@ class Device:
 
 DEVICES = {}  # identity (10 characters, space-padded) -> Device subclass; others get Device
 PLAYS = {}  # name -> Device subclass, chosen by --play (the transmitter behind the identity)
+KIT_MONITOR = None  # the interface's own monitor: a class(interface), see above
 # Each dev_*.py beside this file plays a family of transmitters: it runs in this module's namespace,
 # subclasses Device and registers its classes in PLAYS (and DEVICES).
 for _f in sorted(os.listdir(os.path.dirname(os.path.abspath(__file__)))):
@@ -66,7 +70,9 @@ class Interface:
     def __init__(self, master, slave, identity, version, play=None):
         self.master, self.slave, self.version = master, slave, version
         self.device = (PLAYS[play] if play else DEVICES.get(identity, Device))(identity, self)
+        self.monitor = KIT_MONITOR(self) if KIT_MONITOR else None
         self.on = False
+        self.quiet = 0.9
         self.frame = None
         self.last_keepalive = self.last_input = 0.0
 
@@ -83,7 +89,10 @@ class Interface:
 
     def command(self, text):
         cmd = text.strip("\r\n\t ")
-        if cmd == "Symeza USB On":
+        answer = self.monitor.take(text) if self.monitor else None
+        if answer is not None:
+            self.send(answer)
+        elif cmd == "Symeza USB On":
             self.on = True
         elif cmd.startswith("Device connected"):
             self.on = True
@@ -93,7 +102,7 @@ class Interface:
         elif cmd == "VER.CONF":
             self.send((self.version + "\n").encode("latin-1"))
         elif cmd == "OFF USB":
-            self.on = False
+            self.on, self.quiet = False, 3.0
         elif cmd.startswith("C220X"):
             self.send(self.device.feed(text[text.index("C220X") + 5:].encode("latin-1")))
         elif cmd:
@@ -122,7 +131,8 @@ class Interface:
             self.send(self.device.feed(raw))
 
     def idle(self):
-        if self.on or time.time() - max(self.last_keepalive, self.last_input + 0.9) < 0.1:
+        if self.on or (self.monitor and self.monitor.running) or \
+                time.time() - max(self.last_keepalive, self.last_input + self.quiet) < 0.1:
             return
         self.last_keepalive = time.time()
         queued = struct.unpack("i", fcntl.ioctl(self.slave, termios.FIONREAD, b"\0" * 4))[0]

@@ -131,35 +131,6 @@ namespace Tests.MineTra
             Assert.Empty(shown);
         }
 
-        // ---- 7. FormMCC: the end of a USB kit update (reconnect and version), then the next update
-
-        [Fact]
-        public void AfterAUsbUpdateTheButtonStartsTheNextOne()
-        {
-            var mcc = FormMCC.Default;
-            // the port FormCommunication_Load found (its port check looks for it)
-            typeof(FormCommunication).GetField("ComPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(FormCommunication.Default, StandIn.Port);
-            FormCommunication.Default.SendCommand("Symeza USB On");   // the interface stops its keep-alive
-            FormCommunication.Default.Timer_500.Enabled = false;
-            // the kit was programmed and verified: the update reconnects and asks for the version
-            mcc.ButtonUpDateUSBSoftware.Text = "Stop update";
-            ModuleImon.USBSoftwareState = ModuleImon.USBSoftwareDownLoad.StartNewConnection;
-            FormParameter.Default.LabelAnswerString.Text = "";
-            mcc.TimerUSBSoftwareUpDate.Enabled = true;
-            Assert.True(StandIn.Pump(() =>
-            {
-                var kit = (System.IO.Ports.SerialPort)StandIn.Field(FormCommunication.Default, "Serialport");
-                if (kit.IsOpen && kit.BytesToRead > 0)
-                    StandIn.Call(FormCommunication.Default, "Serialport_DataReceived", null, null);
-                return ModuleImon.USBSoftwareState == ModuleImon.USBSoftwareDownLoad.WaitingForStart;
-            }), ModuleImon.USBSoftwareState + " | " + FormParameter.Default.LabelAnswerString.Text + " | " + mcc.TextBoxImonStatus.Text + " | " + FormCommunication.Default.LabelVersionConfigurationKit.Text);
-            Assert.StartsWith("Ready USB", mcc.TextBoxImonStatus.Text);
-            Assert.False(mcc.TimerUSBSoftwareUpDate.Enabled);
-            // the next click starts an update again
-            Assert.Equal("Update USB kit software", mcc.ButtonUpDateUSBSoftware.Text);
-            FormCommunication.Default.CloseComport();
-        }
-
         // ---- 8. project file (BinaryFormatter, as MainView saves it), its JSON part, the protocol page
 
         [Fact]

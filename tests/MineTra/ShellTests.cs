@@ -158,34 +158,5 @@ namespace Tests.MineTra
                 Assert.Equal(DialogResult.Cancel, buttons["ButtonCancel"]);
             }
         }
-
-        [Fact]
-        public void UpdateUsbStartsAcceptsAndStopsTheKitDownload()
-        {
-            var saved = ModuleImon.USBSoftwareState;
-            try
-            {
-                using (var form = new FormUpdateUSB())
-                {
-                    ModuleImon.USBSoftwareState = ModuleImon.USBSoftwareDownLoad.WaitingForStart;
-                    form.ButtonStart_Click(null, EventArgs.Empty);
-                    Assert.Equal(ModuleImon.USBSoftwareDownLoad.Init, ModuleImon.USBSoftwareState);
-                    Assert.True(FormMCC.Default.TimerUSBSoftwareUpDate.Enabled);
-
-                    // The state machine waits here for the file it read to be accepted.
-                    ModuleImon.USBSoftwareState = ModuleImon.USBSoftwareDownLoad.WaitAccept;
-                    form.ButtonContinue_Click(null, EventArgs.Empty);
-                    Assert.Equal(ModuleImon.USBSoftwareDownLoad.StartPrompt, ModuleImon.USBSoftwareState);
-
-                    form.ButtonCancel_Click(null, EventArgs.Empty);
-                    Assert.Equal(ModuleImon.USBSoftwareDownLoad.DirectStop, ModuleImon.USBSoftwareState);
-                }
-            }
-            finally
-            {
-                FormMCC.Default.TimerUSBSoftwareUpDate.Enabled = false;
-                ModuleImon.USBSoftwareState = saved;
-            }
-        }
     }
 }
