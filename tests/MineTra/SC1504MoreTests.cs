@@ -133,12 +133,7 @@ namespace Tests.MineTra
                     data.Rows.Add("138.5", "100");
                     Click(form, "buttonSaveTabel_Click");
                     Assert.Equal("", Errors(form));
-                    Module1.Password = "1234";
-                    var written = form.Transmitter;
-                    status = written.InitWriteToTransmitter();
-                    if (status == CommunicationStatus.Done)
-                        status = SC1504StandIn.Until(written.TryWaitForWriteComplete);
-                    SC1504StandIn.Done(status);
+                    SC1504StandIn.Write(form);
                 }
                 t = SC1504StandIn.Read<TransmitterBase>(deviceId, out status);
                 SC1504StandIn.Done(status);

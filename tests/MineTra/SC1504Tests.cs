@@ -135,6 +135,17 @@ namespace Tests.MineTra
             Assert.True(status == CommunicationStatus.Done && Shown.Count == 0, string.Join(" | ", new[] { status.ToString() }.Concat(Shown).Concat(status == CommunicationStatus.Done ? new string[0]
                 : new[] { "last answer " + (FormCommunication.AnswerFrom_9600_Port + FormCommunication.AnswerFrom_RS485_Port).Replace('\u0002', '<').Replace('\u0003', '>').Replace('\u0004', '.') })));
 
+        /// <summary>MainView's write of the form's transmitter, with the password the user gave.</summary>
+        public static void Write(FormTransmitter form)
+        {
+            Module1.Password = "1234";
+            var written = form.Transmitter;
+            var status = written.InitWriteToTransmitter();
+            if (status == CommunicationStatus.Done)
+                status = Until(written.TryWaitForWriteComplete);
+            Done(status);
+        }
+
         /// <summary>The form MainView hosts for the transmitter, shown in a host window (its Load runs).</summary>
         public static T Show<T>(TransmitterBase t, string deviceId) where T : FormTransmitter
         {
@@ -204,12 +215,7 @@ namespace Tests.MineTra
                     Get(form, "TextTag").Text = "Boiler 3";
                     Get(form, "TextBoxRangeUpper").Text = "150";
                     Assert.Equal("", Errors(form));
-                    Module1.Password = "1234";
-                    var written = form.Transmitter;
-                    status = written.InitWriteToTransmitter();
-                    if (status == CommunicationStatus.Done)
-                        status = SC1504StandIn.Until(written.TryWaitForWriteComplete);
-                    SC1504StandIn.Done(status);
+                    SC1504StandIn.Write(form);
                 }
                 t = SC1504StandIn.Read<TransmitterBase>(deviceId, out status);
                 SC1504StandIn.Done(status);
