@@ -288,10 +288,10 @@ namespace MineTra
 					}
 					else
 					{
-						// Without the Martel calibrator, 4 + 2 lands on mode 6, so the read-wait
-						// in case 4 and the low-current reading in case 5 are both passed over.
-						// Cases 8 and 13 skip ahead the same way.
-						DoOneMeasureMode = DoOneMeasureMode + 2;
+						// Without the Martel calibrator, 4 + 1 lands on mode 5: only the Martel's
+						// read-wait in case 4 is passed over and the multimeter is read in case 5.
+						// Cases 8, 13 and 18 skip ahead the same way.
+						DoOneMeasureMode = DoOneMeasureMode + 1;
 					}
 					
 					break;
@@ -385,7 +385,7 @@ namespace MineTra
 					}
 					else
 					{
-						DoOneMeasureMode = DoOneMeasureMode + 2;
+						DoOneMeasureMode = DoOneMeasureMode + 1;
 					}
 					
 					break;
@@ -481,7 +481,7 @@ namespace MineTra
 					}
 					else
 					{
-						DoOneMeasureMode = DoOneMeasureMode + 2;
+						DoOneMeasureMode = DoOneMeasureMode + 1;
 					}
 					
 					break;
@@ -575,7 +575,7 @@ namespace MineTra
 					}
 					else
 					{
-						DoOneMeasureMode = DoOneMeasureMode + 2;
+						DoOneMeasureMode = DoOneMeasureMode + 1;
 					}
 					
 					break;

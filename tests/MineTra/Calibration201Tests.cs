@@ -19,7 +19,7 @@ namespace Tests.MineTra
     public class Calibration201Tests : StandIn201, IDisposable
     {
         const string Key = "HKEY_CURRENT_USER\\Software\\Symeza\\201_CalibrationParameters\\201\\";
-        static readonly string[] Names = { "MySerialNumberFile", "MyTempLogFile", "MicroPaqLastSerialNumber", "MinLimit", "MaxLimit" };
+        static readonly string[] Names = { "MySerialNumberFile", "MyTempLogFile", "MicroPaqLastSerialNumber", "MinLimit", "MaxLimit", "MyComPort" };
         readonly object[] saved = Array.ConvertAll(Names, n => Registry.GetValue(Key, n, null));
         readonly string dir = Environment.CurrentDirectory;
         readonly string snr = Path.Combine(Instruments.Dir, "a.snr"), temp = Path.Combine(Instruments.Dir, "a.temp");
@@ -47,6 +47,9 @@ namespace Tests.MineTra
             FormMartel3001.Default.CloseMartelComPort();
             if (FormMartel3001.Default.Visible)
                 FormMartel3001.Default.Close();                 // the next bench's Martel starts with its loop off
+            FormFluke525A.Default.CloseFluke525APort();
+            if (FormFluke525A.Default.Visible)
+                FormFluke525A.Default.Close();
             var communication = FormCommunication.Default;
             communication.Hide();
             communication.Load -= communication.FormCommunication_Load;
@@ -62,41 +65,41 @@ namespace Tests.MineTra
         }
 
         /// <summary>
-        /// A new device (factory record all F) calibrated as the technician starts it: the Martel
-        /// chosen on StartCalibration201, the product on FormCalibrationControl, Start; the run is
+        /// A new device (factory record all F) calibrated as the technician starts it: the Martel (or
+        /// the Fluke 525A with the Agilent 34410A) chosen on StartCalibration201, the product on FormCalibrationControl, Start; the run is
         /// pumped until it waits (done or failed), the Martel's answers handed to its form (Mono
         /// raises no DataReceived) and the warm-up sampled every 50 ms instead of every 10 s.
         /// </summary>
-        FormFacoryCalibrationMicroPAQ Calibrate(string product)
+        FormFacoryCalibrationMicroPAQ Calibrate(string product, bool martel = true)
         {
             using (var answer = new Answer(DialogResult.OK))
             {
-                var run = Run(product);
+                var run = Run(product, martel);
                 Assert.Empty(answer.Shown);
                 return run;
             }
         }
 
-        static FormFacoryCalibrationMicroPAQ Run(string product)
+        static FormFacoryCalibrationMicroPAQ Run(string product, bool martel)
         {
             ModuleMicoPAQ.TypeOf201 = "RS485";
             FormCalibration.Default.ButtonClearFacory_Click(null, null);
             Assert.True(StandIn.Pump(() => Module1.CommandStatus == "DONE"));
             var communication = FormCommunication.Default;     // set up by the base as its Load would; no WPF view
             communication.Load -= communication.FormCommunication_Load;
-            StartCalibration201.Default.RadioButtonMartel.Checked = true;
+            (martel ? StartCalibration201.Default.RadioButtonMartel : StartCalibration201.Default.RadioButtonAgilent33410).Checked = true;
             StartCalibration201.Default.ButtonStart_Click(null, null);
             FormCalibrationControl.Default.ComboBoxTypeOf201.SelectedItem = product;
             FormCalibrationControl.Default.ButtonStart_Click(null, null);
 
             var run = FormFacoryCalibrationMicroPAQ.Default;
-            var martel = FormMartel3001.Default;
+            var form = FormMartel3001.Default;
             Func<bool> waiting = () =>
             {
                 if (run.WarmingUpStateMode == FormFacoryCalibrationMicroPAQ.WarmingUpStateDef.Measuring && run.TimerWarmingUp.Interval > 50)
                     run.TimerWarmingUp.Interval = 50;
-                if (martel.Martel_3001ComPort.IsOpen && martel.Martel_3001ComPort.BytesToRead > 0)
-                    martel.Serialport_DataReceived_Martel_3001_Comport(martel.Martel_3001ComPort, null);
+                if (form.Martel_3001ComPort.IsOpen && form.Martel_3001ComPort.BytesToRead > 0)
+                    form.Serialport_DataReceived_Martel_3001_Comport(form.Martel_3001ComPort, null);
                 return run.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationWait;
             };
             for (var end = DateTime.Now.AddSeconds(60); !waiting() && DateTime.Now < end;) StandIn.Pump(waiting);
@@ -122,6 +125,18 @@ namespace Tests.MineTra
             Assert.StartsWith("00000042\t", File.ReadAllLines(snr)[1]);
             Assert.Equal("42", FormCalibration.Default.TextBoxSerialNumber.Text);
             Assert.Equal(6, File.ReadAllLines(temp)[0].Split('\t').Length);   // serial, start, current, stop, current, time
+        }
+
+        [Fact]
+        public void WithTheFlukeAndAgilentEachPointIsMeasuredThroughTheMeter()
+        {
+            Registry.SetValue(Key, "MyComPort", bench.Fluke);     // the Fluke's port as its form stores it
+            var run = Calibrate("OEM 201 - Fixed 0 - 100", martel: false);
+            Assert.True(FormCalibrationControl.Default.TextBoxCalibrationStatus.Text == "READY OK", FormCalibrationControl.Default.RichTextBoxInfo.Text);
+            Assert.Equal("138.51", File.ReadAllText(Path.Combine(Instruments.Dir, "input_ohm")).Trim());   // sourced by the Fluke
+            Assert.InRange(int.Parse(FormAgilent.Default.TextBoxDCV.Text), 199800, 200200);    // 20 mA across the meter's 10 ohm shunt
+            Assert.Equal(decimal.Parse(FormAgilent.Default.TextBoxDCV.Text) / 10000m, decimal.Parse(run.LabelFinallyResult.Text, System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(Registers + Registers, EE.Substring(0, 64));
         }
 
         [Fact]
