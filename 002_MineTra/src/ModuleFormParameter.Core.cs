@@ -775,7 +775,7 @@ namespace MineTra
 			int dataStart = frame.IndexOf(Strings.Chr(DATA_FIELD_SEP));
 			int dataEnd = frame.IndexOf(Strings.Chr(ETX));
 			string data = dataStart >= 0 && dataEnd > dataStart ? frame.Substring(dataStart + 1, dataEnd - dataStart - 1) : "";
-			if (data.Length > 0 && IsReadCommand(LastCommand))
+			if (data.Length > 0 && CommandType(LastCommand) == '2')
 			{
 				TakeParameterAnswer(data);
 			}
@@ -783,16 +783,11 @@ namespace MineTra
 			return true;
 		}
 
-		private static bool IsReadCommand(string Command)
+		/// <summary>The command's type character (read "2", system save ...), or NUL.</summary>
+		private static char CommandType(string Command)
 		{
 			int typeStart = Command.IndexOf(Strings.Chr(COMMAND_SEP));
-			return typeStart >= 0 && typeStart + 1 < Command.Length && Command[typeStart + 1] == '2';
-		}
-
-		private static bool IsSystemCommand(string Command)
-		{
-			int typeStart = Command.IndexOf(Strings.Chr(COMMAND_SEP));
-			return typeStart >= 0 && typeStart + 1 < Command.Length && Command[typeStart + 1] == COMMAND_SYSTEM_SAVE[0];
+			return typeStart >= 0 && typeStart + 1 < Command.Length ? Command[typeStart + 1] : '\0';
 		}
 
 		/// <summary>
@@ -863,7 +858,7 @@ namespace MineTra
 			{
 				FormParameter.Default.TimerCommandArray.Enabled = true;
 			}
-			else if (IsSystemCommand(LastCommand))
+			else if (CommandType(LastCommand) == COMMAND_SYSTEM_SAVE[0])
 			{
 				// A save sent on its own (FormParameter's save buttons) ends as a list of one.
 				CommandListDone();
