@@ -17,12 +17,14 @@ classes=$(awk '/^namespace /{ns=$2} /^ *public (sealed )?class [A-Za-z0-9_]+/{fo
 set +e
 rc=0; total=0; failed=0; skipped=0
 for c in $classes; do
-  out=$(mktemp)
+  out=$(mktemp); settings=$(mktemp -d)
   # Output goes to a file, not a pipe: a stand-in left over by a failed test must not hold the run open.
-  timeout 300 xvfb-run -a env LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" mono "$bin/xunit.console.exe" "$bin/Tests.dll" \
+  # Each runner gets a settings folder of its own: Mono saves a setting still at its default as an empty value.
+  timeout 300 xvfb-run -a env XDG_DATA_HOME="$settings" LD_PRELOAD="$PWD/stubs/modemlines/libmodemlines.so" mono "$bin/xunit.console.exe" "$bin/Tests.dll" \
     -parallel none -noappdomain -class "$c" >"$out" 2>&1
   r=$?
   pkill -f "$PWD/stubs/" || true
+  rm -rf "$settings"
   summary=$(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -n 1)
   if [ -z "$summary" ] && grep -qE 'Total: 0$' "$out"; then
     rm -f "$out"; continue  # a helper class: no tests

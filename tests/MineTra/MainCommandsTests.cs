@@ -39,6 +39,9 @@ namespace Tests.MineTra
             if (!SimpleIoc.Default.IsRegistered<IAppSettings>()) SimpleIoc.Default.Register<IAppSettings, AppSettings>();
         }
 
+        /// <summary>The unit the program's default gives (a saved setting reads empty under Mono).</summary>
+        public MainCommandsTests() => Settings.Default.CurrentTemperatureUnit = "°C";
+
         /// <summary>
         /// Left to their own tests: Form_1601 asks IBrandService for WPF brushes while it is built,
         /// and the C220/C520 family's project file and print are issue 9's (Form220Tests).
