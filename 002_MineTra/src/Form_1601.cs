@@ -1051,7 +1051,7 @@ namespace MineTra
 
 		private void buttonStopMonitor_Click(object sender, EventArgs e)
 		{
-			textBoxLogOn.Text = "OFF";
+			textBoxLogOn.Text = "";
 			buttonStartMonitor.Enabled = true;
 			Module1.LoggingInProgress = false;
 			buttonStopMonitor.Enabled = false;

@@ -27,8 +27,9 @@
 # API version, HART serial), the identity fields of 05 (tag, message, descriptor, user sign, date),
 # the user configuration as 40 wrote it, its configuration counter (+1 on each 40), the custom
 # table (43 / 44) and the HART table (50-54), the password (default SC1504_PASSWORD or 0000), the
-# lock (locked after start; 08 with the password unlocks; 40/43/05/51/53/54 on a locked transmitter
-# answer 09), the runtime hour counter and a simulation of the loop current (42).
+# lock (locked after start and again at ESC, which ends each interface session; 08 with the
+# password unlocks; 40/43/05/51/53/54 on a locked transmitter answer 09), the runtime hour counter
+# and a simulation of the loop current (42).
 # Its input is a temperature, SC1504_INPUT_C (degC, default 25); the loop current follows the span.
 # SC1504_TRACE names a file to which each command received is appended (for debugging).
 # Commands:
@@ -143,6 +144,9 @@ class SC1504Device(Device):
 
     def line(self, text):  # the RS-485 channel hands the frame on as a line
         return self.feed(text.encode("latin-1"))
+
+    def escape(self):  # the session ends: locked again, as after start
+        self.locked = True
 
     # ---- commands
     def answer(self, command, packet, fields):

@@ -43,7 +43,16 @@ namespace Tests.MineTra
             FormCommunication.Default.Timer_500.Enabled = false;
         }
 
-        /// <summary>The password is changed (07); a wrong old one is refused, the new one unlocks.</summary>
+        /// <summary>MainView's end of a job: OFF USB, then the interface's disconnect (escapes, OFF USB, escape).</summary>
+        static void Disconnect()
+        {
+            FormCommunication.Default.OpenComport("OFF USB", false);
+            FormCommunication.Default.ButtonDisConnect_Click(null, null);
+            FormCommunication.Default.Timer_500.Enabled = false;
+        }
+
+        /// <summary>The password is changed (07; a wrong old one is refused) and unlocks a write;
+        /// after a new connect and read the transmitter is locked again: the old one is refused.</summary>
         [Theory, MemberData(nameof(Forms))]
         public void PasswordChanged(string play, string deviceId, string product)
         {
@@ -60,25 +69,34 @@ namespace Tests.MineTra
                     Assert.Equal("4321", Module1.Password);
 
                     On();
+                    Get(form, "textBoxPassword").Text = "4321";
+                    SC1504StandIn.Done(form.Transmitter.InitWriteToTransmitter());
+                    Disconnect();
+                }
+                On();
+                t = SC1504StandIn.Read<TransmitterBase>(deviceId, out status);
+                Disconnect();
+                using (var form = SC1504StandIn.Show<FormTransmitter>(t, deviceId))
+                {
+                    On();
                     Get(form, "textBoxPassword").Text = "1234";      // the old one no longer unlocks
                     Assert.Equal(CommunicationStatus.ErrorState, form.Transmitter.InitWriteToTransmitter());
                     Assert.Equal(new[] { "Invalid password" }, SC1504StandIn.Shown);
-                    SC1504StandIn.Shown.Clear();
-                    Get(form, "textBoxPassword").Text = "4321";
-                    SC1504StandIn.Done(form.Transmitter.InitWriteToTransmitter());
                 }
             }
         }
 
         /// <summary>Live values (0A) in the form, logged to the samples file the user names; a
-        /// simulated current (42) is what the loop then reads, until the simulation stops.</summary>
+        /// simulated current (42) is what the loop then reads, until the simulation stops. Once the
+        /// monitor stops the form is valid again and a save keeps the values read.</summary>
         [Theory, MemberData(nameof(Forms))]
         public void MonitoredLoggedAndSimulated(string play, string deviceId, string product)
         {
-            string file = Path.Combine(Path.GetTempPath(), "samples-" + play + ".csv");
+            string file = Path.Combine(Path.GetTempPath(), "samples-" + play + ".csv"), project = Path.GetTempFileName();
             File.Delete(file);
             using (Play(play))
             {
+                TransmitterBase opened;
                 var t = SC1504StandIn.Read<TransmitterBase>(deviceId, out var status);
                 using (var form = SC1504StandIn.Show<FormTransmitter>(t, deviceId))
                 {
@@ -105,10 +123,18 @@ namespace Tests.MineTra
                     Click(form, "buttonSave330Samples_Click");      // the file is closed
                     Click(form, "buttonStopMonitor_Click");
                     Assert.Empty(SC1504StandIn.Shown);
+                    Assert.Equal("", Errors(form));
+                    opened = SavedAndOpened(form, project);
+                }
+                using (var form = SC1504StandIn.Show<FormTransmitter>(opened, deviceId))
+                {
+                    Assert.Equal("Tag", Text(form, "TextTag"));
+                    Assert.Equal("100", Text(form, "TextBoxRangeUpper"));
                 }
             }
             string[] lines = File.ReadAllLines(file);
             File.Delete(file);
+            File.Delete(project);
             Assert.StartsWith("Id: " + product + ";PO number: PO000001;SN:12345678", lines[0]);
             string rows = string.Join("\n", lines);
             Assert.Contains(";25.00;Celsius;8.000;mA;", rows);

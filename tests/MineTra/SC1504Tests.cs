@@ -298,24 +298,12 @@ namespace Tests.MineTra
                 using (Play(play))
                 {
                     var t = SC1504StandIn.Read<TransmitterBase>(deviceId, out var status);
+                    TransmitterBase opened;
                     using (var form = SC1504StandIn.Show<FormTransmitter>(t, deviceId))
                     {
                         Get(form, "TextTag").Text = "Boiler 3";
                         Assert.Equal("", Errors(form));
-                        using (var stream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None))
-                        {
-                            var formatter = new BinaryFormatter();
-                            formatter.Serialize(stream, new Version(3, 0));
-                            formatter.Serialize(stream, form.Transmitter);
-                            global::MineTra.Utilities.ExportJson.SaveTransmitterJson(stream, form);
-                        }
-                    }
-                    TransmitterBase opened;
-                    using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
-                    {
-                        var formatter = new BinaryFormatter();
-                        formatter.Deserialize(stream);
-                        opened = (TransmitterBase)formatter.Deserialize(stream);
+                        opened = SavedAndOpened(form, file);
                     }
                     Assert.Equal(t.GetType(), opened.GetType());
                     using (var form = SC1504StandIn.Show<FormTransmitter>(opened, deviceId))
@@ -330,6 +318,24 @@ namespace Tests.MineTra
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        /// <summary>MainView's Save (version and transmitter with BinaryFormatter, then the JSON export) and Open.</summary>
+        internal static TransmitterBase SavedAndOpened(FormTransmitter form, string file)
+        {
+            using (var stream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                var formatter = new BinaryFormatter();
+                formatter.Serialize(stream, new Version(3, 0));
+                formatter.Serialize(stream, form.Transmitter);
+                global::MineTra.Utilities.ExportJson.SaveTransmitterJson(stream, form);
+            }
+            using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                var formatter = new BinaryFormatter();
+                formatter.Deserialize(stream);
+                return (TransmitterBase)formatter.Deserialize(stream);
             }
         }
 
