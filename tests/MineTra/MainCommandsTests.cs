@@ -16,6 +16,7 @@ using MineTra.Properties;
 using MineTra.Services;
 using MineTra.Transmitters;
 using MineTra.Utilities;
+using MineTra.ViewModels;
 using Tests.WelbeRel;
 using Xunit;
 
@@ -245,6 +246,24 @@ namespace Tests.MineTra
             return main;
         }
 
+        /// <summary>Sets FormCommunication up on the interface stand-in as FormCommunication_Load does (it names a WPF view).</summary>
+        static void StartInterface(FormCommunication com)
+        {
+            Module1.ComPortNameText = StandIn.Port;
+            typeof(FormCommunication).GetField("ComPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(com, StandIn.Port);
+            Module1.BaudrateGlobal = Settings.Default.BaudRate;
+            com.SendCommand("Symeza USB On");
+            com.Timer_500.Enabled = false;
+        }
+
+        /// <summary>Mono's SerialPort raises no DataReceived: the loop hands each answer line to the form until done().</summary>
+        static bool Pump(FormCommunication com, Func<bool> done) => StandIn.Pump(() =>
+        {
+            var port = (SerialPort)typeof(FormCommunication).GetField("Serialport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(com);
+            if (port != null && port.IsOpen && port.BytesToRead >= 11) com.updateLabel();
+            return done();
+        });
+
         static string[] Tree(FormConfiSoft main) =>
             main.TreeView1.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text + ":" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Text))).ToArray();
 
@@ -349,23 +368,13 @@ namespace Tests.MineTra
             var com = FormCommunication.Default;
             using (new StandIn("MINIPAQ   "))
             {
-                Module1.ComPortNameText = StandIn.Port;
-                typeof(FormCommunication).GetField("ComPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(com, StandIn.Port);
-                Module1.BaudrateGlobal = Settings.Default.BaudRate;
-                com.SendCommand("Symeza USB On");
-                com.Timer_500.Enabled = false;
+                StartInterface(com);
                 main.Show();
                 main.Timer2_Tick(null, EventArgs.Empty);   // the timer's first tick fills the tree and the menu
 
                 Module1.ConnectedDeviceText = string.Empty;
                 main.ButtonConnect.PerformClick();
-                // Mono's SerialPort raises no DataReceived: the loop hands the identity line to the form.
-                Assert.True(StandIn.Pump(() =>
-                {
-                    var port = (SerialPort)typeof(FormCommunication).GetField("Serialport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(com);
-                    if (port != null && port.IsOpen && port.BytesToRead >= 11) com.updateLabel();
-                    return !string.IsNullOrEmpty(Module1.ConnectedDeviceText);
-                }));
+                Assert.True(Pump(com, () => !string.IsNullOrEmpty(Module1.ConnectedDeviceText)));
                 main.Timer2_Tick(null, EventArgs.Empty);
                 Assert.Equal("MINIPAQ   ", main.LabelConnectedDeviceMain.Text);
                 Assert.Equal("MinIPAQ Soft:MINIPAQ", Tree(main)[0]);
@@ -377,6 +386,30 @@ namespace Tests.MineTra
                 main.Close();
                 Assert.Null(typeof(FormCommunication).GetField("Serialport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(com));
                 Assert.True(StandIn.Pump(() => Task.Run(() => Icon.CheckKeepalive(StandIn.Port)).Result));
+            }
+        }
+
+        /// <summary>
+        /// About: AboutViewModel shows the entry assembly's product, version and copyright (MineTra.exe
+        /// in the WPF start, the runner here) and the interface's version and port once
+        /// FormCommunication has them (a connect with no transmitter asks the interface its version).
+        /// </summary>
+        [Fact]
+        public void AboutShowsTheProgramAndTheInterfacesVersionAndPort()
+        {
+            var com = NewCommunication();
+            using (new StandIn("USB       "))
+            {
+                StartInterface(com);
+                com.ButtonConnect_Click(null, EventArgs.Empty);   // MainView.ConnectAsync
+                Assert.True(Pump(com, () => com.LabelVersionConfigurationKit.Text == "V  1.2.07E"));
+                var about = new AboutViewModel();
+                var entry = Assembly.GetEntryAssembly();
+                Assert.Equal(entry.GetCustomAttribute<AssemblyProductAttribute>().Product, about.Product);
+                Assert.Equal(entry.GetName().Version.ToString(), about.Version);
+                Assert.Equal(entry.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright, about.Copyright);
+                Assert.Equal($"Configuration kit version: V  1.2.07E (port {StandIn.Port})", about.ConfigurationKitVersion);
+                com.ButtonDisConnect_Click(null, EventArgs.Empty);
             }
         }
     }
