@@ -11,12 +11,15 @@
 # Mode "2" parameters: type 21/22/25 read ("Pxxxx" -> "Pxxxx value", answer type 20), 11/12/15 write
 # ("Pxxxx value", answer type 10), 41/42/48 save/save factory/restore (answer type 40), 44 restart
 # (no answer). Mode "E" type 00 (the user log request): one log line of the values measured from
-# the state, answered in mode "2" with the channel layout DoLogCommand decodes.
+# the state, answered in mode "2" with the channel layout DoLogCommand decodes. What the sensor
+# measures is C220_INPUT_C: degC, or the name of a file holding it, read at each use (default 25).
 import json
 
 STX, ETX = "\x02", "\x03"
 
-# Parameters that hold text (the rest hold numbers, as hex text).
+# Parameters that hold text (the rest hold numbers, as hex text), answered padded to their width;
+# but the SIL password P0108 as it was written: MainView compares the answer, untrimmed, with the
+# password typed in Form220.
 C220_STRINGS = {"P0002": 16, "P0003": 12, "P0004": 12, "P0005": 12, "P0103": 16, "P0104": 32, "P0105": 32,
                 "P0107": 12, "P0108": 8, "P0203": 16, "P0204": 12, "P0205": 12, "P0206": 6, "P0248": 16,
                 "P0249": 12, "P0304": 6, "P0403": 6, "P0404": 16, "P0405": 12, "P0406": 12, "P0420": 12,
@@ -36,7 +39,7 @@ class C220(Device):
         self.params = {
             "P0002": self.TEXT, "P0003": "01.02", "P0004": "2026000042", "P0005": "VO4711",
             "P0101": "7", "P0102": "0", "P0103": "TAG 1", "P0104": "Descriptor", "P0105": "Message",
-            "P0106": "0", "P0107": "", "P0108": "", "P0203": "IPM-ART", "P0204": "1.0", "P0205": "IPM0001",
+            "P0106": "0", "P0107": "", "P0108": "0000", "P0203": "IPM-ART", "P0204": "1.0", "P0205": "IPM0001",
             "P0301": "7", "P0303": "7F", "P0305": "32", "P0306": "1388", "P0307": "1", "P0308": "1",
             "P0404": "OPM-ART", "P0405": "1.0", "P0406": "OPM0001", "P0501": "1B", "P0503": "7F",
             "P0505": "0", "P0506": "20", "P0507": "0",
@@ -50,21 +53,27 @@ class C220(Device):
             "P1901": "3", "P2001": "8", "P2002": "0", "P2101": "A", "P2102": "20", "P2901": "3",
             "P9655": "IPM 1.00", "P9755": "OPM 1.00"}
         self.saved = dict(self.params)  # the areas saved in the modules (41/42), given back by 48
-        # what the sensor measures: temperature in cK
-        self.temperature_ck = 29815
         self.terminal_ck = 29615  # the terminal (cold junction) temperature
         self.dump()
+
+    def temperature_ck(self):
+        """What the sensor measures (C220_INPUT_C, see above), in cK."""
+        value = os.environ.get("C220_INPUT_C", "25")
+        if os.path.isfile(value):
+            with open(value) as f:
+                value = f.read()
+        return int(round((float(value) + 273.15) * 100))
 
     def dump(self):
         path = os.environ.get("C220_STATE")
         if path:
             with open(path, "w") as f:
-                json.dump({"params": self.params, "saved": self.saved, "temperature_ck": self.temperature_ck,
+                json.dump({"params": self.params, "saved": self.saved, "temperature_ck": self.temperature_ck(),
                            "terminal_ck": self.terminal_ck},
                           f, indent=1, sort_keys=True)
 
     def value(self, name):
-        if name in C220_STRINGS:
+        if name in C220_STRINGS and name != "P0108":
             return self.params.get(name, "").ljust(C220_STRINGS[name])[:C220_STRINGS[name]]
         return self.params.get(name, "0")
 
@@ -78,7 +87,7 @@ class C220(Device):
         ilo, ihi = int(self.value("P0509"), 16), int(self.value("P0508"), 16)
         if hi == lo:
             return ilo
-        current = ilo + (self.temperature_ck - lo) * (ihi - ilo) / (hi - lo)
+        current = ilo + (self.temperature_ck() - lo) * (ihi - ilo) / (hi - lo)
         if int(self.value("P0507"), 16) == 1:
             current = ihi + ilo - current
         return int(round(current))
@@ -88,9 +97,9 @@ class C220(Device):
         # channel (type letter, "0", channel 9 = AI1 / A = AI2, 6 hex digits) with "@" and the
         # terminal temperature (4 hex, cK); 1 sensor 1, 2 sensor 2 (6 hex, cK; 0 when off);
         # 3 the loop current (4 hex, uA); 4 the output value (hex, cK); 5 the status word (4 hex).
-        ch2 = self.temperature_ck if int(self.value("P2002"), 16) else 0
-        return "T09%06X@%04X,%06X,%06X,%04X,%X,0000" % (
-            self.temperature_ck, self.terminal_ck, self.temperature_ck, ch2, self.output_ua(), self.temperature_ck)
+        t = self.temperature_ck()
+        ch2 = t if int(self.value("P2002"), 16) else 0
+        return "T09%06X@%04X,%06X,%06X,%04X,%X,0000" % (t, self.terminal_ck, t, ch2, self.output_ua(), t)
 
     def feed(self, data):
         text = bytes(data).decode("latin-1").strip("\r\n")

@@ -80,8 +80,9 @@ namespace Tests.MineTra
         public void WrittenConfigurationIsReadBackWithItsPassword()
         {
             var t = Read();
-            // MainView.WriteSILSupportedTransmitterAsync: the device's password (P0108) ...
-            Assert.Equal("", ReadUser(MainViewButtonCheckPasswordId, FormParameter.Default.TextBox255).Trim());
+            // MainView.WriteSILSupportedTransmitterAsync: the device's password (P0108) as read into
+            // TextBox255 is the one typed in Form220 (its FormPassword), untrimmed ...
+            Assert.Equal("0000", ReadUser(MainViewButtonCheckPasswordId, FormParameter.Default.TextBox255));
             // ... and the device text (P0002) for the SIL check
             FormParameter.Default.TextBox3.Text = "";
             FormParameter.Default.ReadFactoryDevice(6, null);
@@ -89,7 +90,7 @@ namespace Tests.MineTra
             Assert.StartsWith("70C520", FormParameter.Default.TextBox3.Text);
 
             t.Tag = "Boiler 3";
-            t.Password = "4321";
+            t.Password = "2468";
             t.RangeUpperCK = 42315;
             Assert.Equal(CommunicationStatus.Wait, t.InitWriteToTransmitter());
             var status = CommunicationStatus.Wait;
@@ -97,7 +98,7 @@ namespace Tests.MineTra
                 Pump(() => (status = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait);
             Assert.Equal(CommunicationStatus.Done, status);
 
-            Assert.Equal("4321", ReadUser(MainViewButtonCheckPasswordId, FormParameter.Default.TextBox255).Trim());
+            Assert.Equal("2468", ReadUser(MainViewButtonCheckPasswordId, FormParameter.Default.TextBox255));
             var again = Read();
             Assert.Equal("Boiler 3", again.Tag.Trim());
             Assert.Equal(42315, again.RangeUpperCK);
@@ -179,10 +180,12 @@ namespace Tests.MineTra
             {
                 monitor.Show();
                 Assert.True(Pump(() => monitor.TextBoxInputSignalsCh1.Text != ""));
-                // the stand-in measures 298.15 K on channel 1, 296.15 K on the terminals and
-                // 8 mA on the loop (0..100 degC span)
+                // the stand-in measures its input (25 degC) on channel 1, 296.15 K on the
+                // terminals and 8 mA on the loop (0..100 degC span)
                 Assert.Equal("25", monitor.TextBoxInputSignalsCh1.Text);
                 Assert.True(ModuleFormParameter.LogMode);
+                SetInput(50);
+                Assert.True(Pump(() => monitor.TextBoxInputSignalsCh1.Text == "50"));
 
                 monitor.TextBox3.Text = 0.5m.ToString();   // the log interval, s
                 choose = () => Choose(monitor.SaveFileDialog, file);
@@ -196,7 +199,7 @@ namespace Tests.MineTra
             System.IO.File.Delete(file);
             // no channel 2 on this C520, so neither it nor the difference is logged
             Assert.Equal("Time;Channel 1;;Current loop;;Terminal temp;;Sensor 1", lines[0]);
-            Assert.EndsWith(";25;Celsius;8;mA;23;Celsius;Sensor Ok", lines[1]);
+            Assert.EndsWith(";50;Celsius;12;mA;23;Celsius;Sensor Ok", lines[1]);
             Assert.Empty(shown);
         }
     }
@@ -208,6 +211,7 @@ namespace Tests.MineTra
     public abstract class C220StandIn : IDisposable
     {
         readonly StandIn standIn;
+        readonly string input = System.IO.Path.GetTempFileName();
         readonly Timer answer = new Timer { Interval = 50 };
         // The messages shown. Mono's SerialPort.ReceivedBytesThreshold setter throws, and
         // OpenAndSendTo_C220Comport says so in a message box each time it opens the port.
@@ -218,6 +222,8 @@ namespace Tests.MineTra
 
         protected C220StandIn()
         {
+            SetInput(25);
+            Environment.SetEnvironmentVariable("C220_INPUT_C", input);
             standIn = new StandIn("C220X     ", play: "C520");
             Module1.ComPortNameText = StandIn.Port;
             Module1.BaudrateGlobal = 19200;
@@ -261,7 +267,12 @@ namespace Tests.MineTra
             answer.Dispose();
             FormCommunication.Default.CloseC220Comport();
             standIn.Dispose();
+            Environment.SetEnvironmentVariable("C220_INPUT_C", null);
+            System.IO.File.Delete(input);
         }
+
+        /// <summary>What the stand-in's sensor measures, degC (C220_INPUT_C names this file).</summary>
+        protected void SetInput(int celsius) => System.IO.File.WriteAllText(input, celsius.ToString());
 
         /// <summary>
         /// Runs the message loop until done or 5 s; Mono's SerialPort raises no DataReceived, so
