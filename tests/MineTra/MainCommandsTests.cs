@@ -223,6 +223,18 @@ namespace Tests.MineTra
         }
 
         /// <summary>
+        /// Help (ShowGeneralHelp) opens Help\en\Help.chm beside the program, where the build copies
+        /// it; a compiled help file starts with "ITSF".
+        /// </summary>
+        [Fact]
+        public void HelpFindsTheCompiledHelpFileBesideTheProgram()
+        {
+            string path = Application.StartupPath + "\\Help\\en\\Help.chm";
+            Assert.True(File.Exists(path), path);
+            Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(path), 0, 4));
+        }
+
+        /// <summary>
         /// Closing the main form runs FormCommunication's exit sequence, which lets its ports go for
         /// good (the program ends next); each test gets a FormCommunication of its own.
         /// </summary>

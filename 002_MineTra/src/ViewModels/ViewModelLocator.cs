@@ -44,6 +44,12 @@ namespace MineTra.ViewModels
             get { return ServiceLocator.Current.GetInstance<AboutViewModel>(); }
         }
 
+        // A new one for each window: closing the window stops its port polling.
+        public SelectSerialPortViewModel SelectSerialPort
+        {
+            get { return new SelectSerialPortViewModel(); }
+        }
+
         public static void Cleanup()
         {
             
