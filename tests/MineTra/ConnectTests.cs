@@ -73,11 +73,16 @@ namespace Tests.MineTra
         static SerialPort Port(FormCommunication com, string name) =>
             (SerialPort)typeof(FormCommunication).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(com);
 
-        /// <summary>Starts the interface and sets the form up as FormCommunication_Load does (it names a WPF view).</summary>
+        /// <summary>Starts the interface and sets the form up as FormCommunication_Load does.</summary>
         void Start(string identity, string play = null, FormCommunication com = null)
         {
             standIn = standIn ?? new StandIn(identity, play);
-            com = com ?? Com;
+            StartInterface(com ?? Com);
+        }
+
+        /// <summary>Sets FormCommunication up on the interface stand-in as FormCommunication_Load does (it names a WPF view).</summary>
+        internal static void StartInterface(FormCommunication com)
+        {
             Module1.ComPortNameText = StandIn.Port;
             ComPortName.SetValue(com, StandIn.Port);
             Module1.BaudrateGlobal = global::MineTra.Properties.Settings.Default.BaudRate;

@@ -258,16 +258,6 @@ namespace Tests.MineTra
             return main;
         }
 
-        /// <summary>Sets FormCommunication up on the interface stand-in as FormCommunication_Load does (it names a WPF view).</summary>
-        static void StartInterface(FormCommunication com)
-        {
-            Module1.ComPortNameText = StandIn.Port;
-            typeof(FormCommunication).GetField("ComPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(com, StandIn.Port);
-            Module1.BaudrateGlobal = Settings.Default.BaudRate;
-            com.SendCommand("Symeza USB On");
-            com.Timer_500.Enabled = false;
-        }
-
         /// <summary>Mono's SerialPort raises no DataReceived: the loop hands each answer line to the form until done().</summary>
         static bool Pump(FormCommunication com, Func<bool> done) => StandIn.Pump(() =>
         {
@@ -380,7 +370,7 @@ namespace Tests.MineTra
             var com = FormCommunication.Default;
             using (new StandIn("MINIPAQ   "))
             {
-                StartInterface(com);
+                ConnectTests.StartInterface(com);
                 main.Show();
                 main.Timer2_Tick(null, EventArgs.Empty);   // the timer's first tick fills the tree and the menu
 
@@ -412,7 +402,7 @@ namespace Tests.MineTra
             var com = NewCommunication();
             using (new StandIn("USB       "))
             {
-                StartInterface(com);
+                ConnectTests.StartInterface(com);
                 com.ButtonConnect_Click(null, EventArgs.Empty);   // MainView.ConnectAsync
                 Assert.True(Pump(com, () => com.LabelVersionConfigurationKit.Text == "V  1.2.07E"));
                 var about = new AboutViewModel();
