@@ -120,7 +120,7 @@ namespace WelbeRel
                         ProjectData.ClearProjectError();
                     }
                 }
-                if (NewSerialport.BytesToRead != 0)
+                if (NewSerialport.IsOpen && NewSerialport.BytesToRead != 0)
                 {
                     return true;
                 }
@@ -938,6 +938,7 @@ namespace WelbeRel
             {
                 NewSerialport1 = new SerialPort();
                 NewSerialport1.PortName = PortName.Text;
+                NewSerialport = NewSerialport1;
                 try
                 {
                     NewSerialport1.Open();
