@@ -188,9 +188,8 @@ namespace MineTra
 				outTransmitter.SensorLowIsolation.Enable = this.CheckSensorLowIsolation.Checked;
 				if (this.CheckSensorLowIsolation.Checked) {
 					outTransmitter.IsolationLimit = decimal.Parse(this.TextLimitIsolation.Text);
-					// long.Parse accepts only whole numbers, so a fractional limit throws here
-					// even though the decimal parse above succeeds.
-					outTransmitter.IsolationLimitkOhm = long.Parse(this.TextLimitIsolation.Text);
+					// The (long) cast keeps only the whole part of a fractional limit.
+					outTransmitter.IsolationLimitkOhm = (long)outTransmitter.IsolationLimit;
 					if (RadioSensorLowIsolationDown.Checked) {
 						outTransmitter.SensorLowIsolation.Indication = Transmitter220.ErrorIndication.DownScale;
 					} else if (RadioSensorLowIsolationUp.Checked) {
