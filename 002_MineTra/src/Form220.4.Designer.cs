@@ -838,10 +838,10 @@ public partial class Form220 : FormTransmitter
                 ValueLabelRangeLimits.DisplayUnit = null;
                 TextLowerValue.Text = rangeLower.ToString();
                 TextUpperValue.Text = rangeUpper.ToString();
-                LabelRangeLowerUnit.Text = newRangeMinLimit.Unit.ToString();
-                LabelRangeUpperUnit.Text = newRangeMaxLimit.Unit.ToString();
-                LabelRangeLowerUnit2.Text = newRangeMinLimit.Unit.ToString();
-                LabelRangeUpperUnit2.Text = newRangeMaxLimit.Unit.ToString();
+                LabelRangeLowerUnit.Text = newRangeMinLimit?.Unit.ToString();
+                LabelRangeUpperUnit.Text = newRangeMaxLimit?.Unit.ToString();
+                LabelRangeLowerUnit2.Text = newRangeMinLimit?.Unit.ToString();
+                LabelRangeUpperUnit2.Text = newRangeMaxLimit?.Unit.ToString();
             }
             GroupMeasureRange.Enabled = true;
             ValueLabelRangeLimits.Visible = true;
