@@ -82,7 +82,7 @@ namespace MineTra
                 CheckSensorLowIsolation.Checked = false;
             }
 
-            bool otherRelevantOutputFunction = (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch1MinusCh2 | (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch2MinusCh1 | (string)ComboOutputFunction.SelectedItem == My.Resources.Resources.Minimum | (string)ComboOutputFunction.SelectedItem == My.Resources.Resources.Maximum;
+            bool otherRelevantOutputFunction = (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch1MinusCh2 & (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch2MinusCh1 & (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Minimum & (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Maximum;
 
             CheckBoxSwitchover.Enabled = otherRelevantOutputFunction;
             RadioSwitchover.Enabled = otherRelevantOutputFunction;
@@ -486,7 +486,12 @@ namespace MineTra
         {
             decimal valueError = 0;
             var source = (TextBox)sender;
-            var valueMin = decimal.Parse(TextOutputMin.Text);
+            decimal valueMin;
+            if (!decimal.TryParse(TextOutputMin.Text, out valueMin))
+            {
+                SetError(source, My.Resources.Resources.InvalidValue);
+                return;
+            }
             if (!decimal.TryParse(source.Text, out valueError))
             {
                 SetError(source, My.Resources.Resources.MustBeNumeric);
@@ -495,7 +500,12 @@ namespace MineTra
             valueError = decimal.Round(valueError, 1);
 
             valueMin = decimal.Round(valueMin, 1);
-            var valueMax = decimal.Parse(TextOutputMax.Text);
+            decimal valueMax;
+            if (!decimal.TryParse(TextOutputMax.Text, out valueMax))
+            {
+                SetError(source, My.Resources.Resources.InvalidValue);
+                return;
+            }
             valueMax = decimal.Round(valueMax, 1);
             if (valueError < valueMin | valueError > valueMax)
             {
@@ -609,12 +619,12 @@ namespace MineTra
 
                 if (!string.IsNullOrEmpty(TextBoxCh1MaxR.Text))
                 {
-                    if (string.Compare(value, min.ToString()) < 0)
+                    if (decimal.Parse(value) < min)
                     {
                         SetError(TextBoxCh1MaxR, My.Resources.Resources.OutsideRange);
                         return;
                     }
-                    else if (string.Compare(value, max.ToString()) > 0)
+                    else if (decimal.Parse(value) > max)
                     {
                         SetError(TextBoxCh1MaxR, My.Resources.Resources.OutsideRange);
                         return;
@@ -660,12 +670,12 @@ namespace MineTra
 
                 if (!string.IsNullOrEmpty(TextBoxCh1MinR.Text))
                 {
-                    if (string.Compare(value, max.ToString()) > 0)
+                    if (decimal.Parse(value) > max)
                     {
                         SetError(TextBoxCh1MinR, My.Resources.Resources.OutsideRange);
                         return;
                     }
-                    else if (string.Compare(value, min.ToString()) < 0)
+                    else if (decimal.Parse(value) < min)
                     {
                         SetError(TextBoxCh1MinR, My.Resources.Resources.OutsideRange);
                         return;
@@ -711,12 +721,12 @@ namespace MineTra
 
                 if (!string.IsNullOrEmpty(TextBoxCh2MaxR.Text))
                 {
-                    if (string.Compare(value, min.ToString()) < 0)
+                    if (decimal.Parse(value) < min)
                     {
                         SetError(TextBoxCh2MaxR, My.Resources.Resources.OutsideRange);
                         return;
                     }
-                    else if (string.Compare(value, max.ToString()) > 0)
+                    else if (decimal.Parse(value) > max)
                     {
                         SetError(TextBoxCh2MaxR, My.Resources.Resources.OutsideRange);
                         return;
@@ -762,12 +772,12 @@ namespace MineTra
 
                 if (!string.IsNullOrEmpty(TextBoxCh2MinR.Text))
                 {
-                    if (string.Compare(value, max.ToString()) > 0)
+                    if (decimal.Parse(value) > max)
                     {
                         SetError(TextBoxCh2MinR, My.Resources.Resources.OutsideRange);
                         return;
                     }
-                    else if (string.Compare(value, min.ToString()) < 0)
+                    else if (decimal.Parse(value) < min)
                     {
                         SetError(TextBoxCh2MinR, My.Resources.Resources.OutsideRange);
                         return;
