@@ -341,7 +341,7 @@ namespace MineTra
 		#region Lists
 		public void LoweRangeText()
 		{
-			bool MyBool = Information.IsNumeric(TextBoxLowerRangeValue.Text);
+			bool MyBool = double.TryParse(TextBoxLowerRangeValue.Text, out double _);
             // An empty box or a lone minus sign counts as 0, so the user can type a negative
             // number without the box being reset.
             if (string.IsNullOrEmpty(TextBoxLowerRangeValue.Text)) {
@@ -384,7 +384,7 @@ namespace MineTra
 
 		public void UpperRangeText()
 		{
-			bool MyBool = Information.IsNumeric(TextBoxUpperRangeValue.Text);
+			bool MyBool = double.TryParse(TextBoxUpperRangeValue.Text, out double _);
             // Same input handling as LoweRangeText: empty or "-" means 0, non-numeric input
             // reverts to the last valid text.
             if (string.IsNullOrEmpty(TextBoxUpperRangeValue.Text)) {
@@ -432,9 +432,9 @@ namespace MineTra
 		{
 			string CheckValueL = LowerRangeValueK;
 			CheckValueL = Convert.ToString(double.Parse(CheckValueL) * 1.0);
-			// The lower value may rise to MaxRange less the minimum span, so a valid upper value
+			// The lower value may rise to MaxLimit less the minimum span, so a valid upper value
 			// can still fit above it.
-			double MinMaxSpan = Module220Global.ActivePcSensor.MaxRange - Module220Global.ActivePcSensor.MinMeasurementRange;
+			double MinMaxSpan = Module220Global.ActivePcSensor.MaxLimit - Module220Global.ActivePcSensor.MinMeasurementRange;
 
 			if (double.Parse(CheckValueL) < Module220Global.ActivePcSensor.MinLimit) {
 				LabelValidOutsideValidRange.Visible = true;
