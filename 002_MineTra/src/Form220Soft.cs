@@ -14,7 +14,10 @@ namespace MineTra
 			// The first form built, by either route, becomes the shared instance that Default
 			// returns.
 			if (defaultInstance == null)
+			{
 				defaultInstance = this;
+				FormClosed += defaultInstance_FormClosed;
+			}
 		}
 		
         public static Form220Soft Default
