@@ -138,9 +138,14 @@ namespace MineTra
 
                         MeanValue = 0m;
                         MeanValueTotal = 0m;
-                        // Reads the sample count for the mean. A non-numeric entry throws here,
-                        // outside any try, and the state machine is still running when it does.
-                        NumberOfMeanValue = int.Parse(TextBoxMeanSample.Text);
+                        // Reads the sample count for the mean. An entry that is not a whole
+                        // number stops the run.
+                        if (!int.TryParse(TextBoxMeanSample.Text, out NumberOfMeanValue))
+                        {
+                            State = MyState.AUTO_STOP;
+                            MessageBox.Show("Input value is not correct");
+                            break;
+                        }
                         WorkingNumberofMeanValue = NumberOfMeanValue;
 
                         MyDate = DateTime.Now;
@@ -585,12 +590,13 @@ namespace MineTra
                                     ModuleXTR108.TestString = Strings.Format(MyCurrent, "#00.000");
                                     RichTextBox1.AppendText(ModuleXTR108.TestString + "\t");
                                     // The next point is one step higher. Comparing against
-                                    // HighValue with <= lets the top point through when the step
-                                    // divides the range exactly.
+                                    // HighValue plus half a step lets the top point through even
+                                    // when the step does not divide the range exactly.
                                     PresentValue = PresentValue + StepValue;
 
-                                    if (PresentValue <= HighValue)
+                                    if (PresentValue < HighValue + StepValue / 2)
                                     {
+                                        PresentValue = Math.Min(PresentValue, HighValue);
                                         TextBoxNext.Text = PresentValue.ToString();
                                         MyNextValue = Strings.Format(ModuleXTR108.Rtd((float)decimal.Parse(TextBoxNext.Text), 100f), "#00.000").Replace(",", ".");
                                         State = MyState.AUTO_INIT_RTD_INSTRUMENT;
@@ -642,8 +648,9 @@ namespace MineTra
                                     RichTextBox1.AppendText(Strings.Format(MyCurrent, "#00.0000") + "\t");
                                     PresentValue = PresentValue + StepValue;
 
-                                    if (PresentValue <= HighValue)
+                                    if (PresentValue < HighValue + StepValue / 2)
                                     {
+                                        PresentValue = Math.Min(PresentValue, HighValue);
                                         TextBoxNext.Text = PresentValue.ToString();
                                         MyNextValue = Strings.Format(ModuleXTR108.Rtd((float)decimal.Parse(TextBoxNext.Text), 100f), "#00.000").Replace(",", ".");
                                         State = MyState.AUTO_INIT_RTD_INSTRUMENT;
@@ -712,8 +719,9 @@ namespace MineTra
                                     // it passes LowValue.
                                     PresentValue = PresentValue - StepValue;
 
-                                    if (PresentValue >= LowValue)
+                                    if (PresentValue > LowValue - StepValue / 2)
                                     {
+                                        PresentValue = Math.Max(PresentValue, LowValue);
                                         TextBoxNext.Text = PresentValue.ToString();
                                         MyNextValue = Strings.Format(ModuleXTR108.Rtd((float)decimal.Parse(TextBoxNext.Text), 100f), "#00.000").Replace(",", ".");
                                         State = MyState.AUTO_INIT_RTD_INSTRUMENT;
@@ -1253,7 +1261,7 @@ namespace MineTra
 
         public void TextBoxMeanSample_TextChanged(object sender, EventArgs e)
         {
-            // An empty box is allowed while typing. AUTO_INIT parses the field with int.Parse,
+            // An empty box is allowed while typing. AUTO_INIT parses the field with int.TryParse,
             // which needs a whole number.
             if (!string.IsNullOrEmpty(TextBoxMeanSample.Text) && !Information.IsNumeric(TextBoxMeanSample.Text))
             {
