@@ -424,7 +424,7 @@ namespace MineTra
 				
 				Module1.ShowMinIPAQSoft = (string)Registry.GetValue(Module1.MyMineTraString, "ShowMinIPAQSoft", (object)"ShowMinIPAQSoft");
 				Module1.Show201Soft = (string)Registry.GetValue(Module1.MyMineTraString, "Show201Soft", (object)"Show201Soft");
-				Module1.Show220Soft = System.Convert.ToBoolean(Registry.GetValue(Module1.MyMineTraString, "Show220Soft", (object)"Show220Soft"));
+				Module1.Show220Soft = System.Convert.ToBoolean(Registry.GetValue(Module1.MyMineTraString, "Show220Soft", (object)"False"));
 			}
 		}
 		
