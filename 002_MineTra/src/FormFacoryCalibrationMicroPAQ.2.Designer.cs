@@ -312,7 +312,7 @@ public partial class FormFacoryCalibrationMicroPAQ : System.Windows.Forms.Form
             case "6":
                 switch (ComboBoxSpann.Text) {
                     case "Min":
-                        TextBoxTempHigh.Text = ModuleMicoPAQ.CelsiusDegreeToKelvin(CalibrationInitObjectReady);
+                        TextBoxTempHigh.Text = ModuleMicoPAQ.CelsiusDegreeToKelvin(40);
                         TextBoxRTDHigh.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(40, 100), "##0.00"));
                         ModuleMicoPAQ.SpannIndex = 2;
                         break;
