@@ -40,10 +40,13 @@ namespace MineTra
 			InitializeComponent();
 			// If a form is built directly with new before Default is ever read, that instance
 			// becomes the shared one. Later instances leave Default untouched. An instance adopted
-			// this way never gets the FormClosed handler, so Default still points at it after it
+			// this way also gets the FormClosed handler, so Default is cleared when it
 			// closes.
 			if (defaultInstance == null)
+			{
 				defaultInstance = this;
+				FormClosed += new System.Windows.Forms.FormClosedEventHandler(defaultInstance_FormClosed);
+			}
 		}
 
 		public WarmingUpStateDef WarmingUpStateMode = WarmingUpStateDef.Waiting;
