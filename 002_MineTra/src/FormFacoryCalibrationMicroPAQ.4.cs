@@ -2,6 +2,7 @@ namespace MineTra
 {
 	using System;
 	using System.Windows.Forms;
+	using System.Globalization;
 	using Microsoft.VisualBasic;
 	using Microsoft.VisualBasic.CompilerServices;
 
@@ -109,7 +110,7 @@ namespace MineTra
 					WarmingUpStateTimeoutCounter = 0;
 					// The reading is padded to four decimals, divided by 10 and truncated to an
 					// int. For example, "12.5" becomes "12.5000", then 1.25, then 1.
-					StartCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e))) / 10);
+					StartCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e)), CultureInfo.InvariantCulture) / 10);
 					// The first sample has no predecessor, so its difference is always zero.
 					DiffCurrent[TimeCounter] = StartCurrent - StartCurrent;
 					PresentCurrent = StartCurrent;
@@ -124,7 +125,7 @@ namespace MineTra
 					break;
 				case WarmingUpStateDef.Measuring:
 					LastCurrent = PresentCurrent;
-					PresentCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e))) / 10);
+					PresentCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e)), CultureInfo.InvariantCulture) / 10);
 					FinalCurrent = PresentCurrent;
 					DiffCurrent[TimeCounter] = LastCurrent - PresentCurrent;
 					// A step of at most 2 counts either way is a stable sample. Any larger step
