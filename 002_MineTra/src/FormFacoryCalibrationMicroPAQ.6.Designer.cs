@@ -154,7 +154,7 @@ namespace MineTra
 						// calculate difference
 						MyDiffValue = (Int32)(CalibrationStep_2_1_max - MyNewCurrent);
 						FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Diff = " + MyDiffValue + "\r\n");
-						if (MyDiffValue == -170)
+						if (MyDiffValue <= -170)
 						{
 							MyCoarceByte = 255; // out of range will cause an error
 							DoCorrectionByteMode = DoCorrectionByteModeDef.ErrorMeasuring;
@@ -162,7 +162,7 @@ namespace MineTra
 						}
 						else
 						{
-							if (MyDiffValue == 0)
+							if ((MyDiffValue > 0) && (MyDiffValue < 170))
 							{
 								switch (MyDiffValue)
 								{
@@ -189,7 +189,7 @@ namespace MineTra
 							}
 							else
 							{
-								if (MyDiffValue == 170)
+								if (MyDiffValue >= 170)
 								{
 									MyCoarceByte = 255; // out of range will cause an error
 									DoCorrectionByteMode = DoCorrectionByteModeDef.ErrorMeasuring;
@@ -367,14 +367,14 @@ namespace MineTra
 						MyNewCurrent = System.Convert.ToInt32(MyAnswerFromCurrent) / 10;
 						// calculate difference
 						MyDiffValue = (Int32)(CalibrationStep_2_1_max - MyNewCurrent);
-						if (MyDiffValue == -75)
+						if (MyDiffValue <= -75)
 						{
 							FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Error Diff < -75" + "\r\n");
 							DoCorrectionByteMode = DoCorrectionByteModeDef.ErrorMeasuring;
 						}
 						else
 						{
-							if (MyDiffValue == 0)
+							if ((MyDiffValue > 0) && (MyDiffValue < 75))
 							{
 
 								switch (MyDiffValue)
@@ -406,7 +406,7 @@ namespace MineTra
 							}
 							else
 							{
-								if (MyDiffValue != 75)
+								if (MyDiffValue < 75)
 								{
 									FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Info Negativ Diff CoarceFine No Error" + MyDiffValue + "\r\n");
 									if (MyDiffValue <= -15)
