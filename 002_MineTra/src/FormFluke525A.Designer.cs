@@ -28,6 +28,9 @@ namespace MineTra
 			if (disposing && components != null) {
 				components.Dispose();
 			}
+			if (disposing) {
+				Fluke525APort.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
@@ -237,7 +240,7 @@ namespace MineTra
 			string CheckRegPort = null;
 
 			CheckRegPort = (string)Registry.GetValue(RegPath, "RtdSimulatorPort", "NoPort");
-			if (!string.Equals(CheckRegPort, "NoPort")) {
+			if (CheckRegPort != null && !string.Equals(CheckRegPort, "NoPort")) {
 				ModuleMicoPAQ.MyComPort = CheckRegPort;
 			}
 
@@ -251,8 +254,11 @@ namespace MineTra
 				ComboBoxSerialPort.Items.Add(new Microsoft.VisualBasic.Devices.Computer().Ports.SerialPortNames[i]);
 			}
 
-			Fluke525APort.PortName = ModuleMicoPAQ.MyComPort;
-			Fluke525APort.Open();
+			try {
+				Fluke525APort.PortName = ModuleMicoPAQ.MyComPort;
+				Fluke525APort.Open();
+			} catch (System.Exception) {
+			}
 
 		}
 
@@ -340,6 +346,8 @@ namespace MineTra
 				Console.WriteLine("Comport to Fluke 525A is not available ");
 
 				MessageBox.Show("Comport is not available, select another port");
+				if (_defaultInstance == this)
+					_defaultInstance = null;
 				Dispose(true);
 			}
 
