@@ -16,6 +16,10 @@ namespace MineTra
 		{
 			string name = Microsoft.Win32.Registry.CurrentUser.Name + "\\SOFTWARE\\Symeza\\ManualComPort";
 			string text = this.comboBoxComPorts.Text;
+			if (text == "Select ICON COM port")
+			{
+				return;
+			}
 			Microsoft.Win32.Registry.SetValue(name, "ComPort", text);
 			this.Dispose();
 		}
