@@ -133,7 +133,7 @@ namespace MineTra
 			if (Properties.Settings.Default.CurrentTemperatureUnit == "°C") {
 				// Example: -40 °C gives 233.15, which rounds to 233 K. The calibration value adds
 				// the 0.15 back, giving 233.15.
-				double TempOut = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.InvariantCulture) + 273.15;
+				double TempOut = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.CurrentCulture) + 273.15;
 				TempOut = Math.Round(TempOut, 0);
 				LowerRangeValueK = TempOut.ToString();
 				LowerRangeValueCal = (double.Parse(TempOut.ToString(), System.Globalization.CultureInfo.InvariantCulture) + 0.15).ToString();
@@ -141,13 +141,13 @@ namespace MineTra
 			if (Properties.Settings.Default.CurrentTemperatureUnit == "°F") {
 				// Example: 32 °F gives (32 + 459.67) * 5 / 9 = 273.15, which rounds to 273 K. The
 				// calibration value is 273.15.
-				double TempOut = ((double.Parse(LowerRangeValue, System.Globalization.CultureInfo.InvariantCulture) + 459.67) * 5 / 9);
+				double TempOut = ((double.Parse(LowerRangeValue, System.Globalization.CultureInfo.CurrentCulture) + 459.67) * 5 / 9);
 				TempOut = Math.Round(TempOut, 0);
 				LowerRangeValueK = TempOut.ToString();
 				LowerRangeValueCal = (TempOut + 0.15).ToString();
 			}
 			if (Properties.Settings.Default.CurrentTemperatureUnit == "K") {
-				double TempOut = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.InvariantCulture) * 1;
+				double TempOut = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.CurrentCulture) * 1;
 				TempOut = Math.Round(TempOut, 0);
 				LowerRangeValueK = TempOut.ToString();
 				LowerRangeValueCal = (TempOut + 0.15).ToString();
