@@ -174,9 +174,9 @@ namespace MineTra
                     LogCurrent(1);
                     break;
                 case ModuleCalibration.OPMCalibrationState.CalculateCurrentValue_1:
-                    // If parsing fails, CurrentValue keeps the previous reading and the decision
-                    // below uses that value.
+                    // If parsing fails, the loop goes to CalibrationCurrentError.
                     ParseCurrentValue();
+                    if (ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationCurrentError) break;
                     TargetCurrent = Four_mA_Calibration ? 40000u : 200000u;
                     // Within 100 of the target the point is accepted. Below it, the loop takes
                     // another step of the same size. Above it, the loop steps back once and waits
@@ -230,6 +230,7 @@ namespace MineTra
                     break;
                 case ModuleCalibration.OPMCalibrationState.CalculateCurrentValue_2:
                     ParseCurrentValue();
+                    if (ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationCurrentError) break;
                     TargetCurrent = Four_mA_Calibration ? 40000u : 200000u;
                     if (TestCurrent((uint)CurrentValue, Four_mA_Calibration))
                     {
@@ -278,6 +279,7 @@ namespace MineTra
                     break;
                 case ModuleCalibration.OPMCalibrationState.CalculateCurrentValue_3:
                     ParseCurrentValue();
+                    if (ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationCurrentError) break;
                     TargetCurrent = Four_mA_Calibration ? 40000u : 200000u;
                     if (TestCurrent((uint)CurrentValue, Four_mA_Calibration))
                     {
@@ -328,6 +330,7 @@ namespace MineTra
                     break;
                 case ModuleCalibration.OPMCalibrationState.CalculateCurrentValue_4:
                     ParseCurrentValue();
+                    if (ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationCurrentError) break;
                     TargetCurrent = Four_mA_Calibration ? 40000u : 200000u;
                     if (TestCurrent((uint)CurrentValue, Four_mA_Calibration))
                     {
@@ -456,7 +459,8 @@ namespace MineTra
         }
 
         /// <summary>
-        /// Parse errors are swallowed, and CurrentValue then keeps its previous value.
+        /// On a parse error CurrentValue keeps its previous value and the state becomes
+        /// CalibrationCurrentError.
         /// </summary>
         private void ParseCurrentValue()
         {
@@ -466,6 +470,7 @@ namespace MineTra
             }
             catch (Exception)
             {
+                ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.CalibrationCurrentError;
             }
         }
 
