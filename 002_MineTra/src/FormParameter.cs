@@ -473,21 +473,21 @@ namespace MineTra
                     parameter = ModuleFactory.PC_P9607;
                     ModuleFormParameter.WriteMessage(ref parameter, TextBox198);
                     break;
-                // This tag calls ReadMessage, so pressing the button reloads TextBox199 from the
-                // device and sends nothing. Tags 387, 391 and 419 do the same for TextBox200,
-                // TextBox202 and TextBox216.
                 case 385:
-                    ModuleFormParameter.ReadMessage(ModuleFactory.PC_P9651, ref TextBox199);
+                    parameter = ModuleFactory.PC_P9651;
+                    ModuleFormParameter.WriteMessage(ref parameter, TextBox199);
                     break;
                 case 387:
-                    ModuleFormParameter.ReadMessage(ModuleFactory.PC_P9652, ref TextBox200);
+                    parameter = ModuleFactory.PC_P9652;
+                    ModuleFormParameter.WriteMessage(ref parameter, TextBox200);
                     break;
                 case 389:
                     parameter = ModuleFactory.PC_P9653;
                     ModuleFormParameter.WriteMessage(ref parameter, TextBox201);
                     break;
                 case 391:
-                    ModuleFormParameter.ReadMessage(ModuleFactory.PC_P9654, ref TextBox202);
+                    parameter = ModuleFactory.PC_P9654;
+                    ModuleFormParameter.WriteMessage(ref parameter, TextBox202);
                     break;
                 case 393:
                     parameter = ModuleFactory.PC_P9655;
@@ -542,7 +542,8 @@ namespace MineTra
                     ModuleFormParameter.WriteMessage(ref parameter, TextBox215);
                     break;
                 case 419:
-                    ModuleFormParameter.ReadMessage(ModuleFactory.PC_P9755, ref TextBox216);
+                    parameter = ModuleFactory.PC_P9755;
+                    ModuleFormParameter.WriteMessage(ref parameter, TextBox216);
                     break;
                 default:
                     MessageBox.Show("Internal Error, no button defined in ButtonWrite9000_Click");
