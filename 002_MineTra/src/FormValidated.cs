@@ -20,6 +20,7 @@ namespace MineTra
 		{
 			try {
 				if (disposing) {
+					timerValidate.Dispose();
 					if ((components != null)) {
 						components.Dispose();
 					}
