@@ -24,7 +24,10 @@ namespace MineTra
 
 			InitializeComponent();
 			if (defaultInstance == null)
+			{
 				MineTra.FormView.defaultInstance = this;
+				this.FormClosed += defaultInstance_FormClosed;
+			}
 		}
 
 		[DebuggerNonUserCode()]
@@ -41,7 +44,7 @@ namespace MineTra
 		{
 			get
 			{
-				// Only instances created here get the FormClosed handler that clears the default
+				// Every default instance gets the FormClosed handler that clears the default
 				// again.
 				if (defaultInstance == null)
 				{
