@@ -303,7 +303,18 @@ namespace MineTra
                                     case 0xcc:
                                         value = decimal.Round((decimal)(((double)Block1.MessuredValue) / 1000.0), 3);
                                         this.textBoxMonitorTemperature.Text = value.ToString();
-                                        return;
+                                        if (this.UpperMeasuring)
+                                        {
+                                            this.errorCorrectionMeasuringUpper = ((decimal)Block1.MessuredValue) / 1000M;
+                                            this.TextBoxMeasuredHigh.Text = value.ToString();
+                                        }
+                                        else
+                                        {
+                                            this.errorCorrectionMeasuringLower = ((decimal)Block1.MessuredValue) / 1000M;
+                                            this.TextBoxMeasuredLow.Text = value.ToString();
+                                        }
+                                        this.SysMode330 = SystemMeasuringDef.SysFinishOk;
+                                        break;
 
                                     default:
                                         {
