@@ -635,7 +635,9 @@ namespace MineTra
 
         protected override void UpdateTemperatureValues()
         {
-            Temperature = true;
+            Temperature = FormTransmitter.MyCompleteSensor.SensorNumber > 200
+                ? FormTransmitter.MyCompleteTabel.IsTemperature
+                : FormTransmitter.MyCompleteSensor.Temperature;
             if (Temperature)
             {
                 var _temperatureUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
