@@ -967,7 +967,7 @@ namespace MineTra
 				buttonStopSimulation.Enabled = true;
 
 				// connection not yet started by 'Log and simulation function'
-				if (buttonStartMonitor.Enabled == true)
+				if (buttonStopMonitor.Enabled == false)
 				{
 					//start comport and wait for device code to be received
 					Module1.ConnectedDeviceText = "";
