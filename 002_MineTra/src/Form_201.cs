@@ -218,7 +218,7 @@ public partial class Form_201 : FormTransmitter
 
 		// Cryo models have a lower upper sensor limit; the minimum span shown for them stays 50
 		// degrees.
-		switch (Transmitter.Name) {
+		switch (ModuleMicoPAQ.Connected201Name) {
 			case "Evomini-Cryo":
 				uppersensorlimit = new AbsoluteTemperature(200, TemperatureUnit.C);
 				break;
@@ -470,7 +470,7 @@ public partial class Form_201 : FormTransmitter
 				}
 				// Only this model keeps a free lower value apart from the combo; every other model
 				// keeps both equal.
-				if (ModuleMicoPAQ.Connected201Type == "201 OEM 01") {
+				if (ModuleMicoPAQ.Connected201Type == "201 OEM 01" || devinfo == "201 OEM 01") {
 					//* Store the temperature input into a local variable
 					rangeLowerNew = inputTemp;
 				} else {
