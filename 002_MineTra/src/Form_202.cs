@@ -843,6 +843,8 @@ namespace MineTra
         TextBoxReferenceHigh.Text = TextBoxRangeUpper.Text;
         TextErrorLower.Text = DeviceErrorCorrectionLowerString;
         TextErrorUpper.Text = DeviceErrorCorrectionUpperString;
+        errorCorrectionLower = DeviceErrorCorrectionLower;
+        errorCorrectionUpper = DeviceErrorCorrectionUpper;
         TextBoxReferenceHigh.Enabled = false;
         buttonDefaultSystemValue.Visible = false;
         ButtonMeasureLower.Visible = false;
@@ -975,9 +977,9 @@ namespace MineTra
       string measuredHighText = textBoxMeasuredValueUpper.Text;
       string referenceLowText = TextBoxReferenceLow.Text;
       string measuredLowText = textBoxMeasuredValueLower.Text;
-      // An empty box or a lone minus sign counts as 0 so the parses below do not throw. The
-      // matching display string is cleared in that case.
-      if (referenceHighText == "" || referenceHighText == "-")
+      // A box that does not hold a number, such as an empty box or a lone minus sign, counts as 0
+      // so the parses below do not throw. The matching display string is cleared in that case.
+      if (!decimal.TryParse(referenceHighText, out parsed))
       {
         referenceHighText = "0";
         Ch1MaxRKShow = "";
@@ -986,7 +988,7 @@ namespace MineTra
       {
         Ch1MaxRKShow = (new AbsoluteTemperature(decimal.Parse(referenceHighText), temperatureUnit)).ToString("0.##", TemperatureUnit.K);
       }
-      if (measuredHighText == "" || measuredHighText == "-")
+      if (!decimal.TryParse(measuredHighText, out parsed))
       {
         measuredHighText = "0";
         Ch1MaxMKShow = "";
@@ -995,7 +997,7 @@ namespace MineTra
       {
         Ch1MaxMKShow = (new AbsoluteTemperature(decimal.Parse(measuredHighText), temperatureUnit)).ToString("0.##", TemperatureUnit.K);
       }
-      if (referenceLowText == "" || referenceLowText == "-")
+      if (!decimal.TryParse(referenceLowText, out parsed))
       {
         referenceLowText = "0";
         Ch1MinRKShow = "";
@@ -1004,7 +1006,7 @@ namespace MineTra
       {
         Ch1MinRKShow = (new AbsoluteTemperature(decimal.Parse(referenceLowText), temperatureUnit)).ToString("0.##", TemperatureUnit.K);
       }
-      if (measuredLowText == "" || measuredLowText == "-")
+      if (!decimal.TryParse(measuredLowText, out parsed))
       {
         measuredLowText = "0";
         Ch1MinMKShow = "";
@@ -1188,7 +1190,7 @@ namespace MineTra
             str = str + ";Hardware Version: " + Form202Control.Default.TextBox202HwID.Text;
             str = str + ";Firmware Version: " + Form202Control.Default.TextBox202Firmware.Text;
             str = str + " \r\n";
-            // The writer stays open until the log stops, and only the stop branch closes it.
+            // The writer stays open until the log stops or the form is disposed.
             this.LogWriterUser = new StreamWriter(fileName);
             this.LogWriterUser.WriteLine(str);
             str = "Date";
@@ -1289,6 +1291,10 @@ namespace MineTra
         if (disposing && this.components != null)
         {
           this.components.Dispose();
+        }
+        if (disposing && this.LogWriterUser != null)
+        {
+          this.LogWriterUser.Close();
         }
       }
       finally
