@@ -125,6 +125,7 @@ namespace MineTra
 				}
 				catch (Exception exc) {
 					MessageBox.Show("Error in data tabel " + rowcounter);
+					rowcounter += 1;
 				}
 				FormTabel.TabelComplete = true;
 			}
@@ -285,6 +286,7 @@ namespace MineTra
 						// A row whose value cannot be converted shows its index, and the loop then
 						// moves on to the remaining rows.
 						MessageBox.Show("Error in data tabel " + rowcounter);
+						rowcounter += 1;
 					}
 					FormTabel.TabelComplete = true;
 				}
@@ -353,7 +355,7 @@ namespace MineTra
 					break;
 				}
 				case 33: {
-					MyValue = (float) (((float) 9 * InRange) / 5 - (float) 459670);
+					MyValue = (float) ((((float) 9 * InRange) / 5 - (float) 459670) / 1000);
 					break;
 				}
 				case 35: {
