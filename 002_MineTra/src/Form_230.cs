@@ -166,7 +166,7 @@ namespace MineTra
                         this.LabelErrorCorrectionLowerReferenceUnit.Text = myReferenceUnit.ToString();
                         this.LabelErrorCorrectionUpperReferenceUnit.Text = myReferenceUnit.ToString();
 
-                        AbsoluteTemperature minSpan = new AbsoluteTemperature(MinSpann, TemperatureUnit.C);
+                        DifferenceTemperature minSpan = new DifferenceTemperature((double)MinSpann, TemperatureUnit.C);
                         AbsoluteTemperature upperLimit = new AbsoluteTemperature(rangeMaxUpper, TemperatureUnit.C);
                         AbsoluteTemperature lowerLimit = new AbsoluteTemperature(rangeMinLower, TemperatureUnit.C);
 
@@ -571,8 +571,8 @@ namespace MineTra
                 {
 
                 }
-                PhysicalQuantity upperLimit = new PhysicalQuantity(rangeMaxUpper, tempOtherUnit);
-                PhysicalQuantity lowerLimit = new PhysicalQuantity(rangeMinLower, tempOtherUnit);
+                PhysicalQuantity upperLimit = new PhysicalQuantity((rangeMaxUpper / 1000), tempOtherUnit);
+                PhysicalQuantity lowerLimit = new PhysicalQuantity((rangeMinLower / 1000), tempOtherUnit);
                 PhysicalQuantity minSpan = new PhysicalQuantity(MinSpann, tempOtherUnit);
 
                  SensorUpperLimitText = string.Format(MineTra.My.Resources.Resources.UpperSensorMaxValue, upperLimit);
