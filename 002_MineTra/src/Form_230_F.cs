@@ -49,6 +49,7 @@ public partial class Form_230 : FormTransmitter
             case LogModeDEf.LogWaitConnect:
                 {
                     timerAnswer.Enabled = true;
+                    timerLog.Enabled = false;
                     // This loop blocks inside the timer tick and keeps the UI alive with DoEvents
                     // until the connect text is set. timerAnswer must be enabled first, because
                     // without something lowering Delay a device that never answers would keep the
@@ -67,6 +68,7 @@ public partial class Form_230 : FormTransmitter
                     }
 
                     timerAnswer.Enabled = false;
+                    timerLog.Enabled = Module1.LoggingInProgress;
                     if (Module1.ConnectedDeviceText != "Error")
                     {
                         LogMode230 = LogModeDEf.LogWriting;
@@ -612,9 +614,8 @@ public partial class Form_230 : FormTransmitter
                             {
                                 // Port temperature
                                 decimal ConvertePortTemperteratur = 0m;
-                                // The codes in this list are shown as thousandths with 3 decimals
-                                // and do not reach SysFinishOk, so polling goes on until the
-                                // answer changes or fails.
+                                // The codes in this list are shown with 3 decimals
+                                // without a kelvin conversion.
                                 switch (Readtempmessage.Number)
                                 {
                                     case 2: // UT
@@ -630,8 +631,20 @@ public partial class Form_230 : FormTransmitter
                                     case 203:
                                     case 204:
                                         {
-                                            ConvertePortTemperteratur = decimal.Round((decimal)Readtempmessage.MessuredValue / 1000m, 3);
+                                            ConvertePortTemperteratur = decimal.Round((decimal)Readtempmessage.MessuredValueFloat, 3);
                                             textBoxMonitorTemperature.Text = ConvertePortTemperteratur.ToString();
+                                            if (UpperMeasuring)
+                                            {
+                                                errorCorrectionMeasuringUpper = (decimal)Readtempmessage.MessuredValueFloat;
+                                                TextBoxMeasuredHigh.Text = ConvertePortTemperteratur.ToString();
+                                            }
+                                            else
+                                            {
+                                                errorCorrectionMeasuringLower = (decimal)Readtempmessage.MessuredValueFloat;
+                                                TextBoxMeasuredLow.Text = ConvertePortTemperteratur.ToString();
+                                            }
+
+                                            SysMode230 = SystemMeasuringDef.SysFinishOk;
                                             break;
                                         }
 
