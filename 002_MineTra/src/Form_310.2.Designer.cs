@@ -466,8 +466,19 @@ namespace MineTra
                                 case 202:
                                 case 203:
                                 case 204:
-                                    Temper = Math.Round((decimal)(Input1.MessuredValue / 1000d), 3);
+                                    Temper = Math.Round((decimal)Input1.MessuredValueFloat, 3);
                                     textBoxMonitorTemperature.Text = Temper.ToString();
+                                    if (UpperMeasuring == true)
+                                    {
+                                        errorCorrectionMeasuringUpper = Temper;
+                                        TextBoxMeasuredHigh.Text = Temper.ToString();
+                                    }
+                                    else
+                                    {
+                                        errorCorrectionMeasuringLower = Temper;
+                                        TextBoxMeasuredLow.Text = Temper.ToString();
+                                    }
+                                    SysMode300 = SystemMeasuringDef.SysFinishOk;
                                     break;
 
                                 default:
