@@ -155,7 +155,7 @@ namespace MineTra
                         LabelErrorCorrectionUpperReferenceUnit.Text = myTempUnit.ToString();
 
 
-                        var Span = new AbsoluteTemperature(MinSpann, TemperatureUnit.C);
+                        var Span = new DifferenceTemperature((double)MinSpann, TemperatureUnit.C);
                         var SensorTopLimit = new AbsoluteTemperature(rangeMaxUpper, TemperatureUnit.C);
                         var SensorBottomLimit = new AbsoluteTemperature(rangeMinLower, TemperatureUnit.C);
                         SensorUpperLimitText = string.Format(myTempUnit, My.Resources.Resources.UpperSensorMaxValue, SensorTopLimit);
@@ -620,8 +620,8 @@ namespace MineTra
                     catch (Exception ex)
                     {
                     }
-                    var SensorTopLimit = new PhysicalQuantity(rangeMaxUpper, other_unit);
-                   var SensorBottomLimit =new PhysicalQuantity( rangeMinLower, other_unit);
+                    var SensorTopLimit = new PhysicalQuantity((rangeMaxUpper / 1000), other_unit);
+                   var SensorBottomLimit =new PhysicalQuantity( (rangeMinLower / 1000), other_unit);
                     var Span = new PhysicalQuantity(MinSpann, other_unit);
                     SensorUpperLimitText = string.Format(null, My.Resources.Resources.UpperSensorMaxValue, SensorTopLimit);
                     SensorLowerLimitText = string.Format(null, My.Resources.Resources.LowerSensorLimits, SensorBottomLimit, Span);
