@@ -453,9 +453,8 @@ namespace MineTra
                 DataRow row = null;
                 InPutTabelData.Clear();
                 int pos = 0;
-                // The loop variable is not used; rows are taken by pos instead. pos only advances
-                // on success, so after a bad row every later pass reads that same row again, and
-                // the error box appears once per remaining row.
+                // The loop variable is not used; rows are taken by pos instead. pos advances on
+                // every pass, so a bad row shows the error box once and is skipped.
                 foreach (DataRow row_loopVariable in FormTransmitter.MainCustomTabel.MyCustomTabel.Rows)
                 {
                     try
@@ -474,6 +473,7 @@ namespace MineTra
                     catch (Exception)
                     {
                         MessageBox.Show("Error in data tabel");
+                        pos += 1;
                     }
 
                 }
