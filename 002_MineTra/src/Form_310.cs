@@ -217,7 +217,14 @@ namespace MineTra
                     if (CheckBoxErrorCorrection.Checked)
                     {
                         sensormodel.ErrorCorrectionSwitch = true;
-                        sensormodel.My300.SensorCorrectionSwitch = 1;
+                        if (RadioButtonSystemErrorCorrection.Checked)
+                        {
+                            sensormodel.My300.SensorCorrectionSwitch = 2;
+                        }
+                        else
+                        {
+                            sensormodel.My300.SensorCorrectionSwitch = 1;
+                        }
                     }
                     else
                     {
