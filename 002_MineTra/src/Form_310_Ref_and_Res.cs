@@ -168,6 +168,7 @@ namespace MineTra
                 catch (Exception ex)
                 {
                     MessageBox.Show("Error in data tabel " + RowIndex);
+                    RowIndex++;
                 }
                 // Point of no return. The tabel must no be changed now.
                 FormTabel.TabelComplete = true;
@@ -398,6 +399,7 @@ namespace MineTra
                     catch (Exception ex)
                     {
                         MessageBox.Show("Error in data tabel " + RowIndex);
+                        RowIndex++;
                     }
                     // Point of no return. The tabel must no be changed now.
                     FormTabel.TabelComplete = true;
