@@ -1697,7 +1697,7 @@ namespace MineTra
 			}
 			decimal value;
 			// Sensors that are not temperature sensors only display the reading. They do not set a
-			// correction point and they leave the state unchanged.
+			// correction point, but they still finish the measurement.
 			switch (sensorBlock.Number)
 			{
 				case 2:
@@ -1713,6 +1713,7 @@ namespace MineTra
 				case 204:
 					value = decimal.Round((decimal)(sensorBlock.MessuredValue / 1000d), 3);
 					textBoxMonitorTemperature.Text = value.ToString();
+					SysMode330 = SystemMeasuringDef.SysFinishOk;
 					break;
 				default:
 					TemperatureUnit unit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
