@@ -795,7 +795,8 @@ namespace MineTra
                             //When mV is raw signal
                             if (checkBoxEngineering.Checked)
                             {
-                                HartSensorCode = 83;
+                                HartSensorClass = 83;
+                                HartSensorCode = 36;
                             }
                             else
                             {
