@@ -576,8 +576,8 @@ namespace MineTra
 						catch (Exception ex)
 						{
 						}
-						PhysicalQuantity maxValue = new PhysicalQuantity(this.rangeMaxUpper, selectedUnit);
-						PhysicalQuantity minValue = new PhysicalQuantity(this.rangeMinLower, selectedUnit);
+						PhysicalQuantity maxValue = new PhysicalQuantity(this.rangeMaxUpper / new decimal(1000), selectedUnit);
+						PhysicalQuantity minValue = new PhysicalQuantity(this.rangeMinLower / new decimal(1000), selectedUnit);
 						PhysicalQuantity minSpann = new PhysicalQuantity(this.MinSpann, selectedUnit);
 						this.SensorUpperLimitText = string.Format(null, My.Resources.Resources.UpperSensorMaxValue, maxValue);
 						this.SensorLowerLimitText = string.Format(null, My.Resources.Resources.LowerSensorLimits, minValue, minSpann);
