@@ -385,9 +385,8 @@ namespace MineTra
             if (FormTransmitter.MainCustomTabel.MyCustomTabel is object)
             {
                 DataRow rowNumber = default;
-                // index follows the foreach position and addresses the same row. It advances only
-                // on success, so a row that fails to parse is retried on the next pass and can
-                // show the error more than once.
+                // index follows the foreach position and addresses the same row. It advances on
+                // every pass, so a row that fails to parse is skipped and the next row is read.
                 InPutTabelData.Clear();
                 int index = 0;
                 foreach (var dataRow in FormTransmitter.MainCustomTabel.MyCustomTabel.Rows)
@@ -408,6 +407,7 @@ namespace MineTra
                     }
                     catch (Exception ex)
                     {
+                        index++;
                         MessageBox.Show("Error in data tabel");
                     }
                 }
