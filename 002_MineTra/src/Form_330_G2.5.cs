@@ -37,7 +37,7 @@ namespace MineTra
                 FormTabel.IsTemperature = false;
             }
 
-            if (FormTabel.UnitClass == 64)
+            if (FormTabel.UnitClass == 64 | FormTabel.IsTemperature)
             {
                 FormTabel.IsTemperature = true;
             }
@@ -373,6 +373,7 @@ namespace MineTra
                     catch (Exception)
                     {
                         MessageBox.Show("Error in data tabel " + RowCounter);
+                        RowCounter += 1;
                     }
 
                     FormTabel.TabelComplete = true;
