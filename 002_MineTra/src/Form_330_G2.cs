@@ -193,6 +193,8 @@ namespace MineTra
                     {
                         _330_G.ErrorCorrectionSwitch = true;
                         _330_G.My330_G2.SensorCorrectionSwitch = 1;
+                        if (RadioButtonSystemErrorCorrection.Checked)
+                            _330_G.My330_G2.SensorCorrectionSwitch = 2;
                     }
                     else
                     {
