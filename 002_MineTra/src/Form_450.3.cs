@@ -147,7 +147,7 @@ namespace MineTra
 
                         // In linearized mode without engineering units, the limits are treated as
                         // Celsius values.
-                        AbsoluteTemperature temperatureMinSpann = new AbsoluteTemperature(this.MinSpann, TemperatureUnit.C);
+                        DifferenceTemperature temperatureMinSpann = new DifferenceTemperature((double)this.MinSpann, TemperatureUnit.C);
                         AbsoluteTemperature rangeMaxUpperTemp = new AbsoluteTemperature(this.rangeMaxUpper, TemperatureUnit.C);
                         AbsoluteTemperature rangeMinLowerTemp = new AbsoluteTemperature(this.rangeMinLower, TemperatureUnit.C);
                         SensorUpperLimitText = string.Format(temperatureUnit, My.Resources.Resources.UpperSensorMaxValue, rangeMaxUpperTemp);
