@@ -20,12 +20,12 @@ namespace MineTra
         {
             // Get the data from input tabel;
             this.FormTabel.MyCustomTabel = this.InPutTabelData;
-            this.FormTabel.IsTemperature = this.FormTabel.UnitNumber >= 32 && this.FormTabel.UnitNumber <= 33 ||
-                this.FormTabel.UnitNumber == 35;
             if (this.FormTabel.UnitClass == 64)
                 this.FormTabel.IsTemperature = true;
             else
                 this.FormTabel.IsTemperature = false;
+            this.FormTabel.IsTemperature = this.FormTabel.UnitNumber >= 32 && this.FormTabel.UnitNumber <= 33 ||
+                this.FormTabel.UnitNumber == 35;
             DataRow SingleRow = null;
             this.FormTabel.ActualRows = this.FormTabel.MyCustomTabel.Rows.Count;
             var MaxRows = this.FormTabel.MyCustomTabel.Rows.Count;
@@ -228,6 +228,7 @@ namespace MineTra
                 this.FormTabel.ActualRows = this.FormTabel.MyCustomTabel.Rows.Count;
                 var MaxRows = this.FormTabel.MyCustomTabel.Rows.Count;
                 var i = 0;
+                var TabelOk = true;
                 foreach (DataRow SingleRow_loopVariable in this.FormTabel.MyCustomTabel.Rows)
                 {
                     SingleRow = SingleRow_loopVariable;
@@ -330,15 +331,15 @@ namespace MineTra
                             else
                                 this.FormTabel.MaxUpper = Convert.ToInt32(Value * 1000M);
                         }
-
-                        i = i + 1;
                     }
                     catch (Exception ex)
                     {
                         MessageBox.Show("Error in data tabel " + Convert.ToString(i));
+                        TabelOk = false;
                     }
 
-                    this.FormTabel.TabelComplete = true;
+                    i = i + 1;
+                    this.FormTabel.TabelComplete = TabelOk;
                 }
 
                 var P = this.FormTabel;
@@ -353,14 +354,14 @@ namespace MineTra
                 }
                 else if (P.MaxUpper >= P.MaxLower)
                 {
-                    this.rangeMaxUpper = Convert.ToDecimal(P.MaxUpper);
-                    this.rangeMinLower = Convert.ToDecimal(P.MaxLower);
+                    this.rangeMaxUpper = Convert.ToDecimal(P.MaxUpper) / (P.IsTemperature ? 1M : 1000M);
+                    this.rangeMinLower = Convert.ToDecimal(P.MaxLower) / (P.IsTemperature ? 1M : 1000M);
                     this.MinSpann = default;
                 }
                 else
                 {
-                    this.rangeMaxUpper = Convert.ToDecimal(P.MaxLower);
-                    this.rangeMinLower = Convert.ToDecimal(P.MaxUpper);
+                    this.rangeMaxUpper = Convert.ToDecimal(P.MaxLower) / (P.IsTemperature ? 1M : 1000M);
+                    this.rangeMinLower = Convert.ToDecimal(P.MaxUpper) / (P.IsTemperature ? 1M : 1000M);
                     this.MinSpann = default;
                 }
 
