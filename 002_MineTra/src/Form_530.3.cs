@@ -378,8 +378,8 @@ namespace MineTra
 				InPutTabelData.Clear();
 				int num = 0;
 				// Each source row is converted in place to decimal text before it is copied. A row
-				// that fails conversion shows a message; the index is then not advanced, so later
-				// iterations read that same row again instead of the next.
+				// that fails conversion shows a message and is skipped; the index still moves on
+				// to the next row.
 				foreach (object row in FormTransmitter.MainCustomTabel.MyCustomTabel.Rows)
 				{
 
@@ -397,6 +397,7 @@ namespace MineTra
 					catch (Exception)
 					{
 						MessageBox.Show("Error in data tabel");
+						num++;
 					}
 
 				}
