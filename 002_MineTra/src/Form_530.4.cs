@@ -562,10 +562,9 @@ namespace MineTra
                             logDataBlockFloat3.MessuredValueFloat = 0.0f;
                             if (this.LogTransmitter.SortLogAnswer_530(textResult, ref tempMeasured, ref digitalValue, ref passingArgument, ref logDataBlockFloat1, ref logDataBlockFloat2, ref logDataBlockFloat3))
                             {
-                                // For the codes listed here the reading is shown from the integer
-                                // field in thousandths with 3 decimals, and the method returns.
-                                // The state stays WaitingAnswer and the calibration result fields
-                                // are not set.
+                                // For the codes listed here the reading is shown with 3 decimals,
+                                // without a kelvin conversion. The same value is stored as the
+                                // calibration point selected by UpperMeasuring.
                                 switch (logDataBlockFloat1.Number )
                                 {
                                     case 2:
@@ -579,9 +578,20 @@ namespace MineTra
                                     case 202:
                                     case 203:
                                     case 204:
-                                        this.textBoxMonitorTemperature.Text =
-                                            Decimal.Round(Convert.ToDecimal(logDataBlockFloat1.MessuredValue / 1000.0), 3).ToString();
-                                        return;
+                                        var num2 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 3);
+                                        this.textBoxMonitorTemperature.Text = num2.ToString();
+                                        if (this.UpperMeasuring)
+                                        {
+                                            this.errorCorrectionMeasuringUpper = num2;
+                                            this.TextBoxMeasuredHigh.Text = num2.ToString();
+                                        }
+                                        else
+                                        {
+                                            this.errorCorrectionMeasuringLower = num2;
+                                            this.TextBoxMeasuredLow.Text = num2.ToString();
+                                        }
+
+                                        break;
                                     default:
                                         var unitFromString = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
                                         var num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
