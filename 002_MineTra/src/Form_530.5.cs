@@ -791,8 +791,9 @@ private void TabLinearization_Enter(System.Object sender, System.EventArgs e)
         // Therocouple
         // No relevant for this
         if (this.checkBoxEngineering.Checked) {
-            // Only the code is changed here. The class keeps its earlier value.
-            this.HartSensorCode = Conversions.ToByte("83");
+            // Thermocouple input is in mV, so the displayed unit is the mV unit.
+            this.HartSensorClass = Conversions.ToByte("83");
+            this.HartSensorCode = Conversions.ToByte("36");
         } else {
             TemperatureUnit temperatureUnit = new TemperatureUnit(MineTra.Properties.Settings.Default.CurrentTemperatureUnit);
             switch (MineTra.Properties.Settings.Default.CurrentTemperatureUnit) {
@@ -908,15 +909,12 @@ private void pasterows()
 
         //Remove /r in linux
         i = 0;
-        // Removes \r left over from Windows line ends. i only moves past non-empty lines, so an
-        // empty line is overwritten by the lines after it.
+        // Removes \r left over from Windows line ends.
         foreach (var s in Rows) {
             if (Rows[i].Contains("\r")) {
                 Rows[i] = Conversions.ToString(Rows[i].Replace("\r", ""));
             }
-            if ((Rows[i] != "") == true) {
-                i += 1;
-            }
+            i += 1;
         }
 
         i = 0;
@@ -936,8 +934,6 @@ private void pasterows()
                         // Added to the data table, not the grid. A value that the table columns
                         // cannot take raises the message below.
                         InPutTabelData.Rows.Add(Tabel);
-
-                        i += 1;
                     } catch (Exception) {
                         System.Windows.Forms.MessageBox.Show("Invalid indata " + Tabel[0]);
                         return;
@@ -945,6 +941,7 @@ private void pasterows()
                 }
             } catch (Exception) {
             }
+            i += 1;
 
 
         }
