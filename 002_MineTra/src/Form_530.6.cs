@@ -198,13 +198,14 @@ namespace MineTra
                         }
                     }
 
-                    tabelIndex += 1;
                 }
                 catch (Exception Err)
                 {
                     // A failing row shows its index and the loop goes on with the remaining rows.
                     MessageBox.Show("Error in data tabel " + tabelIndex.ToString());
                 }
+
+                tabelIndex += 1;
 
                 FormTabel.TabelComplete = true;
             }
@@ -423,12 +424,13 @@ namespace MineTra
                             }
                         }
 
-                        tabelIndex += 1;
                     }
                     catch (Exception Err)
                     {
                         MessageBox.Show("Error in data tabel " + tabelIndex.ToString());
                     }
+
+                    tabelIndex += 1;
 
                     FormTabel.TabelComplete = true;
                 }
@@ -511,7 +513,7 @@ namespace MineTra
 
                 case 33:
                     {
-                        ConvertKelvinToOutput = (float)(9f * InRange / 5f - 459670f);
+                        ConvertKelvinToOutput = (float)((9f * InRange / 5f - 459670f) / 1000f);
                         break;
                     }
 
