@@ -647,6 +647,14 @@ namespace MineTra {
 				RS232_LastCommand = "06";              // "Write Factory"
 
 				RS232_Command = SetupCommand_03("Factory");
+				if(RS232_Command == "") {
+					Command_Error = " Error in calibration data";
+					MineTra.Form202Control.Default.TextBoxCommandError.Text = Command_Error;
+					ComStatus202 = CommunicationStatusDef.ComError;
+					Timer_RS232_9600_State = CommunicationStatusDef.ComInit;
+					MyButtonsOn();
+					return;
+				}
 
 
 				FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(RS232_Command, true);
@@ -975,7 +983,7 @@ namespace MineTra {
 			bool Working = true;
 			Result = true;
 //--- Calculate sum and find ETX-character
-			while( Working ) {
+			while( Working && Index <= InString.Length ) {
 				Ch = System.Convert.ToChar(InString.Substring((Index - 1), 1));
 				Checksum += System.Convert.ToByte(Ch);
 				if(Ch != Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX)) Index += 1;
@@ -1135,6 +1143,7 @@ namespace MineTra {
 			int tempRO = 0;
 			int temp0 = 0;
 			int temp400 = 0;
+			bool CalibrationOk = true;
 
 //--- Setup RS232 message 
 			if(Type == "Factory") {									// Setup "Write" "Read configuration" command
@@ -1269,6 +1278,7 @@ namespace MineTra {
 				}
 				catch (Exception) {
 					SendErrorMessage("Error in Ad high indata");
+					CalibrationOk = false;
 				}
 				try {
 					temp0 = System.Convert.ToInt32(MineTra.Form202Control.Default.TextBoxR0.Text);	// AD low
@@ -1280,6 +1290,7 @@ namespace MineTra {
 				}
 				catch (Exception) {
 					SendErrorMessage("Error in Ad low indata");
+					CalibrationOk = false;
 				}
 				try {
 					temp400 = System.Convert.ToInt32(MineTra.Form202Control.Default.TextBoxR400.Text);	// AD 400
@@ -1291,6 +1302,7 @@ namespace MineTra {
 				}
 				catch (Exception) {
 					SendErrorMessage("Error in Ad low indata");
+					CalibrationOk = false;
 				}
 
 				AdjustDac = 0;
@@ -1310,6 +1322,7 @@ namespace MineTra {
 					SendErrorMessage("Error when DAC offset is converting to hex string ");
 				}
 				Result = Result + "," + tempStr;
+				if(!CalibrationOk) return "";
 			}		// if(Type != "User")
 
 			Result = Result + System.Convert.ToString(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX));
@@ -1872,7 +1885,7 @@ namespace MineTra {
 			AdjusDevice = System.Convert.ToInt32(Form202Control.Default.TextBox202ADCalib400.Text, 16);
 			Form202Control.Default.TextBoxR400.Text = AdjusDevice.ToString();
 
-			AdjusDevice = System.Convert.ToInt32(Form202Control.Default.TextBox202DACOffset.Text, 16);
+			AdjusDevice = System.Convert.ToSByte(Form202Control.Default.TextBox202DACOffset.Text, 16);
 			Form202Control.Default.TextBoxAdjustCurrent.Text = AdjusDevice.ToString();
 		}
 
