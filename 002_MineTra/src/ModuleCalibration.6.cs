@@ -638,7 +638,7 @@ namespace MineTra
                     break;
 
                 case IPMCalibrationState.Ready100mV:
-                    IPMCalibrationMode = IPMCalibrationState.StartLog1000mV;
+                    IPMCalibrationMode = IPMCalibrationState.Start1000mV;
                     break;
 
                 //***************************************************
