@@ -567,16 +567,17 @@ namespace MineTra {
             }
             else
             {
-                // Unlike the other reference methods, an empty result here sets neither the
-                // calibration error state nor stops an automatic run. Only the message or the
-                // station error string is set.
+                // Unlike the other reference methods, an empty result in a manual run does not
+                // set the calibration error state; only the message is shown.
                 if (!Module220Global.AutoProductionCalibration)
                 {
                     MessageBox.Show("There must be a value in MV_ADC_50");
                 }
                 else
                 {
+                    FormParameter.Default.ButtonStopCalibration_Click(null, null);
                     Module220Global.StationErrString = "There must be a value in MV_ADC_50";
+                    StatusCalibration520Manager = Calibration520ManagerStates.ErrorIPMLogFile;
                 }
             }
 
