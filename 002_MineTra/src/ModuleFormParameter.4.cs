@@ -1166,6 +1166,7 @@ namespace MineTra
                 // P1902 is zeroed again here, after channel 1 has finished with it. Its channel 1
                 // value is already saved in P1002 and in the table commands.
                 ModuleUser.PC_P1902.Value = 0;
+                ModuleUser.PC_P2902.Value = 0;
                 // TableOwn
                 FormParameter.Default.ComboBoxTabel2Answer.Items.Clear();
                 FormParameter.Default.ComboBoxTabel2Answer.Items.Add("TableParameters in answer");
