@@ -165,7 +165,7 @@ namespace MineTra
                     }
 
                     // After the loop, i equals P1901. These two decrements bring it down to P1901
-                    // - 2 before point names are built below.
+                    // - 2. Point names below are built from ii instead.
                     i = i - 1;
 
                     LinTabelArray_1.Clear();
@@ -211,9 +211,9 @@ namespace MineTra
                         tmpCell.Value = DP[3];
                         row.Cells.Add(tmpCell);
 
-                        // Builds a five-character name from a base of "P1900". For i = 12: "P19" +
-                        // "12" = "P1912". For i = 7: "P190" + "7" = "P1907".
-                        customPointC12 = "P1900".Substring(0, 5 - i.ToString().Length) + i.ToString();
+                        // Builds a five-character name from a base of "P1900". For ii = 12: "P19" +
+                        // "12" = "P1912". For ii = 7: "P190" + "7" = "P1907".
+                        customPointC12 = "P1900".Substring(0, 5 - ii.ToString().Length) + ii.ToString();
                         // The casts to int and UInt16 throw OverflowException on out-of-range
                         // decimals, which lands in the catch below.
                         LinTabelArray_1.Add(new OneTabelPoint(customPointC12, (int)DP[0], (int)DP[1], (UInt16)DP[2]));
@@ -742,7 +742,7 @@ namespace MineTra
                         UserPointer.DataPoints.Add(dpVal);
                     }
 
-                    // After this, i = P2901 - 1 and is used to build the point names below.
+                    // After this, i = P2901 - 1. Point names below are built from ii.
                     i -= 1;
 
                     LinTabelArray_2.Clear();
@@ -783,9 +783,9 @@ namespace MineTra
                         tmpCell.Value = DP[3];
                         row.Cells.Add(tmpCell);
 
-                        // For example, i = 15 gives "P29" + "15" = "P2915".
-                        customPointC12 = "P2900".Substring(0, 5 - i.ToString().Length) + i.ToString();
-                        LinTabelArray_1.Add(new OneTabelPoint(customPointC12, (int)DP[0], (int)DP[1], (UInt16)DP[2]));
+                        // For example, ii = 15 gives "P29" + "15" = "P2915".
+                        customPointC12 = "P2900".Substring(0, 5 - ii.ToString().Length) + ii.ToString();
+                        LinTabelArray_2.Add(new OneTabelPoint(customPointC12, (int)DP[0], (int)DP[1], (UInt16)DP[2]));
                         UpdateTabel_Point(customPointC12, (int)DP[0], (int)DP[1], (UInt16)DP[2]);
 
                         tmpCell = new DataGridViewTextBoxCell();
