@@ -223,15 +223,14 @@ namespace MineTra
 
 					I = decimal.Parse(B);
 					B = Conversion.Val(B).ToString();
-					// TextBoxLogFiled_5 is overwritten by the next two fields as well, so only the
-					// value from field 3 remains shown.
-					FormParameter.Default.TextBoxLogFiled_5.Text = I + "  (" + ((double)((I - 27315) / 100)).ToString("#0.00") + " °C)";
+					// Field 1 is shown in TextBoxLogFiled_2 and field 2 in TextBoxLogFiled_3.
+					FormParameter.Default.TextBoxLogFiled_2.Text = I + "  (" + ((double)((I - 27315) / 100)).ToString("#0.00") + " °C)";
 
 					B = Int32.Parse(S[2].Substring(0, 6), System.Globalization.NumberStyles.HexNumber).ToString();
 
 					I = decimal.Parse(B);
 					B = Conversion.Val(B).ToString();
-					FormParameter.Default.TextBoxLogFiled_5.Text = I + "  (" + ((double)((I - 27315) / 100)).ToString("#0.00") + " °C)";
+					FormParameter.Default.TextBoxLogFiled_3.Text = I + "  (" + ((double)((I - 27315) / 100)).ToString("#0.00") + " °C)";
 					// The four hex characters right after '@' in field 2 are a temperature in
 					// hundredths of a kelvin.
 					P = Convert.ToInt32(S[2].IndexOf("@"));
@@ -597,14 +596,14 @@ namespace MineTra
                             catch (Exception e) { }
                         }
                             
-                        if (!String.IsNullOrEmpty(FormParameter.Default.TextBoxLogFiled_1B.Text))
+                        if (!String.IsNullOrEmpty(FormParameter.Default.TextBoxLogFiled_1A.Text))
                         {
                             try
                             {
-                                pos = FormParameter.Default.TextBoxLogFiled_1B.Text.IndexOf("(");
+                                pos = FormParameter.Default.TextBoxLogFiled_1A.Text.IndexOf("(");
                                 // pos + 1 - 1 equals pos, so the unit text keeps the opening
                                 // parenthesis, for example "(1.000000 V)".
-                                SignalUnit = FormParameter.Default.TextBoxLogFiled_1B.Text.Substring(pos + 1 - 1);
+                                SignalUnit = FormParameter.Default.TextBoxLogFiled_1A.Text.Substring(pos + 1 - 1);
                             }
                             catch (Exception e) { }
                         }
@@ -805,8 +804,8 @@ namespace MineTra
                                 else
                                 {
                                     // "No value" has a space, so the value split still works.
-                                    // IndexOf("(") returns -1 here, and the unit Substring then
-                                    // throws.
+                                    // IndexOf("(") returns -1 here, and the unit is then left
+                                    // empty.
                                     FormParameter.Default.TextBoxLogFiled_3.Text = "No value";
                                 }
                                 ValueUnitIdentifier = "Q";
@@ -839,7 +838,7 @@ namespace MineTra
                         pos = FormParameter.Default.TextBoxLogFiled_3.Text.IndexOf(" ");
                         SignalValue = FormParameter.Default.TextBoxLogFiled_3.Text.Substring(0, pos);
                         pos = FormParameter.Default.TextBoxLogFiled_3.Text.IndexOf("(");
-                        SignalUnit = FormParameter.Default.TextBoxLogFiled_3.Text.Substring(pos + 1 - 1);
+                        SignalUnit = pos < 0 ? "" : FormParameter.Default.TextBoxLogFiled_3.Text.Substring(pos + 1 - 1);
 
                         LogText = LogText + "\t" + SignalValue + "\t" + SignalUnit;
 
