@@ -2028,7 +2028,7 @@ namespace MineTra
                     // The position just before ETX. If ETX is missing, this gives -2 rather than
                     // -1.
                     MonitorSeparator = Answer.IndexOf(Strings.Chr(ModuleFormParameter.ETX)) - 1;
-                    if (MonitorSeparator == -1)
+                    if (MonitorSeparator < 0)
                     {
                         MessageBox.Show(MESSAGE_ERROR_NO_PROMPT_ETX);
                         CheckMonitorVersion = false;
