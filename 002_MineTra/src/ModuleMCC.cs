@@ -20,10 +20,9 @@ namespace MineTra
 			{
 				// Build the checksum 
 				Lrc = ModuleFormParameter.STX;
-				// Strings.Asc reads only the first character of the mode text, so any further
-				// characters in the mode box add nothing to the checksum even though
-				// BuildCommandString sends them in full.
-				Lrc += Strings.Asc(FormMCC.Default.TextBox_Command_Mode.Text);
+				// Every character of the mode text is summed, matching what
+				// BuildCommandString sends.
+				Lrc += ChecksumFromString(FormMCC.Default.TextBox_Command_Mode.Text);
 				Lrc += ModuleFormParameter.COMMAND_SEP;
 				// Always true here, because the outer test already requires a non-empty type.
 				if (!string.IsNullOrEmpty(FormMCC.Default.TextBox_Command_Type.Text))
