@@ -211,6 +211,8 @@ namespace MineTra
             if (FormCommunication.Default.CheckIfMicroPaqPortIsOpen() == false)
             {
                 StartMicroPaqAnswerRet = false;
+                Module1.CommandStatus = "ERROR";
+                return StartMicroPaqAnswerRet;
             }
 
             StartMicroPaqAnswerRet = false;
@@ -338,7 +340,7 @@ namespace MineTra
                     OffLineTimer = OffLineTimer + 1;
                     if (OffLineTimer == 4)
                     {
-                        FormMicroPAQSoft.Default.TimerWaitAnswer.Enabled = true;
+                        FormMicroPAQSoft.Default.TimerWaitAnswer.Enabled = false;
                         DoAnswer();
                         return;
                     }
@@ -416,7 +418,11 @@ namespace MineTra
 
                 case 6:
                     {
-                        FormMicroPAQSoft.Default.TimerWaitAnswer.Enabled = true;
+                        if (WaitMaxTime > WAIT_FOR_WRITE_XTR108_REGISTER)
+                        {
+                            WaitLongerRet = false;
+                        }
+
                         break;
                     }
 
