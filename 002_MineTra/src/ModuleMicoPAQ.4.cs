@@ -232,6 +232,7 @@ namespace MineTra
                 FormCalibration.Default.TextBoxErrorCorrectionLower.Text += Strings.Chr(HighLowByte).ToString();
                 countAddress = countAddress + 2;
             }
+            CustomerSetting.ErrorCorrectionLower = FormCalibration.Default.TextBoxErrorCorrectionLower.Text;
             // Error Correction of upper calibration point
             FormCalibration.Default.TextBoxErrorCorrectionUpper.Text = "";
             for (loopIdx = 0; loopIdx <= 4; loopIdx++) {
@@ -241,6 +242,7 @@ namespace MineTra
                 FormCalibration.Default.TextBoxErrorCorrectionUpper.Text += Strings.Chr(HighLowByte).ToString();
                 countAddress = countAddress + 2;
             }
+            CustomerSetting.ErrorCorrectionUpper = FormCalibration.Default.TextBoxErrorCorrectionUpper.Text;
             // The sensor break value is a single decoded character placed after the upper
             // correction.
             FormCalibration.Default.TextBoxSensorBrak.Text = "";
@@ -473,6 +475,7 @@ namespace MineTra
                         {
                             // Scanning stops at the first zero byte, so the reply must be
                             // zero-terminated inside MicroPAQSerialBuffer.
+                            Module1.CommandStatus = "START";
                             while (MicroPAQSerialBuffer[address1] != 0)
                             {
                                 address1++;
@@ -481,9 +484,7 @@ namespace MineTra
                                     Module1.CommandStatus = "ERROR";
                                 }
                             }
-                            // Whatever the scan found, CommandStatus ends as "START" once the loop
-                            // exits.
-                            Module1.CommandStatus = "START";
+                            // CommandStatus stays "START" unless the scan found a NAK.
                         }
                     }
                     break;
