@@ -357,6 +357,11 @@ namespace MineTra
                 GainIndex = 0;
                 SpannIndex = 0;
 				resNewCalibration = CalculateNewDefaultRange((CustomerSetting.UpperRange + ".15"), (CustomerSetting.LowerRange + ".15"), NewLowCurrentLine1, NewHighCurrentLine1, NewHighCurrentLine2);
+                if (resNewCalibration.Length < 30) {
+
+                    resNewCalibration = "";
+                    return functionReturnValue;
+                }
 				MyRegistresCal = resNewCalibration;
 				SharpHexPublicSpann = MyRegistresCal.Substring(12, 2);
 				SharpHexIrefLI15MSB = MyRegistresCal.Substring(16, 2);
@@ -677,12 +682,14 @@ namespace MineTra
                                 SharpHexStartIrefLSB = Conversion.Hex((Excess & 255)).ToString();
                                 MyIref = MyIref + 4096;
                                 MyIref = MyIref / 16;
-                                SharpHexStartIrefMSB = Conversion.Hex(MyZero).ToString();
+                                SharpHexStartIrefMSB = Conversion.Hex(MyIref).ToString();
                             }
-                            MyIref = MyIref + 4096;
-                            SharpHexStartIrefLSB = Conversion.Hex((MyIref & 15)).ToString();
-                            MyIref = MyIref / 16;
-                            SharpHexStartIrefMSB = Conversion.Hex(MyIref).ToString();
+                            else {
+                                MyIref = MyIref + 4096;
+                                SharpHexStartIrefLSB = Conversion.Hex((MyIref & 15)).ToString();
+                                MyIref = MyIref / 16;
+                                SharpHexStartIrefMSB = Conversion.Hex(MyIref).ToString();
+                            }
                         }
                         else
                         {
