@@ -296,9 +296,9 @@ namespace MineTra
             }
             else
             {
-                // For anchor 20 the window starts at 50, while counting still starts from 20. A
-                // span of 50 therefore yields 7.0.
-                if (MyValue < 50 || MyValue > 78)
+                // For anchor 20 the window starts at 20, the same value counting starts from. A
+                // span of 20 therefore yields 1.0.
+                if (MyValue < 20 || MyValue > 38)
                     return notFound;
                 ModuleMicoPAQ.MyErrorCorrectionFactor = (float)((20.0 - (double)ModuleMicoPAQ.MyHighBaseSpann) / -18.0);
             }
