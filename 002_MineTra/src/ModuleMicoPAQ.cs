@@ -827,7 +827,7 @@ namespace MineTra
                     {
                         case "SPI":
                             // On SPI nothing is sent when ParameterError is set. The RS485 branch
-                            // does not test it.
+                            // tests it too.
                             if (ModuleMicoPAQ.ParameterError == true)
                             {
                                 return;
@@ -842,6 +842,10 @@ namespace MineTra
                             // Only the first 64 characters are sent now, at address 00. The rest
                             // stays in CalibrationString so that it can be sent in later blocks.
                             // The string must hold at least 64 characters, or Substring throws.
+                            if (ModuleMicoPAQ.ParameterError == true)
+                            {
+                                return;
+                            }
                             ModuleMicoPAQ.CalibrationString =  SendRegister ;
                             SendRegister = ModuleMicoPAQ.CalibrationString.Substring(0, 64);
                             ModuleMicoPAQ.CalibrationString = ModuleMicoPAQ.CalibrationString.Substring(64);
