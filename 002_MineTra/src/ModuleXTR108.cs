@@ -763,9 +763,7 @@ namespace MineTra
                     PGA_1_Range5_MIN_SPANN = 629;
                     PGA_1_Range5_MAX_SPANN = 810;
                     break;
-                // Range 1 is assigned three times in this case, so the last block (starting at
-                // −40) is the one that stays. Ranges 4 and 5 are not assigned for cryo and keep
-                // whatever the previous type left.
+                // Ranges 4 and 5 start at −50 and −40, matching the cryo cold ends in Set_Value.
                 case STATIC_ZERO_CRYO:
                     PGA_6_Range1_LOW = -200;
                     PGA_6_Range1_MIN = -180;
@@ -845,57 +843,57 @@ namespace MineTra
                     PGA_1_Range3_MIN_SPANN = 621;
                     PGA_1_Range3_MAX_SPANN = 850;
 
-                    PGA_6_Range1_LOW = -50;
-                    PGA_6_Range1_MIN = -30;
-                    PGA_6_Range1_MAX = -12;
-                    PGA_6_Range1_MIN_SPANN = 20;
-                    PGA_6_Range1_MAX_SPANN = 38;
-                    PGA_5_Range1_MIN = -11;
-                    PGA_5_Range1_MAX = 26;
-                    PGA_5_Range1_MIN_SPANN = 39;
-                    PGA_5_Range1_MAX_SPANN = 76;
-                    PGA_4_Range1_MIN = 27;
-                    PGA_4_Range1_MAX = 103;
-                    PGA_4_Range1_MIN_SPANN = 77;
-                    PGA_4_Range1_MAX_SPANN = 153;
-                    PGA_3_Range1_MIN = 104;
-                    PGA_3_Range1_MAX = 257;
-                    PGA_3_Range1_MIN_SPANN = 154;
-                    PGA_3_Range1_MAX_SPANN = 307;
-                    PGA_2_Range1_MIN = 258;
-                    PGA_2_Range1_MAX = 562;
-                    PGA_2_Range1_MIN_SPANN = 308;
-                    PGA_2_Range1_MAX_SPANN = 612;
-                    PGA_1_Range1_MIN = 563;
-                    PGA_1_Range1_MAX = 850;
-                    PGA_1_Range1_MIN_SPANN = 613;
-                    PGA_1_Range1_MAX_SPANN = 900;
+                    PGA_6_Range4_LOW = -50;
+                    PGA_6_Range4_MIN = -30;
+                    PGA_6_Range4_MAX = -12;
+                    PGA_6_Range4_MIN_SPANN = 20;
+                    PGA_6_Range4_MAX_SPANN = 38;
+                    PGA_5_Range4_MIN = -11;
+                    PGA_5_Range4_MAX = 26;
+                    PGA_5_Range4_MIN_SPANN = 39;
+                    PGA_5_Range4_MAX_SPANN = 76;
+                    PGA_4_Range4_MIN = 27;
+                    PGA_4_Range4_MAX = 103;
+                    PGA_4_Range4_MIN_SPANN = 77;
+                    PGA_4_Range4_MAX_SPANN = 153;
+                    PGA_3_Range4_MIN = 104;
+                    PGA_3_Range4_MAX = 257;
+                    PGA_3_Range4_MIN_SPANN = 154;
+                    PGA_3_Range4_MAX_SPANN = 307;
+                    PGA_2_Range4_MIN = 258;
+                    PGA_2_Range4_MAX = 562;
+                    PGA_2_Range4_MIN_SPANN = 308;
+                    PGA_2_Range4_MAX_SPANN = 612;
+                    PGA_1_Range4_MIN = 563;
+                    PGA_1_Range4_MAX = 850;
+                    PGA_1_Range4_MIN_SPANN = 613;
+                    PGA_1_Range4_MAX_SPANN = 900;
 
-                    PGA_6_Range1_LOW = -40;
-                    PGA_6_Range1_MIN = -20;
-                    PGA_6_Range1_MAX = -2;
-                    PGA_6_Range1_MIN_SPANN = 20;
-                    PGA_6_Range1_MAX_SPANN = 38;
-                    PGA_5_Range1_MIN = -1;
-                    PGA_5_Range1_MAX = 37;
-                    PGA_5_Range1_MIN_SPANN = 39;
-                    PGA_5_Range1_MAX_SPANN = 77;
-                    PGA_4_Range1_MIN = 38;
-                    PGA_4_Range1_MAX = 114;
-                    PGA_4_Range1_MIN_SPANN = 78;
-                    PGA_4_Range1_MAX_SPANN = 154;
-                    PGA_3_Range1_MIN = 115;
-                    PGA_3_Range1_MAX = 267;
-                    PGA_3_Range1_MIN_SPANN = 155;
-                    PGA_3_Range1_MAX_SPANN = 307;
-                    PGA_2_Range1_MIN = 268;
-                    PGA_2_Range1_MAX = 573;
-                    PGA_2_Range1_MIN_SPANN = 308;
-                    PGA_2_Range1_MAX_SPANN = 613;
-                    PGA_1_Range1_MIN = 574;
-                    PGA_1_Range1_MAX = 850;
-                    PGA_1_Range1_MIN_SPANN = 614;
-                    PGA_1_Range1_MAX_SPANN = 890;
+                    PGA_6_Range5_LOW = -40;
+                    PGA_6_Range5_MIN = -20;
+                    PGA_6_Range5_MAX = -2;
+                    PGA_6_Range5_MIN_SPANN = 20;
+                    PGA_6_Range5_MAX_SPANN = 38;
+                    PGA_5_Range5_MIN = -1;
+                    PGA_5_Range5_MAX = 37;
+                    PGA_5_Range5_MIN_SPANN = 39;
+                    PGA_5_Range5_MAX_SPANN = 77;
+                    PGA_4_Range5_MIN = 38;
+                    PGA_4_Range5_MAX = 114;
+                    PGA_4_Range5_MIN_SPANN = 78;
+                    PGA_4_Range5_MAX_SPANN = 154;
+                    PGA_3_Range5_MIN = 115;
+                    PGA_3_Range5_MAX = 267;
+                    PGA_3_Range5_MIN_SPANN = 155;
+                    PGA_3_Range5_MAX_SPANN = 307;
+                    PGA_2_Range5_MIN = 268;
+                    PGA_2_Range5_MAX = 573;
+                    PGA_2_Range5_MIN_SPANN = 308;
+                    PGA_2_Range5_MAX_SPANN = 613;
+                    PGA_1_Range5_MIN = 574;
+                    PGA_1_Range5_MAX = 850;
+                    PGA_1_Range5_MIN_SPANN = 614;
+                    PGA_1_Range5_MAX_SPANN = 890;
                     break;
                 default: 
                     if (FormCalibrationControl.Default.CheckBoxMessage.Checked == true)
@@ -1904,17 +1902,21 @@ namespace MineTra
             {
                 FormFacoryCalibrationMicroPAQ.Default.LabelMeasuringStatus.Text = "STOP";
                 Registers[6] = Registers[6] + 1;
+                MicroPAQRegister[6] = Registers[6];
+                FormCalibration.Default.TextRegister_6.Text = toASCII(Registers[6]);
                 iexc = A[Registers[6] & 0x7];
                 CalculateRefDACs((float)((IrefValue + dIref) / 2.0F), (float)(Vref / ResRset));
             }
-            // The mirror case: a lower gain index halves A. The same halved current is passed here
-            // as in the branch above.
+            // The mirror case: a lower gain index halves A, so the reference current is doubled
+            // to keep the product the same.
             if (Registers[10] < -127)
             {
                 FormFacoryCalibrationMicroPAQ.Default.LabelMeasuringStatus.Text = "STOP";
                 Registers[6] = Registers[6] - 1;
+                MicroPAQRegister[6] = Registers[6];
+                FormCalibration.Default.TextRegister_6.Text = toASCII(Registers[6]);
                 iexc = A[Registers[6] & 0x7]; 
-                CalculateRefDACs((float)((IrefValue + dIref) / 2.0F), (float)(Vref / ResRset));
+                CalculateRefDACs((float)((IrefValue + dIref) * 2.0F), (float)(Vref / ResRset));
             }
 
             // Remaining zero-current error at 4 mA once the corrected reference and the shifted
