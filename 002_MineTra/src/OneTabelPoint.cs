@@ -64,8 +64,8 @@ namespace MineTra
             // The gain checksum is at most 510, so it fits in ushort.
             My_Gain_Checksum = (ushort)(My_Gain_Checksum + ((My_Gain & 65280) / 256));
             MyPointCheckSum = 0;
-            // The point checksum is computed only here; the MW_Raw, MW_Adjust and MW_Gain setters
-            // do not update it, so it reflects the values from construction.
+            // The point checksum is computed here and again by the MW_Raw, MW_Adjust and MW_Gain
+            // setters, so it reflects the current values.
             MyPointCheckSum = (My_MW_Raw_Checksum + My_MW_Adjusted_Checksum + My_Gain_Checksum);
 
         }
@@ -86,6 +86,7 @@ namespace MineTra
                 // Rebuilds the combined string from all three parts, so the other two cached
                 // strings must already be set.
                 PMStringValue = My_MW_Raw_String + "," + My_MW_Adjusted_String + "," + My_Gain_String;
+                MyPointCheckSum = (My_MW_Raw_Checksum + My_MW_Adjusted_Checksum + My_Gain_Checksum);
             }
         }
 
@@ -113,6 +114,7 @@ namespace MineTra
                 My_MW_Adjusted_String = Microsoft.VisualBasic.Conversion.Hex(My_MW_Adjusted);
                 My_MW_Adjusted_String = "00000000".Substring(0, 8 - My_MW_Adjusted_String.Length) + My_MW_Adjusted_String;
                 PMStringValue = My_MW_Raw_String + "," + My_MW_Adjusted_String + "," + My_Gain_String;
+                MyPointCheckSum = (My_MW_Raw_Checksum + My_MW_Adjusted_Checksum + My_Gain_Checksum);
             }
         }
 
@@ -138,6 +140,7 @@ namespace MineTra
                 My_Gain_String = Microsoft.VisualBasic.Conversion.Hex(My_Gain);
                 My_Gain_String = "0000".Substring(0, 4 - My_Gain_String.Length) + My_Gain_String;
                 PMStringValue = My_MW_Raw_String + "," + My_MW_Adjusted_String + "," + My_Gain_String;
+                MyPointCheckSum = (My_MW_Raw_Checksum + My_MW_Adjusted_Checksum + My_Gain_Checksum);
             }
         }
 
