@@ -98,18 +98,21 @@ namespace MineTra
             pt.Number = SensorNumber220.PT200_385_NO;
             pt.MaxLimit = new AbsoluteTemperature(1000, TemperatureUnit.C);
             pt.MinLimit = new AbsoluteTemperature(-200, TemperatureUnit.C);
+            AllSensors.Add(pt);
 
             // Pt500
             pt = new RTDStandard("Pt", 500, .00385M);
             pt.Number = SensorNumber220.PT500_385_NO;
             pt.MaxLimit = new AbsoluteTemperature(850, TemperatureUnit.C);
             pt.MinLimit = new AbsoluteTemperature(-200, TemperatureUnit.C);
+            AllSensors.Add(pt);
 
             // Pt1000
             pt = new RTDStandard("Pt", 1000, .00385M);
             pt.Number = SensorNumber220.PT1000_385_NO;
             pt.MaxLimit = new AbsoluteTemperature(850, TemperatureUnit.C);
             pt.MinLimit = new AbsoluteTemperature(-200, TemperatureUnit.C);
+            AllSensors.Add(pt);
 
             // Ni100
             RTDStandard nickel;
@@ -210,6 +213,7 @@ namespace MineTra
             TCL.TCType = 'L';
             TCL.MaxLimit = new AbsoluteTemperature(900, TemperatureUnit.C);
             TCL.MinLimit = new AbsoluteTemperature(-200, TemperatureUnit.C);
+            AllSensors.Add(TCL);
 
             // Type N
             ThermocoupleStandard TCN = new ThermocoupleStandard();
@@ -249,6 +253,7 @@ namespace MineTra
             TCU.TCType = 'U';
             TCU.MaxLimit = new AbsoluteTemperature(600, TemperatureUnit.C);
             TCU.MinLimit = new AbsoluteTemperature(-200, TemperatureUnit.C);
+            AllSensors.Add(TCU);
             
             // Type W
             ThermocoupleStandard TCW = new ThermocoupleStandard();
@@ -256,6 +261,7 @@ namespace MineTra
             TCW.TCType = 'W';
             TCW.MaxLimit = new AbsoluteTemperature(2000, TemperatureUnit.C);
             TCW.MinLimit = new AbsoluteTemperature(0, TemperatureUnit.C);
+            AllSensors.Add(TCW);
         }
 
         #region Accessors
