@@ -1092,7 +1092,7 @@ namespace MineTra
                 // The sensor name decides the wiring. Thermocouple, voltage and custom voltage
                 // sensors are forced to 2 wires here, which also overwrites ConnectionSensor1 on
                 // the object being printed.
-                string TC = ModuleC220Globals.UserConfigurationReadWrite.Channel1.Name.ToString();
+                string TC = Channel1 == null ? "" : ModuleC220Globals.UserConfigurationReadWrite.Channel1.Name.ToString();
                 if (TC.StartsWith("T/C"))
                 {
                     ConnectionSensor1.Wires = 2;
@@ -1242,14 +1242,16 @@ namespace MineTra
                 string UnitString = unit.ToString();
                 string RangeLower = "";
                 string RangeUpper = "";
-                // The range type follows channel 1. For "Other" input, RangeLower and RangeUpper
+                Sensor rangeSensor = ModuleC220Globals.UserConfigurationReadWrite.Channel1 ?? ModuleC220Globals.UserConfigurationReadWrite.Channel2;
+                // The range type follows channel 1, or channel 2 when channel 1 is empty. For
+                // "Other" input, RangeLower and RangeUpper
                 // are printed raw in the sensor's own unit. Otherwise they are held in kelvin and
                 // converted to the display unit.
-                if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.Other)
+                if (rangeSensor.Input == InputType.Other)
                 {
                     RangeLower = ModuleC220Globals.UserConfigurationReadWrite.RangeLower.ToString();
                     RangeUpper = ModuleC220Globals.UserConfigurationReadWrite.RangeUpper.ToString();
-                    UnitString = ModuleC220Globals.UserConfigurationReadWrite.Channel1.MaxLimit.Unit.ToString();
+                    UnitString = rangeSensor.MaxLimit.Unit.ToString();
                 }
                 else
                 {
@@ -1548,9 +1550,9 @@ namespace MineTra
                 e.Graphics.DrawString(text, printFont2, Brushes.Black, leftMargin + 120f, yPosDevice + 580);
 
                 e.Graphics.DrawString("Calibration protocol", printFont3, Brushes.Black, leftMargin + 0, yPosDevice + 620);
-                if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.Other)
+                if (rangeSensor.Input == InputType.Other)
                 {
-                    e.Graphics.DrawString("Input (" + ModuleC220Globals.UserConfigurationReadWrite.Channel1.MaxLimit.Unit.ToString() + ")",
+                    e.Graphics.DrawString("Input (" + rangeSensor.MaxLimit.Unit.ToString() + ")",
                         printFont2, Brushes.Black, new RectangleF(leftMargin, yPosDevice + 640, 100, 200), format2);
                 }
                 else
@@ -1578,7 +1580,7 @@ namespace MineTra
                     // Points 0 and 8 land exactly on RangeLower and RangeUpper. Non-"Other" values
                     // are in kelvin and are converted for display.
                     decimal TheoreticalIn = this.RangeLower + Range * i / 8;
-                    if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.Other)
+                    if (rangeSensor.Input == InputType.Other)
                     {
                         text = TheoreticalIn.ToString(StringFormat, unit1);
                     }
