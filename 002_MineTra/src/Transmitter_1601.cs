@@ -639,7 +639,7 @@ public class Transmitter_1601 : TransmitterBase
 			AbsoluteTemperature spanLow = new AbsoluteTemperature(((decimal)My330.SpanLo) / 1000m, MineTra.TemperatureUnit.K);
 			AbsoluteTemperature correctionLoReference = new AbsoluteTemperature(((decimal)My330.SensorCorrectionLoReferenceValue) / 1000m, MineTra.TemperatureUnit.K);
 			AbsoluteTemperature correctionLoMeasured = new AbsoluteTemperature(((decimal)My330.SensorCorrectionLoMeasuredValue) / 1000m, MineTra.TemperatureUnit.K);
-			AbsoluteTemperature spanHigh = new AbsoluteTemperature(RangeUpper, MineTra.TemperatureUnit.K);
+			AbsoluteTemperature spanHigh = new AbsoluteTemperature(((decimal)My330.SpanHi) / 1000m, MineTra.TemperatureUnit.K);
 			AbsoluteTemperature correctionHiReference = new AbsoluteTemperature(((decimal)My330.SensorCorrectionHiReferenceValue) / 1000m, MineTra.TemperatureUnit.K);
 			AbsoluteTemperature correctionHiMeasured = new AbsoluteTemperature(((decimal)My330.SensorCorrectionHiMeasuredValue) / 1000m, MineTra.TemperatureUnit.K);
 			PhysicalQuantity physicalQuantity = new PhysicalQuantity(RangeLower, My330.MyCompleteSensor.PhysicallyName);
