@@ -467,18 +467,25 @@ namespace MineTra
                     break;
             }
 
-            // Line order must match the label block above. Correction values are printed without
-            // unit conversion.
+            decimal ErrorCorrectionLowerShown =
+                Convert.ToDecimal(new AbsoluteTemperature(RangeLower + ErrorCorrectionLower, TemperatureUnit.K)[currentTemperatureUnit])
+                - Convert.ToDecimal(RangeLowerHelp[currentTemperatureUnit]);
+            decimal ErrorCorrectionUpperShown =
+                Convert.ToDecimal(new AbsoluteTemperature(RangeUpper + ErrorCorrectionUpper, TemperatureUnit.K)[currentTemperatureUnit])
+                - Convert.ToDecimal(RangeUpperHelp[currentTemperatureUnit]);
+
+            // Line order must match the label block above. Correction values are converted to
+            // the user's unit as temperature differences.
             stringForPage = transmitterModel + "\n"
                 + Tag + "\n"
                 + Convert.ToString(RangeLowerDouble) +
                 " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n"
-                + Convert.ToString(ErrorCorrectionLower) +
+                + Convert.ToString(ErrorCorrectionLowerShown) +
                 " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n"
 
                 + Convert.ToString(RangeUpperDouble) +
                 " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n"
-                + Convert.ToString(ErrorCorrectionUpper) +
+                + Convert.ToString(ErrorCorrectionUpperShown) +
                 " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n"
 
                 + SensorBreakString + "\n"
