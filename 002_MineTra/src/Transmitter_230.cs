@@ -406,6 +406,8 @@ namespace MineTra
                                     _AakKlar = true;
                                 }
                             }
+                            else
+                                return (CommunicationStatus.ErrorState);
                         }
                         while (!_AakKlar);
                     }
@@ -921,6 +923,10 @@ namespace MineTra
                 {
                     MyRangeLower = (Double)Math.Round(RangeLower, 0);
                     MyRangeUpper = (Double)Math.Round(RangeUpper, 0);
+                    MyERLo = (Double)Math.Round((decimal)My230.SensorCorrectionLoReferenceValue / (decimal)1000, 2);
+                    MyEMLo = (Double)Math.Round((decimal)My230.SensorCorrectionLoMeasuredValue / (decimal)1000, 2);
+                    MyERHi = (Double)Math.Round((decimal)My230.SensorCorrectionHiReferenceValue / (decimal)1000, 2);
+                    MyEMHi = (Double)Math.Round((decimal)My230.SensorCorrectionHiMeasuredValue / (decimal)1000, 2);
                     QRangeUnit = QRangeLo.Unit.ToString();
                 }
             }
