@@ -403,6 +403,10 @@ namespace MineTra
 									flag = true;
 								}
 							}
+							else
+							{
+								return CommunicationStatus.ErrorState;
+							}
 						}
 						while (!flag);
 					}
