@@ -247,31 +247,43 @@ namespace MineTra
             ErrorCorrectionLower = (decimal)(My330.SensorCorrectionLoMeasuredValue / (1000.0));
             ErrorCorrectionUpper = (decimal)(My330.SensorCorrectionHiMeasuredValue / (1000.0));
 
-            // Break and short are both derived from the break value alone, and the short-circuit
-            // settings are ignored here. Only values up to 3550 yield DownScale. Everything else,
-            // including switch off, yields UpScale.
+            // Break is derived from the break value and short from the short-circuit value. Only
+            // values up to 3550 yield DownScale and other values yield UpScale. When a switch is
+            // off, the enum is set to DownScale, as in the defaults.
             if (My330.SensorBreakSwitch != 0)
             {
                 if (My330.SensorBreakValue <= 3550)
                 {
                     SensorBreak = Transmitter_330.ErrorIndication.DownScale;
-                    SensorShort = Transmitter_330.ErrorIndication.DownScale;
                 }
                 else if (My330.SensorBreakValue >= 22000)
                 {
                     SensorBreak = Transmitter_330.ErrorIndication.UpScale;
-                    SensorShort = Transmitter_330.ErrorIndication.UpScale;
                 }
                 else
                 {
                     SensorBreak = Transmitter_330.ErrorIndication.UpScale;
+                }
+            }
+            else
+            {
+                SensorBreak = Transmitter_330.ErrorIndication.DownScale;
+            }
+
+            if (My330.SensorSCSwitch != 0)
+            {
+                if (My330.SensorSCValue <= 3550)
+                {
+                    SensorShort = Transmitter_330.ErrorIndication.DownScale;
+                }
+                else
+                {
                     SensorShort = Transmitter_330.ErrorIndication.UpScale;
                 }
             }
             else
             {
-                SensorBreak = Transmitter_330.ErrorIndication.UpScale;
-                SensorShort = Transmitter_330.ErrorIndication.UpScale;
+                SensorShort = Transmitter_330.ErrorIndication.DownScale;
             }
 
             //### Start lesen der CUSTOM Tabelle #################
@@ -524,11 +536,11 @@ namespace MineTra
                         return CommunicationStatus.ErrorState;
                     }
 
-                    // The answer buffer is not cleared before the second send, so the earlier
-                    // reply still in it ends the wait loop at once and is checked again.
+                    // The answer buffer is cleared before the second send, so the wait loop ends
+                    // only on the second block's reply.
                     if (sendetelegramm2 != "")
                     {
-
+                        FormCommunication.AnswerFrom_9600_Port = "";
                         FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(sendetelegramm2, false);
                         counter = 20;
                         while ((FormCommunication.AnswerFrom_9600_Port == "") && (counter != 0))
