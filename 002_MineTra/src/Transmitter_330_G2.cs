@@ -397,6 +397,10 @@ namespace MineTra
                                     flag = true;
                                 }
                             }
+                            else
+                            {
+                                return CommunicationStatus.ErrorState;
+                            }
                         }
                         while (!flag);
                     }
