@@ -385,8 +385,7 @@ namespace MineTra
                                     DoneTwice = false;
                             }
                             
-                            // If the command cannot be built, the loop repeats with the same
-                            // values, and Done stays false.
+                            // If the command cannot be built, the read ends with ErrorState.
                             if (My330_G2.BuildHartReadTabel_52(ref CommandToSend, true, ref MyCustomTable, (byte)NumberOfPoints, (byte)NumberOfPreviousPoints))
                             {
                                 FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(CommandToSend, false);
@@ -475,6 +474,10 @@ namespace MineTra
 
                                     Done = true;
                                 }
+                            }
+                            else
+                            {
+                                return CommunicationStatus.ErrorState;
                             }
 
                         } while (!Done);
