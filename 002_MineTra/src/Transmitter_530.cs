@@ -484,6 +484,10 @@ namespace MineTra
                                         DoneTable = true;
                                     }
                                 }
+                                else
+                                {
+                                    return CommunicationStatus.ErrorState;
+                                }
                             }
                             while (DoneTable == false);
                         }
