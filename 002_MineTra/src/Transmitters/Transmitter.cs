@@ -97,7 +97,23 @@ namespace MineTra.Transmitters
             if (string.IsNullOrWhiteSpace(MinUSBVersionRequired))
                 return true;
             usbVersion = usbVersion.Trim(new char[] { ' ', 'v', 'V', 'e', 'E', 'r', 'R' });
-            return string.Compare(usbVersion, MinUSBVersionRequired) >= 0;
+            return CompareVersions(usbVersion, MinUSBVersionRequired) >= 0;
+        }
+
+        private static int CompareVersions(string a, string b)
+        {
+            var pa = a.Split('.');
+            var pb = b.Split('.');
+            for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+            {
+                var sa = i < pa.Length ? pa[i].Trim() : "0";
+                var sb = i < pb.Length ? pb[i].Trim() : "0";
+                int na, nb;
+                int c = int.TryParse(sa, out na) && int.TryParse(sb, out nb) ? na.CompareTo(nb) : string.Compare(sa, sb);
+                if (c != 0)
+                    return c;
+            }
+            return 0;
         }
 
         public bool IsTransmitter201
