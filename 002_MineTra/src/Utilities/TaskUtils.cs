@@ -12,7 +12,9 @@ namespace MineTra.Utilities {
         /// <param name="milliseconds">The millisecond to delay.</param>
         public static Task Delay(int milliseconds) {
             var tcs = new TaskCompletionSource<object>();
-            new System.Threading.Timer(_ => tcs.SetResult(null)).Change(milliseconds, -1);
+            System.Threading.Timer timer = null;
+            timer = new System.Threading.Timer(_ => { timer.Dispose(); tcs.SetResult(null); });
+            timer.Change(milliseconds, -1);
             return tcs.Task;
         }
     }
