@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Threading.Tasks;
@@ -578,9 +579,14 @@ namespace MineTra.Views
 			ReportProgress($"{text} {My.Resources.Resources.WritingConfiguration}");
 			FormParameter.Default.TextBox255.Text = string.Empty;
 			FormParameter.Default.ReadUserDevice(ButtonCheckPasswordId);
+			Stopwatch replyWatch = Stopwatch.StartNew();
 			while (string.IsNullOrEmpty(FormParameter.Default.TextBox255.Text))
 			{
-				System.Windows.Forms.Application.DoEvents();
+				if (replyWatch.ElapsedMilliseconds > TaskTimeout)
+				{
+					return CommunicationStatus.ErrorState;
+				}
+				await TaskEx.Delay(TaskDelay);
 			}
 			m_DevicePassword = FormParameter.Default.TextBox255.Text;
 			if (m_DevicePassword != FormPassword)
@@ -590,9 +596,14 @@ namespace MineTra.Views
 			}
 			FormParameter.Default.TextBox3.Text = string.Empty;
 			FormParameter.Default.ReadFactoryDevice(ButtonCheckId, null);
+			replyWatch.Restart();
 			while (string.IsNullOrEmpty(FormParameter.Default.TextBox3.Text))
 			{
-				System.Windows.Forms.Application.DoEvents();
+				if (replyWatch.ElapsedMilliseconds > TaskTimeout)
+				{
+					return CommunicationStatus.ErrorState;
+				}
+				await TaskEx.Delay(TaskDelay);
 			}
 			if (isSILDeviceMatch(FormParameter.Default.TextBox3.Text))
 			{
@@ -1166,6 +1177,16 @@ namespace MineTra.Views
 				return false;
 			}
 			catch (UnauthorizedAccessException)
+			{
+				MessageBox.Show(My.Resources.Resources.OpeningError);
+				return false;
+			}
+			catch (SerializationException)
+			{
+				MessageBox.Show(My.Resources.Resources.OpeningError);
+				return false;
+			}
+			catch (InvalidCastException)
 			{
 				MessageBox.Show(My.Resources.Resources.OpeningError);
 				return false;
