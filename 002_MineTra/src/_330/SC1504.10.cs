@@ -1249,9 +1249,10 @@ namespace MineTra._330
                 }
                 catch (Exception)
                 {
-                    // A row that fails shows a message and the loop goes on. The method still
-                    // returns true.
+                    // A row that fails shows a message and the method returns false.
                     MessageBox.Show("Error in data tabel");
+                    NewCommand = "Error in data tabel";
+                    return false;
                 }
             }
             //------------STX, ETX and checksum
