@@ -922,8 +922,8 @@ namespace MineTra._330
                                 Resistance = Resistance / 1000;
                                 
                                 //Fahrenheit
-                                Temperatur = (Temperatur * 9) / (decimal)5.0;
-                                Temperatur = (Temperatur - (decimal)273.15);
+                                Temperatur = ((Temperatur - 273150) * 9) / (decimal)5.0;
+                                Temperatur = (Temperatur + 32000);
                                 Temperatur = Temperatur / 1000;
                                 
                                 break;
@@ -1068,8 +1068,8 @@ namespace MineTra._330
                                 Resistance = Resistance / 1000;
 
                                 //Fahrenheit
-                                Temperatur = (Temperatur * 9) / (decimal)5.0;
-                                Temperatur = (Temperatur - (decimal)273.15);
+                                Temperatur = ((Temperatur - 273150) * 9) / (decimal)5.0;
+                                Temperatur = (Temperatur + 32000);
                                 Temperatur = Temperatur / 1000;
 
                                 break;
