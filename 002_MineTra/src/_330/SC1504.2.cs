@@ -31,9 +31,9 @@ namespace MineTra._330
             status = "";
             DeviceStatus = "";
 
-            // Answer[0] throws on an empty string. Any reply that does not start with STX is
+            // An empty reply is rejected. Any reply that does not start with STX is
             // rejected before its status is decoded.
-            if (Answer[0] != Checksum.STX)
+            if (string.IsNullOrEmpty(Answer) || Answer[0] != Checksum.STX)
             {
                 return false;
             }
@@ -994,7 +994,7 @@ namespace MineTra._330
             ref string NewCommand2,
             bool CompleteCommand)
         {
-            // This method always returns true. Conversion failures show up only as rows missing
+            // This method returns false when a row fails to convert. Such a row is also missing
             // from the commands.
             bool MyReturn = false;
             MyReturn = true;
@@ -1071,8 +1071,8 @@ namespace MineTra._330
                     FixedStingLength(ref tmpOutput, 8);
 
 
-                    // Run and index only advance after both values of a row have converted. A row
-                    // that throws is dropped and the next row is read from the same position, so
+                    // index only advances after both values of a row have converted. A row
+                    // that throws is dropped and Run still moves on to the next row, so
                     // index counts only the rows that converted.
                     Run += 1;
                     index += 1;
@@ -1095,6 +1095,8 @@ namespace MineTra._330
                 }
                 catch (Exception)
                 {
+                    Run += 1;
+                    MyReturn = false;
                 }
 
             }
