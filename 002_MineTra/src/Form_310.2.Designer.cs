@@ -33,12 +33,14 @@ namespace MineTra
                     break;
                 case LogModeDEf.LogWaitConnect:
                     timerAnswer.Enabled = true;
+                    timerLog.Enabled = false;
                     while (Module1.ConnectedDeviceText == "")
                     {
                         Application.DoEvents();
                         if (Delay == 0) { Delay = -1; Module1.ConnectedDeviceText = "Error"; LogMode300 = LogModeDEf.LogErrorConnect; }
                     }
                     timerAnswer.Enabled = false;
+                    timerLog.Enabled = Module1.LoggingInProgress;
                     if (Module1.ConnectedDeviceText != "Error")
                     {
                         LogMode300 = LogModeDEf.LogWriting;
