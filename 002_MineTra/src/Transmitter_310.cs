@@ -924,6 +924,10 @@ namespace MineTra
 				{
 					num2 = (double)Math.Round(this.RangeLower, 0);
 					num3 = (double)Math.Round(this.RangeUpper, 0);
+					num4 = (double)Math.Round((decimal)this.My300.SensorCorrectionLoReferenceValue / new decimal( 1000), 2);
+					num5 = (double)Math.Round((decimal)this.My300.SensorCorrectionLoMeasuredValue / new decimal( 1000), 2);
+					num6 = (double)Math.Round((decimal)this.My300.SensorCorrectionHiReferenceValue / new decimal( 1000), 2);
+					num7 = (double)Math.Round((decimal)this.My300.SensorCorrectionHiMeasuredValue / new decimal( 1000), 2);
 					str5 = quantity.Unit.ToString();
 				}
 			}
