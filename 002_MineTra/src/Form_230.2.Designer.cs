@@ -167,6 +167,8 @@ namespace MineTra
                     {
                         aTransmitter.ErrorCorrectionSwitch = true;
                         aTransmitter.My230.SensorCorrectionSwitch = 1;
+                        if (RadioButtonSystemErrorCorrection.Checked)
+                            aTransmitter.My230.SensorCorrectionSwitch = 2;
                     }
                     else
                     {
