@@ -990,18 +990,13 @@ namespace MineTra
 					return;
 				}
 				i = 0;
-				// The index moves on only past non-empty lines, so it stops at the first empty
-				// line.
 				foreach (var oneSr in subSr)
 				{
 					if (subSr[i].Contains('\r'))
 					{
 						subSr[i] = Convert.ToString(subSr[i].Replace("\r", ""));
 					}
-					if (subSr[i] != "")
-					{
-						i++;
-					}
+					i++;
 				}
 				i = 0;
 				foreach (var oneSr in subSr)
@@ -1024,7 +1019,6 @@ namespace MineTra
 								}
 								object[] n = subSr2;
 								InPutTabelData.Rows.Add(n);
-								i++;
 							}
 							catch (Exception)
 							{
@@ -1039,6 +1033,7 @@ namespace MineTra
 					{
 
 					}
+					i++;
 				}
 			}
 		}
