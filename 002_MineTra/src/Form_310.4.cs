@@ -1085,9 +1085,7 @@ namespace MineTra
                     {
                         MyData[C] = System.Convert.ToString(MyData[C].Replace("\r", ""));
                     }
-                    // C moves on only past non-empty lines. An empty line keeps C in place, so the
-                    // next pass reads the same entry again.
-                    if (MyData[C] != "") { C++; }
+                    C++;
                 }
                 C = 0;
                 // for the detected lines, split each position up in two
@@ -1109,7 +1107,6 @@ namespace MineTra
                                 }
 
                                 InPutTabelData.Rows.Add(MyData_2);
-                                C += 1;
                             }
                             catch (System.Exception ex)
                             {
@@ -1123,6 +1120,7 @@ namespace MineTra
                     catch (System.Exception ex)
                     {
                     }
+                    C += 1;
                 }
 
                 char MyItem = '\0';
