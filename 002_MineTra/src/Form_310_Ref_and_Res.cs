@@ -491,8 +491,8 @@ namespace MineTra
                     break;
                 // Fahrenheit
                 case globals.Unit_Deg_F:
-                    // Fahrenheit case: 300 gives 540000 - 459670 = 80330.
-                    RangeLowerOutput = (float)(((9.0 * InRange) / 5.0) - (459.67 * 1000));
+                    // Fahrenheit case: 300 gives (540000 - 459670) / 1000 = 80.33.
+                    RangeLowerOutput = (float)((((9.0 * InRange) / 5.0) - (459.67 * 1000)) / 1000);
                     break;
                 // Kelvin
                 case globals.Kelvin:
