@@ -120,5 +120,95 @@ namespace Tests.MineTra
                 Assert.IsType(transmitterType, form.Transmitter);
             }
         }
+
+        static object Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                .Invoke(target, args);
+
+        static System.Reflection.FieldInfo FieldOf(object target, string name) =>
+            target.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+        static T Field<T>(object target, string name) => (T)FieldOf(target, name).GetValue(target);
+
+        static FormTransmitter LoadedForm(Type formType, Type transmitterType, string name)
+        {
+            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            var form = (FormTransmitter)Activator.CreateInstance(formType, Activator.CreateInstance(transmitterType, name));
+            var handle = form.Handle;
+            Call(form, "Form530_Load", form, EventArgs.Empty);
+            return form;
+        }
+
+        /// <summary>
+        /// Form_230's table page in an engineering unit: after saving 0..100 and entering the lower
+        /// range, the sensor limit text shows the table's upper value (100), not its thousandths.
+        /// </summary>
+        [Fact]
+        public void Form230EngineeringTableShowsItsUpperValueAsSensorLimit()
+        {
+            using (var form = LoadedForm(typeof(Form_230), typeof(Transmitter_230), "C/R230"))
+            {
+                Field<System.Windows.Forms.CheckBox>(form, "checkBoxLinearize").Checked = true;
+                Field<System.Windows.Forms.CheckBox>(form, "checkBoxEngineering").Checked = true;
+                Field<System.Windows.Forms.ComboBox>(form, "ComboOtherUnit").SelectedIndex = 0;
+                var data = Field<DataTable>(form, "InPutTabelData");
+                data.Rows.Add("0", "0");
+                data.Rows.Add("5", "50");
+                data.Rows.Add("10", "100");
+                Call(form, "buttonSaveTabel_Click", form, EventArgs.Empty);
+                var limit = Field<System.Windows.Forms.Label>(form, "LabelSensorLimit");
+                Assert.Contains(" 100 ", limit.Text);
+
+                Field<System.Windows.Forms.TextBox>(form, "TextBoxLowerRange").Text = "0";
+                Field<System.Windows.Forms.TextBox>(form, "TextBoxRangeUpper").Text = "100";
+                Call(form, "TextRangeLowerNew_Validating", form, new System.ComponentModel.CancelEventArgs());
+                Assert.Contains(" 100 ", limit.Text);
+            }
+        }
+
+        /// <summary>
+        /// A calibration reading (measure lower point) whose answer comes from a mV input (sensor
+        /// number 200): the reading is kept as the measured point and the measurement finishes.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Form_230), typeof(Transmitter_230), "C/R230", "SysMode230")]
+        [InlineData(typeof(Form_310), typeof(Transmitter_310), "C/R310", "SysMode300")]
+        public void CalibrationReadingOfAmVInputFinishes(Type formType, Type transmitterType, string name, string state)
+        {
+            using (var form = LoadedForm(formType, transmitterType, name))
+            {
+                var mode = FieldOf(form, state);
+                mode.SetValue(form, Enum.Parse(mode.FieldType, "SysWaitingAnswer"));
+                Field<System.Windows.Forms.TextBox>(form, "TextBoxMeasuredLow").Text = "";
+                // status, packet, device status, log command, one sample: temperature block (sensor
+                // 200, unit mV), loop current, cold junction, uncorrected input
+                string body = "00,00,00,0A,01,01,C8,24,00004841,00,01,00002EE0,08,02,00000000,09,03,00000000";
+                FormCommunication.AnswerFrom_9600_Port = "\u0002" + body + "\u000300\u0004";
+                Call(form, "timerMeasure_Tick_1", form, EventArgs.Empty);
+                Assert.Equal("SysFinishOk", mode.GetValue(form).ToString());
+                Assert.Equal("12.5", Field<System.Windows.Forms.TextBox>(form, "TextBoxMeasuredLow").Text);
+            }
+            FormCommunication.AnswerFrom_9600_Port = "";
+        }
+
+        /// <summary>
+        /// Error correction switched on with "system" chosen on a temperature sensor: the transmitter
+        /// the form gives back carries correction switch 2 (1 is sensor correction).
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Form_230), typeof(Transmitter_230), "C/R230")]
+        [InlineData(typeof(Form_310), typeof(Transmitter_310), "C/R310")]
+        public void SystemErrorCorrectionIsGivenBackAsSwitch2(Type formType, Type transmitterType, string name)
+        {
+            using (var form = LoadedForm(formType, transmitterType, name))
+            {
+                Field<System.Windows.Forms.CheckBox>(form, "CheckBoxErrorCorrection").Checked = true;
+                Field<System.Windows.Forms.RadioButton>(form, "RadioButtonSystemErrorCorrection").Checked = true;
+                var transmitter = form.Transmitter;
+                var model = transmitter is Transmitter_230 t230 ? t230.My230 : ((Transmitter_310)transmitter).My300;
+                Assert.True(model.MyCompleteSensor.Temperature);
+                Assert.Equal(2, (int)model.SensorCorrectionSwitch);
+            }
+        }
     }
 }
