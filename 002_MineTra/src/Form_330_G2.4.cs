@@ -491,9 +491,8 @@ namespace MineTra
                                 {
                                     decimal measuredValue;
                                     // For the listed numbers the integer value is shown divided by
-                                    // 1000 and the machine stays in SysWaitingAnswer with nothing
-                                    // new sent, so only a timeout moves it on. Only the default
-                                    // branch stores a calibration point and finishes.
+                                    // 1000 and the measurement finishes. Only the default branch
+                                    // stores a calibration point.
                                     switch (primaryValue.Number)
                                     {
                                         case 2:
@@ -509,6 +508,7 @@ namespace MineTra
                                         case 204:
                                             measuredValue = decimal.Round((decimal)(primaryValue.MessuredValue / 1000.0), 3);
                                             textBoxMonitorTemperature.Text = measuredValue.ToString();
+                                            SysMode330 = SystemMeasuringDef.SysFinishOk;
                                             break;
                                         default:
                                             {
