@@ -162,6 +162,7 @@ namespace MineTra
                 catch (Exception)
                 {
                     MessageBox.Show("Error in data tabel " + RowCounter);
+                    RowCounter += 1;
                 }
 
                 // Set on every pass, including passes where the catch reported an error.
