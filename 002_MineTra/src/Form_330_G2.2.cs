@@ -150,7 +150,7 @@ namespace MineTra
 						LabelErrorCorrectionUpperReferenceUnit.Text = tempUnit.ToString();
 						// In the linearized non-engineering branch, the limits are read as °C and
 						// formatted in the chosen unit.
-						AbsoluteTemperature minSpann = new AbsoluteTemperature(MinSpann, TemperatureUnit.C);
+						DifferenceTemperature minSpann = new DifferenceTemperature((double)MinSpann, TemperatureUnit.C);
 						AbsoluteTemperature maxValue = new AbsoluteTemperature(rangeMaxUpper, TemperatureUnit.C);
 						AbsoluteTemperature minValue = new AbsoluteTemperature(rangeMinLower, TemperatureUnit.C);
                         SensorUpperLimitText = string.Format(tempUnit, My.Resources.Resources.UpperSensorMaxValue, maxValue);
