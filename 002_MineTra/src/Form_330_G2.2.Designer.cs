@@ -924,10 +924,7 @@ namespace MineTra
                         rowlist[cnt] = System.Convert.ToString(rowlist[cnt].Replace("\r", ""));
                     }
 
-                    if (rowlist[cnt] != "")
-                    {
-                        cnt += 1;
-                    }
+                    cnt += 1;
                 }
 
                 cnt = 0;
@@ -947,7 +944,6 @@ namespace MineTra
                                     return;
                                 }
                                 InPutTabelData.Rows.Add(acolumn);
-                                cnt += 1;
                             }
                             catch (System.Exception)
                             {
@@ -960,6 +956,7 @@ namespace MineTra
                     catch (System.Exception)
                     {
                     }
+                    cnt += 1;
                 }
             }
         }
