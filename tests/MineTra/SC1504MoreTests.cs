@@ -172,5 +172,96 @@ namespace Tests.MineTra
                 }
             }
         }
+
+        static DataTable Pairs(params string[] cells)
+        {
+            var table = new DataTable();
+            table.Columns.Add("in");
+            table.Columns.Add("out");
+            for (int i = 0; i < cells.Length; i += 2)
+                table.Rows.Add(cells[i], cells[i + 1]);
+            return table;
+        }
+
+        /// <summary>An empty reply (a read that timed out) is refused, not an exception.</summary>
+        [Fact]
+        public void EmptyAnswerIsRefused()
+        {
+            string status = "", device = "";
+            Assert.False(new global::MineTra._330.SC1504().CheckAnswer("", ref status, ref device));
+        }
+
+        /// <summary>A table row that does not convert makes the 43 build fail, so no table with
+        /// rows missing is sent.</summary>
+        [Fact]
+        public void TableWithBadRowIsNotBuilt()
+        {
+            var table = new global::MineTra._330.CustomTabel { IsTemperature = false, MyCustomTabel = Pairs("100", "0", "x", "50", "138.5", "100") };
+            string first = "", second = "";
+            Assert.False(new global::MineTra._330.SC1504().BuilNewWriteUserTabel(table, ref first, ref second, true));
+        }
+
+        /// <summary>A HART table row that does not convert: one message, and no 53 command is built.</summary>
+        [Fact]
+        public void HartTableWithBadRowIsNotBuilt()
+        {
+            using (Play("C330G2"))
+            {
+                var device = new global::MineTra._330.SC1504();
+                device.MainCustomTabel.MyCustomTabel = Pairs("100", "0", "x", "50", "138.5", "100");
+                device.MainCustomTabel.ActualRows = 3;
+                string command = "";
+                Assert.False(device.BuildHartWriteTabel_53(ref command, true, device, 0, 3));
+                Assert.Equal(new[] { "Error in data tabel" }, SC1504StandIn.Shown);
+            }
+        }
+
+        /// <summary>A table read (44) in Fahrenheit: 298150 mK is shown as 77 degF.</summary>
+        [Fact]
+        public void FahrenheitTableReadAsFahrenheit()
+        {
+            var table = new global::MineTra._330.CustomTabel();
+            int rows = 0;
+            Assert.True(global::MineTra._330.SC1504.UpDateFromReadTabel_44("\u000200,44,00,00,00,01,0,000186A0:00048CA6\u000300\t", ref table, ref rows, 33));
+            Assert.Equal(100m, Convert.ToDecimal(table.MyCustomTabel.Rows[0][0]));
+            Assert.Equal(77m, Convert.ToDecimal(table.MyCustomTabel.Rows[0][1]));
+        }
+
+        /// <summary>Form_330_G2 loads a stored table with a bad middle row: one message, the row is
+        /// left out and the rows after it are shown.</summary>
+        [Fact]
+        public void StoredTableWithBadRowKeepsTheOtherRows()
+        {
+            using (Play("C330G2"))
+            {
+                var t = SC1504StandIn.Read<Transmitter_330_G2>("G2_IPAQ_C/R330", out var status);
+                t.My330_G2.MainCustomTabel.MyCustomTabel = Pairs("100", "0", "x", "50", "138.5", "100");
+                using (var form = SC1504StandIn.Show<FormTransmitter>(t, "G2_IPAQ_C/R330"))
+                {
+                    var rows = ((DataTable)((DataGridView)Get(form, "DataGridViewCustomTab")).DataSource).Rows;
+                    Assert.Equal(new[] { "Error in data tabel" }, SC1504StandIn.Shown);
+                    Assert.Equal(2, rows.Count);
+                    Assert.Equal("138.5", rows[1][0]);
+                }
+            }
+        }
+
+        /// <summary>Form_330_G2, thermocouple table (208) in engineering units: the table tab
+        /// takes the mV unit for the write, class 83 and code 36.</summary>
+        [Fact]
+        public void MillivoltTableTakesTheMillivoltUnit()
+        {
+            using (Play("C330G2"))
+            {
+                var t = SC1504StandIn.Read<Transmitter_330_G2>("G2_IPAQ_C/R330", out var status);
+                using (var form = SC1504StandIn.Show<FormTransmitter>(t, "G2_IPAQ_C/R330"))
+                {
+                    ((ComboBox)Get(form, "comboBoxSensors")).SelectedIndex = 21;     // thermocouple table, 208
+                    ((CheckBox)Get(form, "checkBoxEngineering")).Checked = true;
+                    Click(form, "TabLinearization_Enter");
+                    Assert.Equal(new object[] { (byte)83, (byte)36 }, new[] { StandIn.Field(form, "HartSensorClass"), StandIn.Field(form, "HartSensorCode") });
+                }
+            }
+        }
     }
 }
