@@ -125,14 +125,13 @@ namespace MineTra
                         else
                             this.FormTabel.MaxUpper = Value;
                     }
-
-                    i = i + 1;
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show("Error in data tabel " + Convert.ToString(i));
                 }
 
+                i = i + 1;
                 this.FormTabel.TabelComplete = true;
             }
 
