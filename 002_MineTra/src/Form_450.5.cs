@@ -468,10 +468,9 @@ namespace MineTra
 								SysMode330 = SystemMeasuringDef.SysFinishOk;
 								break;
 							}
-							// These sensor numbers only update the display from the value in
-							// thousandths, e.g. 123456 gives 123.456. The state stays in waiting,
-							// so after 500 ms the request is sent again and no calibration point
-							// is stored.
+							// These sensor numbers show the value with 3 decimals, without a
+							// kelvin conversion, and store it as the calibration point selected
+							// by UpperMeasuring.
 							case 2:
 							case 3:
 							case 4:
@@ -483,8 +482,19 @@ namespace MineTra
 							case 202:
 							case 203:
 							case 204:
-								d = decimal.Round((decimal)(block2.MessuredValue / 1000.0), 3);
+								d = decimal.Round((decimal)(double)block2.MessuredValueFloat, 3);
 								textBoxMonitorTemperature.Text = d.ToString();
+								if (UpperMeasuring)
+								{
+									errorCorrectionMeasuringUpper = d;
+									TextBoxMeasuredHigh.Text = d.ToString();
+								}
+								else
+								{
+									errorCorrectionMeasuringLower = d;
+									TextBoxMeasuredLow.Text = d.ToString();
+								}
+								SysMode330 = SystemMeasuringDef.SysFinishOk;
 								break;
 							}
 						}
