@@ -835,7 +835,8 @@ namespace MineTra
                 case 208:
                     if (checkBoxEngineering.Checked)
                     {
-                        HartSensorCode = 0x53;
+                        HartSensorClass = 0x53; //  83
+                        HartSensorCode = 0x24;
                     }
                     else
                     {
@@ -957,19 +958,14 @@ namespace MineTra
 					return;
 				}
 				num2 = 0;
-				// num2 moves on only past non-empty lines, so a blank line makes later lines be
-				// read at that same index. Stripping "\r" removes the CR left over from CRLF line
-				// breaks.
+				// Stripping "\r" removes the CR left over from CRLF line breaks.
 				foreach (string str2 in strArray)
 				{
 					if (strArray[num2].Contains("\r"))
 					{
 						strArray[num2] =Convert.ToString(strArray[num2].Replace("\r", ""));
 					}
-					if(strArray[num2] != "")
-					{
-						num2++;
-					}
+					num2++;
 				}
 				num2 = 0;
 				foreach (string str3 in strArray)
@@ -993,7 +989,6 @@ namespace MineTra
 								else
 								{
 									InPutTabelData.Rows.Add(strArray2);
-									num2++;
 								}
 							}
 							catch (Exception exception1)
@@ -1007,6 +1002,7 @@ namespace MineTra
 					catch (Exception exception2)
 					{
 					}
+					num2++;
 				}
 				TabValue = "";
 				int num4 = 0;
