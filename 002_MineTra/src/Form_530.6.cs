@@ -56,7 +56,7 @@ namespace MineTra
                     }
             }
 
-            if (FormTabel.UnitClass == 64)
+            if (FormTabel.UnitClass == 64 | FormTabel.IsTemperature)
             {
                 FormTabel.IsTemperature = true;
             }
