@@ -57,7 +57,7 @@ namespace MineTra
 
                 // The upper and lower sensor limits come from kelvin fields, but the minimum span
                 // is built with °C as its unit.
-                AbsoluteTemperature min = new AbsoluteTemperature(MinSpann, TemperatureUnit.C);
+                DifferenceTemperature min = new DifferenceTemperature((double)MinSpann, TemperatureUnit.C);
                 AbsoluteTemperature max = new AbsoluteTemperature(rangeMaxUpper, TemperatureUnit.K);
                 AbsoluteTemperature min2 = new AbsoluteTemperature(rangeMinLower, TemperatureUnit.K);
                 // The unit is passed as the format provider, so each temperature in the resource
@@ -146,7 +146,7 @@ namespace MineTra
                         labelUnitCurrent.Text = CurrentUnit.ToString();
                         LabelErrorCorrectionLowerReferenceUnit.Text = CurrentUnit.ToString();
                         LabelErrorCorrectionUpperReferenceUnit.Text = CurrentUnit.ToString();
-                        AbsoluteTemperature min = new AbsoluteTemperature(MinSpann, TemperatureUnit.C);
+                        DifferenceTemperature min = new DifferenceTemperature((double)MinSpann, TemperatureUnit.C);
                         AbsoluteTemperature max = new AbsoluteTemperature(rangeMaxUpper, TemperatureUnit.C);
                         AbsoluteTemperature min1 = new AbsoluteTemperature(rangeMinLower, TemperatureUnit.C);
                         LabelSensorLimit.Text = string.Format(CurrentUnit, My.Resources.Resources.UpperSensorMaxValue, max);
@@ -451,7 +451,7 @@ namespace MineTra
                     SetError(TextBoxLowerRange, My.Resources.Resources.SpanTooNarrow);
                     return;
                 }
-                AbsoluteTemperature min = new AbsoluteTemperature(MinSpann, TemperatureUnit.C);
+                DifferenceTemperature min = new DifferenceTemperature((double)MinSpann, TemperatureUnit.C);
                 AbsoluteTemperature max = new AbsoluteTemperature(rangeMaxUpper, TemperatureUnit.K);
                 AbsoluteTemperature min1 = new AbsoluteTemperature(rangeMinLower, TemperatureUnit.K);
                 LabelSensorLimit.Text = string.Format(CurrentUnit, My.Resources.Resources.UpperSensorMaxValue, max);
