@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using MineTra;
+using Xunit;
+
+namespace Tests.MineTra
+{
+    /// <summary>
+    /// The C/R450 and C/R 530 forms: pasting rows into the linearisation table, and the
+    /// calibration measurement of a sensor that is not read in kelvin.
+    /// </summary>
+    public class Table450And530Tests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static FormTransmitter OpenForm(Type formType, Type transmitterType, string name)
+        {
+            if (global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit != "°C")
+            {
+                global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            }
+            var transmitter = (TransmitterBase)Activator.CreateInstance(transmitterType, name);
+            var form = (FormTransmitter)Activator.CreateInstance(formType, transmitter);
+            var handle = form.Handle;
+            formType.GetMethod("Form530_Load", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            return form;
+        }
+
+        private static FieldInfo Field(object form, string name)
+        {
+            return form.GetType().GetField(name, Any);
+        }
+
+        private static void Call(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, Any).Invoke(form, args);
+        }
+
+        [Theory]
+        [InlineData(typeof(Form_450), typeof(Transmitter_450), "C/R450")]
+        [InlineData(typeof(Form_530), typeof(Transmitter_530), "C/R 530")]
+        public void PastedRowsAfterABlankLineAreAllAdded(Type formType, Type transmitterType, string name)
+        {
+            using (var form = OpenForm(formType, transmitterType, name))
+            {
+                var data = (DataTable)Field(form, "InPutTabelData").GetValue(form);
+                data.Clear();
+                Clipboard.SetText("0\t0\r\n\r\n10\t100\r\n20\t200\r\n");
+                Call(form, "pasterows");
+
+                Assert.Equal(3, data.Rows.Count);
+                Assert.Equal("10", data.Rows[1][0]);
+                Assert.Equal("200", data.Rows[2][1]);
+            }
+        }
+
+        /// <summary>
+        /// A log answer of a second-generation transmitter as the interface stand-in frames it:
+        /// sensor number 2 (resistance) and its reading as a float, 110.5 ohm.
+        /// </summary>
+        private const string ResistanceLogAnswer =
+            "\u000200,00,00,02,01,01,02,25,0000DD42,00,01,00002EE0,08,02,66129543,09,03,0000DD42\u000300\u0004";
+
+        [Theory]
+        [InlineData(typeof(Form_450), typeof(Transmitter_450), "C/R450")]
+        [InlineData(typeof(Form_530), typeof(Transmitter_530), "C/R 530")]
+        public void CalibrationOfAResistanceSensorStoresTheReadingAndFinishes(Type formType, Type transmitterType, string name)
+        {
+            using (var form = OpenForm(formType, transmitterType, name))
+            {
+                var mode = Field(form, "SysMode330");
+                mode.SetValue(form, Enum.Parse(mode.FieldType, "SysWaitingAnswer"));
+                Field(form, "UpperMeasuring").SetValue(form, false);
+                FormCommunication.AnswerFrom_9600_Port = ResistanceLogAnswer;
+
+                Call(form, "timerMeasure_Tick_1", null, EventArgs.Empty);
+
+                Assert.Equal("SysFinishOk", mode.GetValue(form).ToString());
+                Assert.Equal(110.5m, (decimal)Field(form, "errorCorrectionMeasuringLower").GetValue(form));
+            }
+        }
+    }
+}
