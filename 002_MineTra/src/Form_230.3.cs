@@ -870,8 +870,8 @@ namespace MineTra
 				case (208):
 					if (this.checkBoxEngineering.Checked)
 					{
-						// Only the code is set here; the class keeps its earlier value.
-						HartSensorCode = 83;
+						HartSensorClass = 83;
+						HartSensorCode = 36;
 					}
 					else
 					{
