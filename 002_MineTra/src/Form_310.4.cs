@@ -924,13 +924,12 @@ namespace MineTra
                         RadioButtonVoltage.Checked = true;
                         break;
                     }
-                // For TC with engineering units only the code is set. The class stays as it was
-                // before.
                 case 208: // TC
                     {
                         if (checkBoxEngineering.Checked) // engineering unit
                         {
-                            HartSensorCode = 83;
+                            HartSensorClass = 83;
+                            HartSensorCode = 36;
                         }
                         else
                         {
