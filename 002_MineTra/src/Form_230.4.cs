@@ -28,7 +28,7 @@ namespace MineTra
 			else {
 				FormTabel.IsTemperature = false;
 			}
-			if (FormTabel.UnitClass == 64) {
+			if (FormTabel.UnitClass == 64 || FormTabel.IsTemperature) {
 				FormTabel.IsTemperature = true;
 			}
 			else {
