@@ -1404,6 +1404,7 @@ namespace MineTra
 					break;
 				case LogModeDEf.LogWaitConnect:
 					timerAnswer.Enabled = true;
+					timerLog.Enabled = false;
 					while (Module1.ConnectedDeviceText == "")
 					{
 						Application.DoEvents();
@@ -1417,6 +1418,7 @@ namespace MineTra
 						}
 					}
 					timerAnswer.Enabled = false;
+					timerLog.Enabled = buttonStopMonitor.Enabled;
 					if (Module1.ConnectedDeviceText != "Error")
 					{
 						LogMode330 = LogModeDEf.LogWriting;
