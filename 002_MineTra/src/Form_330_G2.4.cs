@@ -45,6 +45,7 @@ namespace MineTra
                     // timerAnswer runs only for the length of the wait. Its ticks are delivered
                     // through the DoEvents call inside the loop below.
                     timerAnswer.Enabled = true;
+                    timerLog.Enabled = false;
                     // This loop blocks the tick handler but keeps pumping messages, so the connect
                     // result and timerAnswer ticks can still arrive. It ends only when
                     // ConnectedDeviceText is non-empty, so the timeout path writes "Error" to
@@ -62,6 +63,7 @@ namespace MineTra
                         }
                     }
                     timerAnswer.Enabled = false;
+                    timerLog.Enabled = Module1.LoggingInProgress;
                     // On timeout the state stays LogErrorConnect, which was set inside the loop,
                     // and is not overwritten with LogWriting.
                     if (Module1.ConnectedDeviceText != "Error")
