@@ -34,6 +34,7 @@ namespace MineTra
 				break;
 			case LogModeDEf.LogWaitConnect:
 				timerAnswer.Enabled = true;
+				timerLog.Enabled = false;
 				// This loop blocks inside the tick and pumps messages with DoEvents until
 				// ConnectedDeviceText is non-empty; the timeout branch is the only exit when no
 				// device answers, so Delay must reach 0 from outside this loop.
@@ -50,6 +51,7 @@ namespace MineTra
 					}
 				}
 				timerAnswer.Enabled = false;
+				timerLog.Enabled = Module1.LoggingInProgress;
 				// On timeout the state is already LogErrorConnect, so only a real connection moves
 				// on to writing.
 				if (Module1.ConnectedDeviceText != "Error")
