@@ -38,6 +38,7 @@ namespace MineTra
                     break;
                 case Form_530.LogModeDEf.LogWaitConnect:
                     this.timerAnswer.Enabled = true;
+                    this.timerLog.Enabled = false;
                     // This loop blocks the tick and pumps messages with Application.DoEvents until
                     // the connect handler fills ConnectedDeviceText. Delay is counted down
                     // elsewhere, presumably by timerAnswer, so timerAnswer must be enabled before
@@ -56,6 +57,7 @@ namespace MineTra
                         }
                     }
                     this.timerAnswer.Enabled = false;
+                    this.timerLog.Enabled = Module1.LoggingInProgress;
                     // The timeout writes the literal "Error", so any other non-empty device text
                     // counts as a successful connect.
                     if (Operators.CompareString(Module1.ConnectedDeviceText, "Error", false) != 0)
