@@ -1835,10 +1835,9 @@ namespace MineTra
             VerifyPointer = Answer.IndexOf(Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP)) + 1;
             VerifyETX = Answer.IndexOf(Strings.Chr(ModuleFormParameter.ETX)) + 1;
 
-            // An answer with neither separator nor ETX gives equal zeros and an empty result,
-            // which fails the check. A data separator that comes after ETX would make the length
-            // negative and throw.
-            if (VerifyPointer != VerifyETX)
+            // An answer without ETX, or with the data separator after ETX, gives an empty
+            // result, which fails the check.
+            if (VerifyPointer < VerifyETX)
             {
                 VerifyMonitorAnswerString = Answer.Substring(VerifyPointer + 1 - 1, VerifyETX - VerifyPointer - 1);
             }
@@ -1868,7 +1867,7 @@ namespace MineTra
             ErasePointer = Answer.IndexOf(Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP)) + 1;
             EraseETX = Answer.IndexOf(Strings.Chr(ModuleFormParameter.ETX)) + 1;
 
-            if (ErasePointer != EraseETX)
+            if (ErasePointer < EraseETX)
             {
                 EraseMonitorAnswerString = Answer.Substring(ErasePointer + 1 - 1, EraseETX - ErasePointer - 1);
             }
@@ -1895,7 +1894,7 @@ namespace MineTra
             MonitorStart = Answer.IndexOf(Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP)) + 1;
             MonitorStop = Answer.IndexOf(Strings.Chr(ModuleFormParameter.ETX)) + 1;
 
-            if (MonitorStart != MonitorStop)
+            if (MonitorStart < MonitorStop)
             {
                 // MonitorStart is 1-based, so using it as a 0-based index starts just past the
                 // separator. The length excludes ETX.
