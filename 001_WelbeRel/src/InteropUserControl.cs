@@ -152,7 +152,7 @@ namespace WelbeRel
                         ProjectData.ClearProjectError();
                     }
                 }
-                if (NewSerialport.BytesToRead != 0)
+                if (NewSerialport.IsOpen && NewSerialport.BytesToRead != 0)
                 {
                     Temp = NewSerialport.ReadByte();
                     // 58 is ':'. The sample command in TextBoxCommand starts with ':' and ends
