@@ -80,6 +80,36 @@ namespace Tests.WelbeRel
         }
 
         [Fact]
+        public void ReadsNothingWhenTheClosedPortCannotBeOpenedAgain()
+        {
+            InteropUserControl c;
+            using (new StandIn())
+            {
+                c = Connected();
+                Assert.Equal("OK", c.ClosePort);
+            } // the interface is unplugged: the port cannot be opened again
+            using (c)
+            {
+                Assert.False(c.BytesInBuffer);
+                Assert.Equal(0, c.ReadByte);
+            }
+        }
+
+        [Fact]
+        public void RestartPortAfterResetWritesAndReadsAgain()
+        {
+            using (new StandIn())
+            using (var c = Connected())
+            {
+                Call(c, "ButtonReset_Click", null, null);
+                Call(c, "ButtonRestartPort_Click", null, null);
+                c.WriteToComPort = "A";
+                Assert.True(Pump(() => c.BytesInBuffer));
+                Assert.Equal((byte)'A', c.ReadByte);
+            }
+        }
+
+        [Fact]
         public void HostPropertiesAndEvents()
         {
             using (new StandIn())
