@@ -359,6 +359,70 @@ namespace Tests.MineTra
         }
 
         /// <summary>
+        /// Options saved with only some tools shown, and no Show220Soft value yet: the next start
+        /// leaves 220 Soft out of the tree.
+        /// </summary>
+        [Fact]
+        public void FormsStartWithSomeToolsSavedAndNo220SoftValueLeaves220SoftOut()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Symeza\MineTra", false);
+            Registry.SetValue(Module1.MyMineTraString, "ShowAllProgram", "False");
+            Registry.SetValue(Module1.MyMineTraString, "Show201Soft", "True");
+            var main = NewMainForm();
+            try
+            {
+                main.Show();
+                Assert.False(main.IsDisposed);   // its Load ran through
+                main.UpdateTreeView(null, EventArgs.Empty);
+                Assert.False(Module1.Show220Soft);
+                Assert.DoesNotContain(Tree(main), node => node.StartsWith("220 Soft"));
+            }
+            finally
+            {
+                main.Close();
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Symeza\MineTra", false);
+                Module1.ShowAllProgram = "True";
+                Module1.ShowMinIPAQSoft = "True";
+                Module1.Show201Soft = "True";
+                Module1.Show220Soft = true;
+            }
+        }
+
+        /// <summary>220 Soft opened from the main form and closed: Form220Soft.Default is a new form.</summary>
+        [Fact]
+        public void Closing220SoftOpenedFromTheMainFormLetsDefaultMakeANewOne()
+        {
+            string device = Module1.ConnectedDeviceText;
+            typeof(Form220Soft).GetField("defaultInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            var main = NewMainForm();
+            try
+            {
+                Module1.ConnectedDeviceText = "C220X     ";
+                main.Show();
+                main.Timer2_Tick(null, EventArgs.Empty);   // the timer's first tick fills the tree and the menu
+                main.StartProgramToolStripMenuItem.PerformClick();
+                var soft = Assert.IsType<Form220Soft>(main.MyForm220Soft);
+                soft.Close();
+                Assert.True(soft.IsDisposed);
+                Assert.False(Form220Soft.Default.IsDisposed);
+            }
+            finally
+            {
+                main.Close();
+                Module1.ConnectedDeviceText = device;
+            }
+        }
+
+        /// <summary>Read and Write take an interface whose version has a two-digit part as new enough.</summary>
+        [Fact]
+        public void InterfaceVersionWithATwoDigitPartIsNewerThanAOneDigitMinimum()
+        {
+            var entry = new Transmitter { MinUSBVersionRequired = "1.9.00" };
+            Assert.True(entry.IsUSBVersionSupported("V  1.10.00E"));
+            Assert.False(entry.IsUSBVersionSupported("V  1.8.99E"));
+        }
+
+        /// <summary>
         /// Connect and Disconnect of FormConfiSoft through FormCommunication with the interface
         /// stand-in; closing the main form runs FormCommunication's exit sequence (as MainView's
         /// Exit does), which lets the interface go idle.
