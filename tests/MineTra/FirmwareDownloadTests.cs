@@ -255,5 +255,17 @@ namespace Tests.MineTra
             Assert.Equal("Error Verify", Mcc.TextBoxImonStatus.Text);
             Assert.Equal(Image, Flash("92"));
         }
+
+        [Fact]
+        public void MonitorAnswerWithoutEtxFailsItsCheck()
+        {
+            Func<string, object[], bool> check = (name, args) => (bool)StandIn.Call(typeof(ModuleImon), name, args);
+            string answer = "\u0002FZ00<91>";   // cut off before its ETX
+            Assert.False(check("CheckMonitorVersion", new object[] { "C220-IPM", answer + "IMON_02.01.03 C220-IPM" }));
+            Assert.Equal(new[] { ModuleImon.MESSAGE_ERROR_NO_PROMPT_ETX }, shown);
+            Assert.False(check("ReadVerifyMonitorAnswer", new object[] { answer + "VERIFY_OK" }));
+            Assert.False(check("ReadEraseMonitorAnswer", new object[] { answer + "FLASH_BLANK" }));
+            Assert.False(check("CheckMonitorPromptStreaming", new object[] { "C220-IPM", answer + "UPDATE C220-IPM" }));
+        }
     }
 }
