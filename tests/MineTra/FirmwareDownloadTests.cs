@@ -257,6 +257,17 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void CommandTabChecksumCountsEveryCharacterOfTheMode()
+        {
+            Mcc.TextBox_Command_String.Text = "";
+            Mcc.TextBox_Command_Type.Text = "93";
+            Mcc.TextBox_Command_Mode.Text = "FZ";
+            string frame = Mcc.Label_COMMAND_STRING.Text;
+            Assert.Equal("\u0002FZ<93>\u0003", frame.Substring(0, frame.Length - 2));
+            Assert.Equal((frame.Take(frame.Length - 2).Sum(c => c) & 0xFF).ToString("X2"), frame.Substring(frame.Length - 2));
+        }
+
+        [Fact]
         public void MonitorAnswerWithoutEtxFailsItsCheck()
         {
             Func<string, object[], bool> check = (name, args) => (bool)StandIn.Call(typeof(ModuleImon), name, args);
