@@ -100,5 +100,16 @@ namespace Tests.MineTra
             view.Button1_Click(null, null);
             Assert.False(view.Visible);
         }
+
+        [Fact]
+        public void RangeTextThatIsNoDecimalNumberIsTakenBack()
+        {
+            var soft = Form220Soft.Default;
+            soft.Show();
+            soft.TextBoxLowerRangeValue.Text = "10";
+            // VB's IsNumeric takes "&H10" for hexadecimal 16; double.Parse does not
+            soft.TextBoxLowerRangeValue.Text = "&H10";
+            Assert.Equal("10", soft.TextBoxLowerRangeValue.Text);
+        }
     }
 }

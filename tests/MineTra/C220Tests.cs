@@ -202,6 +202,95 @@ namespace Tests.MineTra
             Assert.EndsWith(";50;Celsius;12;mA;23;Celsius;Sensor Ok", lines[1]);
             Assert.Empty(shown);
         }
+
+        // ---- 9. the protocol sheet of a transmitter whose channel 1 is off
+
+        [Fact]
+        public void SheetWithOnlyAPt1000OnChannel2IsPrinted()
+        {
+            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            // the codes a device set so reports (SetSensorType_ch1/ch2, as a read does)
+            var t = new Transmitter220("");
+            t.SetSensorType_ch1(0);
+            t.SetSensorType_ch2((int)SensorNumber220.PT1000_385_NO);
+            Assert.StartsWith("Pt1000", t.Channel2.Name);
+            using (var sheet = new System.Drawing.Bitmap(850, 1100))
+            using (var g = System.Drawing.Graphics.FromImage(sheet))
+                StandIn.Call(t, "OnPrintProtocolPage", null, new System.Drawing.Printing.PrintPageEventArgs(g,
+                    new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null));
+        }
+
+        // ---- 10. Form220. Its constructor's last step (UpdateFormPassword) names the WPF MainView,
+        // which Mono cannot load; Make220 runs the constructor on the form and lets that one step fail.
+
+        static Form220 Make220(Transmitter220 t)
+        {
+            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            var form = (Form220)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Form220));
+            var failed = Assert.Throws<TargetInvocationException>(() =>
+                typeof(Form220).GetConstructor(new[] { typeof(Transmitter220) }).Invoke(form, new object[] { t }));
+            Assert.IsType<System.IO.FileNotFoundException>(failed.InnerException);
+            return form;
+        }
+
+        [Fact]
+        public void Form220KeepsAFractionalIsolationLimit()
+        {
+            var form = Make220(new Transmitter220(""));
+            form.CheckSensorLowIsolation.Checked = true;
+            form.TextLimitIsolation.Text = 12.5m.ToString();
+            var t = (Transmitter220)form.Transmitter;
+            Assert.Equal(12.5m, t.IsolationLimit);
+            Assert.Equal(12, t.IsolationLimitkOhm);
+        }
+
+        [Fact]
+        public void Form220OpensAMinimumOfUnlikeSensors()
+        {
+            // Pt100 and a voltage: the output function list offers channel 1 and 2 only
+            var t = new Transmitter220("");
+            t.SetSensorType_ch2((int)SensorNumber220.SENSOR_VOLT_NO);
+            t.OutputFunction = Transmitter220.OutputFunctionType.Minimum;
+            var form = Make220(t);
+            Assert.Equal(2, form.ComboOutputFunction.Items.Count);
+            Assert.Null(form.ComboOutputFunction.SelectedItem);
+        }
+
+        [Fact]
+        public void Form220ChecksOutputsAndReferencesAsNumbers()
+        {
+            var t = new Transmitter220("");
+            t.RangeLowerCK = 27315;   // 0 .. 700 degC
+            t.RangeUpperCK = 97315;
+            var form = Make220(t);
+            // an error output while the output minimum is empty: shown, not thrown
+            form.TextOutputMin.Text = "";
+            form.TextSensorBreakOutput.Text = "3.6";
+            form.TextErrorOutput_Validating(form.TextSensorBreakOutput, new System.ComponentModel.CancelEventArgs());
+            Assert.Equal(System.Drawing.Color.LightCoral, form.TextSensorBreakOutput.BackColor);
+            // a reference of 720 degC (993.15 K) lies within 10 % of the span around 700 degC
+            form.TextBoxCh1MaxR.Text = "720";
+            form.TextBoxCh1MaxR_Validating(form.TextBoxCh1MaxR, new System.ComponentModel.CancelEventArgs());
+            Assert.NotEqual(System.Drawing.Color.LightCoral, form.TextBoxCh1MaxR.BackColor);
+        }
+
+        [Fact]
+        public void Form220CalculatesChannel1WhileAChannel2FieldIsNoNumber()
+        {
+            var t = new Transmitter220("");
+            t.RangeLowerCK = 27315;   // 0 .. 100 degC
+            t.RangeUpperCK = 37315;
+            var form = Make220(t);
+            form.TextBoxCh1MaxR.Text = "100";
+            form.TextBoxCh1MaxM.Text = 100.5m.ToString();
+            form.TextBoxCh1MinR.Text = "0";
+            form.TextBoxCh1MinM.Text = 0.5m.ToString();
+            form.TextBoxCh2MaxR.Text = "1O0";
+            form.ButtonCalculate_Click(null, null);
+            var corrected = (Transmitter220)form.Transmitter;
+            Assert.Equal(0.5m, corrected.ErrorCorrectionCh1Lower);
+            Assert.Equal(0.5m, corrected.ErrorCorrectionCh1Upper);
+        }
     }
 
     /// <summary>
