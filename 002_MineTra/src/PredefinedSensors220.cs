@@ -53,6 +53,7 @@ namespace MineTra
             SENSOR_VOLT_HI.MaxLimit = new PhysicalQuantity(1000, "mV");
             SENSOR_VOLT_HI.MinLimit = new PhysicalQuantity(-10, "mV");
             SENSOR_VOLT_HI.Output = OutputType.Voltage;
+            AllSensors.Add(SENSOR_VOLT_HI);
 
             // Resistance Sensor
             sensor = new OtherStandard();
