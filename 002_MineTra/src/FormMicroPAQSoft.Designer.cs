@@ -14,7 +14,10 @@ namespace MineTra
 			// The first form built, by either route (FormConfiSoft builds it with new), becomes
 			// the shared instance that Default returns.
 			if (defaultInstance == null)
+			{
 				defaultInstance = this;
+				FormClosed += new FormClosedEventHandler(defaultInstance_FormClosed);
+			}
 		}
 
 		public static FormMicroPAQSoft Default
