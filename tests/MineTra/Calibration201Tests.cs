@@ -152,6 +152,59 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void OnAPcWithADecimalCommaTheWarmUpReadsTheCurrentAsThePointMeans()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Registry.SetValue(Key, "MyComPort", bench.Fluke);
+                Calibrate("OEM 201 - Fixed 0 - 100", martel: false);
+                var log = FormCalibrationControl.Default.RichTextBoxInfo.Text;
+                Assert.True(FormCalibrationControl.Default.TextBoxCalibrationStatus.Text == "READY OK", log);
+                Assert.Contains("StartCurrent = 2   StopCurrent = 2 ", log);    // about 20 mA, counted in tens of mA as on any PC
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ACommandWhosePortCannotBeOpenedEndsInErrorAndLeavesTheButtonsOn()
+        {
+            var port = Module1.ComPortNameText;
+            FormCommunication.Default.CloseMicroPaqComport();
+            Module1.ComPortNameText = "";           // nothing to open
+            Module1.CommandStatus = "DONE";          // left by the last command
+            try
+            {
+                ModuleMicoPAQ.TypeOf201 = "RS485";
+                FormCalibration.Default.ButtonRead_Click(null, null);
+                Assert.Equal("ERROR", Module1.CommandStatus);    // not the last command's DONE, nor a START never answered
+                Assert.True(FormCalibration.Default.ButtonRead.Enabled);
+            }
+            finally
+            {
+                Module1.ComPortNameText = port;
+            }
+        }
+
+        [Fact]
+        public void TheRunFormBuiltWithNewAndClosedIsNotHandedOutAgain()
+        {
+            var shown = FormFacoryCalibrationMicroPAQ.Default;
+            shown.Show();
+            shown.Close();                                   // Default is cleared
+            var form = new FormFacoryCalibrationMicroPAQ();  // the first one built becomes Default
+            Assert.Same(form, FormFacoryCalibrationMicroPAQ.Default);
+            form.Show();
+            form.Close();
+            Assert.NotSame(form, FormFacoryCalibrationMicroPAQ.Default);
+            FormFacoryCalibrationMicroPAQ.Default.Show();    // a fresh form, not the disposed one
+        }
+
+        [Fact]
         public void ANewDeviceWithoutSerialNumberFileIsNotReleased()
         {
             Registry.SetValue(Key, "MySerialNumberFile", "Select file");
