@@ -105,6 +105,10 @@ namespace MineTra
 				{
 					components.Dispose();
 				}
+				if (disposing)
+				{
+					Martel_3001ComPort.Dispose();
+				}
 			}
 			finally
 			{
