@@ -210,6 +210,130 @@ namespace Tests.MineTra
             }
         }
 
+        /// <summary>Answers every modal box (Mono's MessageBox keeps its text in msgbox_text) and keeps the texts.</summary>
+        sealed class Boxes : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            public readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+            public Boxes()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) ?? f.Text);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() => timer.Dispose();
+        }
+
+        [Fact]
+        public void FlukeFormWithoutItsPortIsMadeAfreshAfterAFailedSend()
+        {
+            using (new Instruments(calibrators: false))
+            using (var boxes = new Boxes())
+            {
+                Registry.SetValue(FormCalibration520.Default.RegisterParameters, "RtdSimulatorPort", Path.Combine(Instruments.Dir, "nofluke"));
+                var fluke = FormFluke525A.Default;
+                fluke.Show();   // the port is not there: the form shows all the same
+                Assert.False(fluke.Fluke525APort.IsOpen);
+                fluke.TextBoxCommand.Text = "100";
+                fluke.ButtonSendToFluke525A_Click(null, null);
+                Assert.Contains("Comport is not available, select another port", boxes.Shown);
+                Assert.NotSame(fluke, FormFluke525A.Default);      // the disposed form is not handed out again
+                FormFluke525A.Default.Show();
+                FormFluke525A.Default.Close();
+            }
+        }
+
+        [Fact]
+        public void AutoCheckStopsOnAMeanSampleCountThatIsNotAWholeNumber()
+        {
+            using (new Instruments())
+            using (var boxes = new Boxes())
+            {
+                var check = FormAutoCheck.Default;
+                check.Show();
+                check.TextBoxMeanSample.Text = "2.5";
+                try
+                {
+                    check.ButtonTestDefault_Click(check.ButtonTestDefault, EventArgs.Empty);
+                    Assert.True(StandIn.Pump(() => !check.TimerStateMaskin.Enabled));
+                    Assert.Contains("Input value is not correct", boxes.Shown);
+                    Assert.DoesNotContain("START", check.RichTextBox1.Text);
+                }
+                finally
+                {
+                    check.TimerStateMaskin.Enabled = false;
+                    FormFluke525A.Default.CloseFluke525APort();
+                    check.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void AutoCheckMeasuresTheTopPointWhenTheStepDoesNotDivideTheRange()
+        {
+            using (var bench = new Instruments())
+            {
+                var check = FormAutoCheck.Default;
+                check.Show();
+                bench.Write("loop_mA", "12");
+                check.TextBox1.Text = "0";      // no settling time
+                check.TextBoxStep.Text = "7";   // 0 .. 100 degC in steps of 16.67
+                try
+                {
+                    check.ButtonTestDefault_Click(check.ButtonTestDefault, EventArgs.Empty);
+                    for (var end = DateTime.Now.AddSeconds(60); check.TimerStateMaskin.Enabled && DateTime.Now < end;) StandIn.Pump(() => !check.TimerStateMaskin.Enabled);
+                    Assert.False(check.TimerStateMaskin.Enabled);
+                    string up = check.RichTextBox1.Lines.Single(l => l.StartsWith("Up\t"));
+                    Assert.Equal(7, up.Split(new[] { '\t' }, StringSplitOptions.RemoveEmptyEntries).Length - 1);
+                    Assert.Equal("138.506", bench.Read("input_ohm"));   // the last point is 100 degC
+                }
+                finally
+                {
+                    check.TimerStateMaskin.Enabled = false;
+                    FormFluke525A.Default.CloseFluke525APort();
+                    check.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void EmptyFiftyMillivoltResultStopsAnAutomaticRun()
+        {
+            bool auto = Module220Global.AutoProductionCalibration;
+            Module220Global.AutoProductionCalibration = true;
+            FormParameter.Default.TextBoxResult50mV.Text = "";
+            ModuleCalibration.StatusCalibration520Manager = ModuleCalibration.Calibration520ManagerStates.Idle;
+            try
+            {
+                ModuleCalibration.Calculate50mVReferansParameter();
+                Assert.Equal(ModuleCalibration.Calibration520ManagerStates.ErrorIPMLogFile, ModuleCalibration.StatusCalibration520Manager);
+                Assert.Equal(ModuleCalibration.IPMCalibrationState.CalibrationStop, ModuleCalibration.IPMCalibrationMode);
+                Assert.Equal("There must be a value in MV_ADC_50", Module220Global.StationErrString);
+            }
+            finally
+            {
+                Module220Global.AutoProductionCalibration = auto;
+                ModuleCalibration.StatusCalibration520Manager = ModuleCalibration.Calibration520ManagerStates.Idle;
+                Module220Global.StationErrString = "";
+            }
+        }
+
+        [Fact]
+        public void IPMRunGoesFromTheFinished100mVPointToTheStartOfThe1000mVPoint()
+        {
+            ModuleCalibration.NextStateIPM(ModuleCalibration.IPMCalibrationState.Ready100mV);
+            Assert.Equal(ModuleCalibration.IPMCalibrationState.Start1000mV, ModuleCalibration.IPMCalibrationMode);
+            ModuleCalibration.IPMCalibrationMode = ModuleCalibration.IPMCalibrationState.CalibrationStop;
+        }
+
         [Fact]
         public void Calibrated201TakesTheNextSerialNumberAndItsWarmUpIsLogged()
         {
