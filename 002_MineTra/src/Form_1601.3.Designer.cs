@@ -19,6 +19,10 @@ namespace MineTra
                 {
                     components.Dispose();
                 }
+                if (disposing && LogWriterUser != null)
+                {
+                    LogWriterUser.Close();
+                }
             }
             finally
             {
