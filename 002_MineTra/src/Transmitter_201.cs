@@ -269,9 +269,9 @@ namespace MineTra
 
             text = sBrandName + "\n" + Tag + "\n" +
                     dLowerRange.ToString() + " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n" +
-                    ErrorCorrectionLower.ToString() + " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n" +
+                    new DifferenceTemperature((double)ErrorCorrectionLower, TemperatureUnit.K)[mUnit].ToString() + " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n" +
                     dUpperRange.ToString() + " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n" +
-                    ErrorCorrectionUpper.ToString() + " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n" +
+                    new DifferenceTemperature((double)ErrorCorrectionUpper, TemperatureUnit.K)[mUnit].ToString() + " " + MineTra.Properties.Settings.Default.CurrentTemperatureUnit + "\n" +
                     SensorBreakString + "\n\n" + SerialNumber + "\n" + CPUno + "\n\n\n";
 
             e.Graphics.DrawString(text, values_font, Brushes.Black, (float)x + 300, (float)y + 100);
