@@ -85,9 +85,9 @@ namespace MineTra
 						this.Tag + "\n" +
 						this.Sensor.Name + "\n" +
 						actualTemperatureInUnit.ToString() + " " + Settings.Default.CurrentTemperatureUnit + "\n" +
-						this.ErrorCorrectionLower.ToString() + " " + Settings.Default.CurrentTemperatureUnit + "\n" +
+						new DifferenceTemperature((double)this.ErrorCorrectionLower, TemperatureUnit.K)[currentTemperatureUnit].ToString() + " " + Settings.Default.CurrentTemperatureUnit + "\n" +
 						nominalTemperatureInUnit.ToString() + " " + Settings.Default.CurrentTemperatureUnit + "\n" +
-						this.ErrorCorrectionUpper.ToString() + " " + Settings.Default.CurrentTemperatureUnit + "\n" +
+						new DifferenceTemperature((double)this.ErrorCorrectionUpper, TemperatureUnit.K)[currentTemperatureUnit].ToString() + " " + Settings.Default.CurrentTemperatureUnit + "\n" +
 						errorIndicationString + "\n\n" + this.CalibrationDate + "\n" + this.CalibrationNumber + "\n____________________\n\n";
 
 			e.Graphics.DrawString(printLine, valueFont, Brushes.Black, marginX + 300, marginY + 100);
