@@ -177,5 +177,50 @@ namespace Tests.MineTra
             Assert.True(panel.ButtonReadConfig.Enabled);              // the buttons are free again
             Assert.False(panel.TimerCommunication.Enabled);
         }
+
+        [Fact]
+        public void AReplyWithoutEtxIsAskedForAgainAndNotACrash()
+        {
+            var panel = Form202Control.Default;
+            Unplug();
+            panel.ButtonReadConfig_Click(null, null);                 // command 04
+            Module202.RS232_9600_Answer = "04,00,garbled\r";          // cut off before ETX
+            Assert.True(Pump(() => !panel.TimerCommunication.Enabled, 10));
+            Assert.StartsWith(" CheckSum error", panel.TextBoxCommandError.Text);
+            Assert.Equal(Module202.CommunicationStatusDef.ComError, Module202.ComStatus202);
+        }
+
+        [Fact]
+        public void ANegativeDacOffsetIsCopiedAndWrittenBackAsItWas()
+        {
+            var panel = Form202Control.Default;
+            Assert.True(Exchange(() => panel.ButtonReadFactory_Click(null, null)));
+            panel.ButtonCopyFactory_Click(null, null);
+            panel.TextBoxAdjustCurrent.Text = "-3";
+            Assert.True(Exchange(() => panel.ButtonSaveFactory_Click(null, null)));
+            Assert.True(Exchange(() => panel.ButtonReadFactory_Click(null, null)));
+            Assert.Equal("FD", panel.TextBox202DACOffset.Text);
+
+            panel.ButtonCopyFactory_Click(null, null);
+            Assert.Equal("-3", panel.TextBoxAdjustCurrent.Text);
+            Assert.True(Exchange(() => panel.ButtonSaveFactory_Click(null, null)));   // the copied values, saved again
+            Assert.True(Exchange(() => panel.ButtonReadFactory_Click(null, null)));
+            Assert.Equal("FD", panel.TextBox202DACOffset.Text);
+        }
+
+        [Fact]
+        public void AFactoryWriteWithAnEmptyCalibrationBoxIsNotSent()
+        {
+            var panel = Form202Control.Default;
+            Assert.True(Exchange(() => panel.ButtonReadFactory_Click(null, null)));
+            panel.ButtonCopyFactory_Click(null, null);
+            panel.TextBoxR200.Text = "";
+            panel.TextBoxAnswer.Text = "";
+            Assert.True(Exchange(() => panel.ButtonSaveFactory_Click(null, null)));
+            Assert.Equal(" Error in calibration data", panel.TextBoxCommandError.Text);
+            Assert.Equal("", panel.TextBoxAnswer.Text);                 // no frame went out
+            Assert.Equal(Module202.CommunicationStatusDef.ComError, Module202.ComStatus202);
+            Assert.True(panel.ButtonReadConfig.Enabled);
+        }
     }
 }

@@ -378,6 +378,36 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void AUnitChangeWhileAFieldIsMarkedDoesNotCrash()
+        {
+            var t = (Transmitter_201)Read("201 OEM 01", out _);
+            using (var form = (Form_201)Show(t, "201 OEM 01"))
+            {
+                StandIn.Pump(() => form.IsValidationOk);
+                form.TextRangeUpper.Text = "x";
+                form.TextRangeUpper_Validating(form.TextRangeUpper, new CancelEventArgs());
+                Assert.True(StandIn.Pump(() => !form.IsValidationOk));
+                Assert.Null(Record.Exception(() => form.ApplyDynamicResources()));   // as a change of unit or language does
+            }
+        }
+
+        [Fact]
+        public void WithNoModelKnownALowerValueOutsideTheListIsKept()
+        {
+            var t = (Transmitter_201)Read("201 OEM 01", out _);
+            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            using (var form = (Form_201)Show(t, "201 OEM 01"))
+            {
+                ModuleMicoPAQ.Connected201Type = "";                  // an opened project, nothing connected
+                form.TextBoxLowerRange.Text = "-23";                   // 250 K
+                form.TextRangeLowerNew_Leave(form.TextBoxLowerRange, EventArgs.Empty);          // Windows Forms raises Leave,
+                form.TextRangeLowerNew_Validating(form.TextBoxLowerRange, new CancelEventArgs()); // then Validating
+                Assert.True(StandIn.Pump(() => form.IsValidationOk));
+                Assert.Equal(250, ((Transmitter_201)form.Transmitter).RangeLowerNew);
+            }
+        }
+
+        [Fact]
         public void Oem201WrittenOverRs485IsReadBack()
         {
             var t = (Transmitter_201)Read("201 OEM 01", out _);

@@ -271,6 +271,81 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void ProtocolShowsTheCorrectionsInTheUsersUnit()
+        {
+            CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
+            if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<IBrandService>())
+                GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<IBrandService, BrandService>();
+            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°F";
+            var t = new Transmitter_202("C/R202") { RangeLower = 273.15m, RangeUpper = 373.15m, ErrorCorrectionLower = 0.5m, ErrorCorrectionUpper = -1m, Tag = "" };
+            var bold = new Font(new Font("Arial", 10), FontStyle.Bold);
+            Assert.True(Shows(t, bold, new PointF(450, 200), "\n\n\n0.90 °F"));          // 0.5 K
+            Assert.True(Shows(t, bold, new PointF(450, 200), "\n\n\n\n\n-1.80 °F"));    // -1 K
+        }
+
+        [Fact]
+        public void Oem202ProtocolShowsTheUpperRangeFromTheFormAsFromTheDevice()
+        {
+            var fromDevice = new Transmitter_1601("OEM 202");        // as its read leaves it: the ranges in thousandths
+            fromDevice.My330.SpanLo = fromDevice.RangeLower = 273150;
+            fromDevice.My330.SpanHi = fromDevice.RangeUpper = 373150;
+            var fromForm = new Transmitter_1601("OEM 202");          // as Form_1601 gives it to print: the ranges in kelvin
+            fromForm.My330.SpanLo = 273150;
+            fromForm.My330.SpanHi = 373150;
+            fromForm.RangeLower = 273;
+            fromForm.RangeUpper = 373;
+            var bold = new Font(new Font("Arial", 10), FontStyle.Bold);
+            Assert.True(Shows(fromDevice, bold, new PointF(500, 150), "\n\n\n\n\n\n100 °C"));
+            Assert.True(Shows(fromForm, bold, new PointF(500, 150), "\n\n\n\n\n\n100 °C"));
+        }
+
+        // ---- 8. sensor or system correction in the form, the file log when the form closes
+
+        [Fact]
+        public void SystemCorrectionWithTextInAMeasuredBoxIsNotACrash()
+        {
+            using (var form = Show(Read()))
+            {
+                form.CheckBoxErrorCorrection.Checked = true;
+                form.RadioButtonSystemErrorCorrection.Checked = true;
+                form.textBoxMeasuredValueUpper.Text = "abc";
+                Assert.Null(Record.Exception(() => form.ButtonCalculate_Click(null, EventArgs.Empty)));
+            }
+        }
+
+        [Fact]
+        public void BackToSensorCorrectionTheDeviceCorrectionsAreWritten()
+        {
+            using (var form = Show(Read()))
+            {
+                form.CheckBoxErrorCorrection.Checked = true;
+                form.RadioButtonSystemErrorCorrection.Checked = true;
+                form.textBoxMeasuredValueLower.Text = "1";      // 1 degC measured at the 0 degC reference
+                form.ButtonCalculate_Click(null, EventArgs.Empty);
+                Assert.Equal("1", form.TextErrorLower.Text);
+                form.RadioButtonSensorErrorCorrection.Checked = true;
+                Assert.Equal("0", form.TextErrorLower.Text);                      // the device's correction is shown
+                Assert.Equal(0m, ((Transmitter_202)form.Transmitter).ErrorCorrectionLower);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheFormDuringAFileLogKeepsTheLoggedLines()
+        {
+            string file = TempFile(".csv");
+            var form = Show(Read());
+            StandIn.Call(form, "buttonStartMonitor_Click", null, EventArgs.Empty);
+            Assert.True(Pump(() => Get<TextBox>(form, "textBoxMonitor202Temperature").Text == "100.00"));
+            Get<TextBox>(form, "textBoxSampling").Text = "0.2";
+            var dialog = Get<SaveFileDialog>(form, "SaveFileDialog");
+            using (Answer(() => Choose(dialog, file)))
+                StandIn.Call(form, "buttonSave202Samples_Click", null, EventArgs.Empty);
+            Assert.True(Pump(() => StandIn.Field(form, "LineText") != null));
+            form.Dispose();                                                       // closed with the log still on
+            Assert.EndsWith(";100.00;Celsius;20.000;mA;Sensor Ok", File.ReadAllLines(file).Last());
+        }
+
+        [Fact]
         public void ProjectFileKeepsTheTransmitterAndItsJson()
         {
             string file = TempFile(".mtr");
@@ -327,6 +402,30 @@ namespace Tests.MineTra
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
             ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+        }
+
+        /// <summary>
+        /// Whether the protocol page shows the last line of text as drawing text at the point with the
+        /// font would (the rows of that line, from the point to the right edge).
+        /// </summary>
+        static bool Shows(TransmitterBase t, Font font, PointF at, string text)
+        {
+            using (var page = new Bitmap(850, 1100))
+            using (var expected = new Bitmap(850, 1100))
+            {
+                using (var g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    StandIn.Call(t, "OnPrintProtocolPage", null, new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                }
+                using (var g = Graphics.FromImage(expected))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString(text, font, Brushes.Black, at);
+                }
+                var rows = Enumerable.Range(0, 1100).Where(y => Enumerable.Range((int)at.X, 850 - (int)at.X).Any(x => expected.GetPixel(x, y).R < 128)).ToList();
+                return rows.Count > 0 && rows.All(y => Enumerable.Range((int)at.X, 850 - (int)at.X).All(x => page.GetPixel(x, y) == expected.GetPixel(x, y)));
+            }
         }
 
         /// <summary>Draws the protocol page on a blank sheet and tells whether it put ink in the box.</summary>
