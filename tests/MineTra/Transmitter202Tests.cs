@@ -299,6 +299,25 @@ namespace Tests.MineTra
             Assert.True(Shows(fromForm, bold, new PointF(500, 150), "\n\n\n\n\n\n100 °C"));
         }
 
+        [Fact]
+        public void Oem202FormShowsAResistanceInputInOhm()
+        {
+            CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
+            if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<IBrandService>())
+                GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<IBrandService, BrandService>();
+            var t = new Transmitter_1601("OEM 202");
+            t.My330.SensorType = 3;                                   // resistance, 3 wire, 0..400 ohm
+            t.My330.MyCompleteSensor = new global::MineTra._330.Sensor(3);
+            t.My330.SpanLo = 0;
+            t.My330.SpanHi = 400000;
+            using (var form = new Form_1601(t))
+            {
+                Assert.Equal("0", form.TextBoxLowerRange.Text);
+                Assert.Equal("400", form.TextBoxRangeUpper.Text);
+                Assert.Equal("Ohm", form.LabelRangeLowerUnit.Text);
+            }
+        }
+
         // ---- 8. sensor or system correction in the form, the file log when the form closes
 
         [Fact]
