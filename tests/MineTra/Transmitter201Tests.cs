@@ -124,6 +124,30 @@ namespace Tests.MineTra
             ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
         }
 
+        /// <summary>
+        /// Whether a print page handler shows the last line of text as drawing text at the point with
+        /// the font would (the rows of that line, from the point to the right edge).
+        /// </summary>
+        protected static bool Shows(object owner, string handler, Font font, PointF at, string text)
+        {
+            using (var page = new Bitmap(850, 1100))
+            using (var expected = new Bitmap(850, 1100))
+            {
+                using (var g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    StandIn.Call(owner, handler, null, new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                }
+                using (var g = Graphics.FromImage(expected))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString(text, font, Brushes.Black, at);
+                }
+                var rows = Enumerable.Range(0, 1100).Where(y => Enumerable.Range((int)at.X, 850 - (int)at.X).Any(x => expected.GetPixel(x, y).R < 128)).ToList();
+                return rows.Count > 0 && rows.All(y => Enumerable.Range((int)at.X, 850 - (int)at.X).All(x => page.GetPixel(x, y) == expected.GetPixel(x, y)));
+            }
+        }
+
         /// <summary>Draws a print page handler on a blank sheet and tells whether it put ink in the box.</summary>
         protected static bool Inked(object owner, string handler, Rectangle box)
         {
@@ -404,6 +428,26 @@ namespace Tests.MineTra
                 form.TextRangeLowerNew_Validating(form.TextBoxLowerRange, new CancelEventArgs()); // then Validating
                 Assert.True(StandIn.Pump(() => form.IsValidationOk));
                 Assert.Equal(250, ((Transmitter_201)form.Transmitter).RangeLowerNew);
+            }
+        }
+
+        [Fact]
+        public void Oem201ProtocolShowsTheCorrectionsInTheUsersUnit()
+        {
+            CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
+            if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<IBrandService>())
+                GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<IBrandService, BrandService>();
+            string unit = global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°F";
+            try
+            {
+                var t = new Transmitter_201("OEM 201") { RangeLowerNew = 273, RangeUpper = 373, ErrorCorrectionLower = 0.5m, Tag = "" };
+                var italic = new Font(new Font("Times New Roman", 10), FontStyle.Italic);
+                Assert.True(Shows(t, "OnPrintProtocolPage", italic, new PointF(400, 200), "\n\n\n0.9 °F"));   // 0.5 K
+            }
+            finally
+            {
+                global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
             }
         }
 

@@ -276,11 +276,19 @@ namespace Tests.MineTra
             CommonServiceLocator.ServiceLocator.SetLocatorProvider(() => GalaSoft.MvvmLight.Ioc.SimpleIoc.Default);
             if (!GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.IsRegistered<IBrandService>())
                 GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Register<IBrandService, BrandService>();
+            string unit = global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
             global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°F";
-            var t = new Transmitter_202("C/R202") { RangeLower = 273.15m, RangeUpper = 373.15m, ErrorCorrectionLower = 0.5m, ErrorCorrectionUpper = -1m, Tag = "" };
-            var bold = new Font(new Font("Arial", 10), FontStyle.Bold);
-            Assert.True(Shows(t, bold, new PointF(450, 200), "\n\n\n0.90 °F"));          // 0.5 K
-            Assert.True(Shows(t, bold, new PointF(450, 200), "\n\n\n\n\n-1.80 °F"));    // -1 K
+            try
+            {
+                var t = new Transmitter_202("C/R202") { RangeLower = 273.15m, RangeUpper = 373.15m, ErrorCorrectionLower = 0.5m, ErrorCorrectionUpper = -1m, Tag = "" };
+                var bold = new Font(new Font("Arial", 10), FontStyle.Bold);
+                Assert.True(Shows(t, bold, new PointF(450, 200), "\n\n\n0.90 °F"));          // 0.5 K
+                Assert.True(Shows(t, bold, new PointF(450, 200), "\n\n\n\n\n-1.80 °F"));    // -1 K
+            }
+            finally
+            {
+                global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
         }
 
         [Fact]
