@@ -31,6 +31,7 @@ namespace MineTra
 
                 case LogModeDEf.LogWaitConnect:
                     this.timerAnswer.Enabled = true;
+                    this.timerLog.Enabled = false;
                     while (Module1.ConnectedDeviceText == "")
                     {
                         Application.DoEvents();
@@ -42,6 +43,7 @@ namespace MineTra
                         }
                     }
                     this.timerAnswer.Enabled = false;
+                    this.timerLog.Enabled = Module1.LoggingInProgress;
                     if (Module1.ConnectedDeviceText != "Error")
                     {
                         this.LogMode330 = LogModeDEf.LogWriting;
