@@ -16,7 +16,7 @@ namespace Tests.MineTra
     [Collection("Interface stand-in")]
     public class C220Tests : C220StandIn
     {
-        // ---- 1. identify and read
+        // ---- identify and read
 
         [Fact]
         public void C520IsIdentifiedReadAndShown()
@@ -34,7 +34,7 @@ namespace Tests.MineTra
             // WPF MainView (UpdateFormPassword).
         }
 
-        // ---- 2. Form220's sensor choice: SensorDialog, then CustomSensorDialog on the chosen sensor
+        // ---- Form220's sensor choice: SensorDialog, then CustomSensorDialog on the chosen sensor
 
         [Fact]
         public void AMistakeInTheCustomSensorIsShownAndNotKept()
@@ -66,7 +66,7 @@ namespace Tests.MineTra
             }
         }
 
-        // ---- 3. write (C520: the password and the SIL check first, as MainView does), read back
+        // ---- write (C520: the password and the SIL check first, as MainView does), read back
 
         static string ReadUser(int id, TextBox box)
         {
@@ -107,7 +107,7 @@ namespace Tests.MineTra
 
         const int MainViewButtonCheckPasswordId = 488;
 
-        // ---- 5. FormParameter: a .usr parameter file is loaded and written to the device
+        // ---- FormParameter: a .usr parameter file is loaded and written to the device
 
         [Fact]
         public void LoadedUserFileIsWrittenToTheDevice()
@@ -132,7 +132,7 @@ namespace Tests.MineTra
             Assert.Empty(shown);
         }
 
-        // ---- 8. project file (BinaryFormatter, as MainView saves it), its JSON part, the protocol page
+        // ---- project file (BinaryFormatter, as MainView saves it), its JSON part, the protocol page
 
         [Fact]
         public void ProjectFileJsonAndProtocolPageKeepTheReadConfiguration()
@@ -168,7 +168,7 @@ namespace Tests.MineTra
             }
         }
 
-        // ---- 4. monitor: live values from the user log, and the CSV file it writes
+        // ---- monitor: live values from the user log, and the CSV file it writes
 
         [Fact]
         public void MonitorShowsAndLogsTheLiveValuesOfTheUserLog()
@@ -203,7 +203,7 @@ namespace Tests.MineTra
             Assert.Empty(shown);
         }
 
-        // ---- 9. the protocol sheet of a transmitter whose channel 1 is off
+        // ---- the protocol sheet of a transmitter whose channel 1 is off
 
         [Fact]
         public void SheetWithOnlyAPt1000OnChannel2IsPrinted()
@@ -220,7 +220,7 @@ namespace Tests.MineTra
                     new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null));
         }
 
-        // ---- 10. Form220. Its constructor's last step (UpdateFormPassword) names the WPF MainView,
+        // ---- Form220. Its constructor's last step (UpdateFormPassword) names the WPF MainView,
         // which Mono cannot load; Make220 runs the constructor on the form and lets that one step fail.
 
         static Form220 Make220(Transmitter220 t)

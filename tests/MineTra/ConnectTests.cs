@@ -126,7 +126,7 @@ namespace Tests.MineTra
             Assert.Empty(shown);
         }
 
-        // ---- 1. the interface's port
+        // ---- the interface's port
 
         [Fact]
         public void InterfacePortIsFoundByRegistryKeepAliveAndVersion()
@@ -142,7 +142,7 @@ namespace Tests.MineTra
             Assert.Null(Task.Run(() => Icon.ScanPortsAsync(ports)).Result);
         }
 
-        // ---- 2. connect
+        // ---- connect
 
         [Fact]
         public void ConnectGivesTheIdentityOfTheDevice()
@@ -154,7 +154,7 @@ namespace Tests.MineTra
             Assert.False(Com.Timer_500.Enabled);
         }
 
-        // ---- 3. identify the transmitter
+        // ---- identify the transmitter
 
         [Fact]
         public void NewTransmitterIsIdentifiedByItsReadId()
@@ -189,7 +189,7 @@ namespace Tests.MineTra
             Assert.False(entry.IsThisTransmiiterMatchManufactory(entry.PrivateLabelDistr, "0045"));
         }
 
-        // ---- 4. choose the transmitter
+        // ---- choose the transmitter
 
         /// <summary>
         /// MainView.InitReadAsync: the entry of the identified device gives the transmitter class (read as
@@ -211,7 +211,7 @@ namespace Tests.MineTra
                 Assert.IsType<Form_230>(form);
         }
 
-        // ---- 5. the interface's version
+        // ---- the interface's version
 
         [Fact]
         public void InterfaceVersionIsAskedAndComparedWithTheEntrysMinimum()
@@ -228,7 +228,7 @@ namespace Tests.MineTra
             Assert.False(entry.IsUSBVersionSupported(Com.LabelVersionConfigurationKit.Text));
         }
 
-        // ---- 6. disconnect and exit
+        // ---- disconnect and exit
 
         [Fact]
         public void DisconnectSwitchesTheInterfaceOffAndClosesThePorts()

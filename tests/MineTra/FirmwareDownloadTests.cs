@@ -141,7 +141,7 @@ namespace Tests.MineTra
             form.ButtonContinue_Click(null, null);
         }
 
-        // ---- issue 11 job 6 / issue 9 job 7: the interface's software
+        // ---- the interface's software
 
         [Fact]
         public void UsbKitSoftwareIsUpdatedFromAHexFile()
@@ -160,7 +160,7 @@ namespace Tests.MineTra
             Assert.Empty(shown);
         }
 
-        // ---- issue 9 job 7: the C220's input and output modules
+        // ---- the C220's input and output modules
 
         /// <summary>FormMCC's update of a module: its update button, the file, Continue, until it ends.</summary>
         void UpdateModule(Action start, Action accept, Func<object> state, string file)

@@ -45,7 +45,7 @@ namespace Tests.MineTra
 
         /// <summary>
         /// Left to their own tests: Form_1601 asks IBrandService for WPF brushes while it is built,
-        /// and the C220/C520 family's project file and print are issue 9's (Form220Tests).
+        /// and the C220/C520 family's project file and print are tested in C220Tests.
         /// </summary>
         static readonly string[] NotHere = { "MineTra.Form_1601", "MineTra.Form220" };
 

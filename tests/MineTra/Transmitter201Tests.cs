@@ -170,7 +170,7 @@ namespace Tests.MineTra
     {
         public Transmitter201Tests() : base("201SPI", "201     01") { }
 
-        // ---- 1. read and show
+        // ---- read and show
 
         [Fact]
         public void CR201IsReadOverSpiAndShown()
@@ -193,7 +193,7 @@ namespace Tests.MineTra
             }
         }
 
-        // ---- 2. edit with validation
+        // ---- edit with validation
 
         [Fact]
         public void AnUpperRangeUnderTheLowerIsMarkedAndNotWritten()
@@ -210,7 +210,7 @@ namespace Tests.MineTra
             }
         }
 
-        // ---- 3. write EE memory and registers, read back
+        // ---- write EE memory and registers, read back
 
         [Fact]
         public void WrittenSettingsAndRegistersAreReadBack()
@@ -241,7 +241,7 @@ namespace Tests.MineTra
             Assert.Equal(registers, EE.Substring(8, 24));
         }
 
-        // ---- 4. save the dump, print the protocol
+        // ---- save the dump, print the protocol
 
         [Fact]
         public void EEMemoryDumpIsSavedToATextFile()
@@ -270,7 +270,7 @@ namespace Tests.MineTra
             Assert.True(Inked(t, "OnPrintProtocolPage", new Rectangle(100, 560, 100, 280)));   // the check table
         }
 
-        // ---- 5. the MicroPAQ configurator
+        // ---- the MicroPAQ configurator
 
         [Fact]
         public void MicroPAQSoftReadsAndTransfersTheSettings()
@@ -348,7 +348,7 @@ namespace Tests.MineTra
             Assert.True(StandIn.Pump(() => soft.Enabled));
         }
 
-        // ---- 7. project file
+        // ---- project file
 
         [Fact]
         public void ProjectFileKeepsTheTransmitterAndItsJson()

@@ -81,7 +81,7 @@ namespace Tests.MineTra
             if (leave != null) typeof(Form_202).GetMethod(leave, flags).Invoke(form, new object[] { textBox, EventArgs.Empty });
         }
 
-        // ---- 1. read identity (02), configuration (04) and factory values (07), show them
+        // ---- read identity (02), configuration (04) and factory values (07), show them
 
         [Fact]
         public void IdentityConfigurationAndFactoryValuesAreReadAndShown()
@@ -112,7 +112,7 @@ namespace Tests.MineTra
             Assert.Equal("007A17DC", panel.TextBox202ADCalib400.Text);
         }
 
-        // ---- 2. a mistake in the form is shown and not written
+        // ---- a mistake in the form is shown and not written
 
         [Fact]
         public void AnOutOfRangeOrEmptyFieldIsMarkedAndNotTakenIntoTheTransmitter()
@@ -136,7 +136,7 @@ namespace Tests.MineTra
             }
         }
 
-        // ---- 3. write the configuration (03) from the form, read it back
+        // ---- write the configuration (03) from the form, read it back
 
         [Fact]
         public void TheConfigurationWrittenFromTheFormIsReadBack()
@@ -165,7 +165,7 @@ namespace Tests.MineTra
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), again.ConfigDate);
         }
 
-        // ---- 4. calibrate low, middle and high (05), store the calibration as factory values (06)
+        // ---- calibrate low, middle and high (05), store the calibration as factory values (06)
 
         [Fact]
         public void CalibrationPointsAreMeasuredStoredAndUsedForTheReadings()
@@ -195,7 +195,7 @@ namespace Tests.MineTra
             Assert.Equal("400.000", panel.TextBoxOhm.Text);
         }
 
-        // ---- 5. monitor (09) in the form and save the samples to a file
+        // ---- monitor (09) in the form and save the samples to a file
 
         [Fact]
         public void TheMonitorShowsTheReadingsAndSavesThemToTheSamplesFile()
@@ -225,7 +225,7 @@ namespace Tests.MineTra
             Assert.EndsWith(";100.00;Celsius;20.000;mA;Sensor Ok", lines.Last());
         }
 
-        // ---- 6. simulate the loop current (08) and stop the simulation (00)
+        // ---- simulate the loop current (08) and stop the simulation (00)
 
         [Fact]
         public void ASimulatedCurrentIsWhatTheModuleOutputsUntilTheSimulationStops()
@@ -256,7 +256,7 @@ namespace Tests.MineTra
             return panel.TextBoxmA.Text;
         }
 
-        // ---- 7. print the protocol page, save and open the project file
+        // ---- print the protocol page, save and open the project file
 
         [Fact]
         public void ProtocolPageIsPrintedWithTheTransmitterValues()
@@ -326,7 +326,7 @@ namespace Tests.MineTra
             }
         }
 
-        // ---- 8. sensor or system correction in the form, the file log when the form closes
+        // ---- sensor or system correction in the form, the file log when the form closes
 
         [Fact]
         public void SystemCorrectionWithTextInAMeasuredBoxIsNotACrash()
