@@ -392,9 +392,9 @@ namespace MineTra._330
                     // All fields here are parsed as hex. A non-hex field, or a final triple that
                     // has fewer than three fields, throws and makes the whole call return false,
                     // even though blocks assigned earlier keep their values.
-                    TempBlock.MessuredValue = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(8)], 16));
-                    TempBlock.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(7)], 16));
-                    TempBlock.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(6)], 16));
+                    TempBlock.MessuredValue = Convert.ToInt32(sort[8], 16);
+                    TempBlock.Unit = Convert.ToInt32(sort[7], 16);
+                    TempBlock.Number = Convert.ToInt32(sort[6], 16);
 
                     // The loop steps by 3, so the code at sort[iRun] must stay aligned with a
                     // triple start. The "0A" to "15" cases read nothing and only advance the
@@ -406,22 +406,22 @@ namespace MineTra._330
                             // Only a code "00" triple sets MyCurrent, to the raw hex text of its
                             // value. MyTemperature is never set and stays "No value".
                             case "00":
-                                CurrentBlock.MessuredValue = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 2)], 16));
-                                CurrentBlock.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 1)], 16));
+                                CurrentBlock.MessuredValue = Convert.ToInt32(sort[iRun + 2], 16);
+                                CurrentBlock.Number = Convert.ToInt32(sort[iRun + 1], 16);
                                 // Unit is stored as the parsed code itself, so for this case it is
                                 // always 0.
-                                CurrentBlock.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun)], 16));
+                                CurrentBlock.Unit = Convert.ToInt32(sort[iRun], 16);
                                 MyCurrent = sort[iRun + 2];
                                 break;
                             case "08":
-                                CJCTemp.MessuredValue = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 2)], 16));
-                                CJCTemp.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 1)], 16));
-                                CJCTemp.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun)], 16));
+                                CJCTemp.MessuredValue = Convert.ToInt32(sort[iRun + 2], 16);
+                                CJCTemp.Number = Convert.ToInt32(sort[iRun + 1], 16);
+                                CJCTemp.Unit = Convert.ToInt32(sort[iRun], 16);
                                 break;
                             case "09":
-                                UnCurrectedTemp.MessuredValue = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 2)], 16));
-                                UnCurrectedTemp.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 1)], 16));
-                                UnCurrectedTemp.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun)], 16));
+                                UnCurrectedTemp.MessuredValue = Convert.ToInt32(sort[iRun + 2], 16);
+                                UnCurrectedTemp.Number = Convert.ToInt32(sort[iRun + 1], 16);
+                                UnCurrectedTemp.Unit = Convert.ToInt32(sort[iRun], 16);
                                 break;
                             case "0A":
                                 break;
@@ -520,10 +520,10 @@ namespace MineTra._330
             {
                 if (iRun < InCount)
                 {
-                    tmp = sort[Convert.ToInt32(8)];
+                    tmp = sort[8];
                     TempBlock.MessuredValueFloat = MyStringToSingel(tmp, "Temp value");  
-                    TempBlock.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(7)], 16));
-                    TempBlock.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(6)], 16));
+                    TempBlock.Unit = Convert.ToInt32(sort[7], 16);
+                    TempBlock.Number = Convert.ToInt32(sort[6], 16);
 
                     do
                     {
@@ -531,28 +531,28 @@ namespace MineTra._330
                         {
 
                             case "00":
-                                CurrentBlock.MessuredValue = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 2)], 16));
-                                CurrentBlock.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 1)], 16));
-                                CurrentBlock.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun)], 16));
+                                CurrentBlock.MessuredValue = Convert.ToInt32(sort[iRun + 2], 16);
+                                CurrentBlock.Number = Convert.ToInt32(sort[iRun + 1], 16);
+                                CurrentBlock.Unit = Convert.ToInt32(sort[iRun], 16);
                                 MyCurrent = sort[iRun + 2];
                                 break;
                             case "08":
-                                tmp = sort[Convert.ToInt32(iRun + 2)];
+                                tmp = sort[iRun + 2];
                                 CJCTemp.MessuredValueFloat = MyStringToSingel(tmp, "CJC value");  
                                 // CJC keeps both the float and the hex integer form of the same
                                 // field, so the hex parse must succeed as well.
-                                CJCTemp.MessuredValue = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 2)], 16));
-                                CJCTemp.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 1)], 16));
-                                CJCTemp.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun)], 16));
+                                CJCTemp.MessuredValue = Convert.ToInt32(sort[iRun + 2], 16);
+                                CJCTemp.Number = Convert.ToInt32(sort[iRun + 1], 16);
+                                CJCTemp.Unit = Convert.ToInt32(sort[iRun], 16);
                                 break;
                             case "09":
-                                tmp = sort[Convert.ToInt32(iRun + 2)];
+                                tmp = sort[iRun + 2];
                                 // For uncorrected temperature only the float form is set. Its
                                 // integer MessuredValue is left unchanged.
                                 UnCurrectedTemp.MessuredValueFloat = MyStringToSingel(tmp, "Uncorrected temp Ch1"); 
                               
-                                UnCurrectedTemp.Number = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun + 1)], 16));
-                                UnCurrectedTemp.Unit = Convert.ToInt32(Convert.ToInt32(sort[Convert.ToInt32(iRun)], 16));
+                                UnCurrectedTemp.Number = Convert.ToInt32(sort[iRun + 1], 16);
+                                UnCurrectedTemp.Unit = Convert.ToInt32(sort[iRun], 16);
                                 break;
                             case "0A":
                                 break;
