@@ -181,7 +181,7 @@ namespace MineTra
                                             {
                                                 if (this.checkBoxEngineering.Checked)
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                                 }
                                                 else if (this.checkBoxLinearize.Checked)
                                                 {
@@ -209,12 +209,12 @@ namespace MineTra
                                                 }
                                                 else
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat * 1000.0), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat * 1000.0), 2);
                                                 }
                                             }
                                             else if (this.checkBoxEngineering.Checked)
                                             {
-                                                num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                             }
                                             else if (this.checkBoxLinearize.Checked)
                                             {
@@ -238,7 +238,7 @@ namespace MineTra
                                             }
                                             else
                                             {
-                                                num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                             }
                                         }
                                         else
@@ -263,7 +263,7 @@ namespace MineTra
                                                 }
                                                 else if (this.checkBoxEngineering.Checked)
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                                 }
                                                 else if (this.checkBoxLinearize.Checked)
                                                 {
@@ -295,11 +295,11 @@ namespace MineTra
                                                 }
                                                 else if (logDataBlockFloat1.Number == 130)
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat * 1000.0), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat * 1000.0), 2);
                                                 }
                                                 else
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                                 }
                                             }
                                         }
@@ -317,12 +317,12 @@ namespace MineTra
                                             // decimals. Temperature tables keep 2.
                                             if (this.FormTransmitter.MainCustomTabel.IsTemperature)
                                             {
-                                                num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                                 this.textBoxMonitorTemperature.Text = num1.ToString();
                                             }
                                             else
                                             {
-                                                num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 3));
+                                                num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 3);
                                                 this.textBoxMonitorTemperature.Text = num1.ToString();
                                             }
                                         }
@@ -344,12 +344,12 @@ namespace MineTra
                                                 }
                                                 else if (this.FormTransmitter.MainCustomTabel.IsTemperature)
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                                     this.textBoxMonitorTemperature.Text = Convert.ToString(new AbsoluteTemperature(num1, TemperatureUnit.K)[unitFromString]);
                                                 }
                                                 else
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                                     this.textBoxMonitorTemperature.Text = num1.ToString();
                                                 }
                                             }
@@ -363,7 +363,7 @@ namespace MineTra
                                         var unitFromString1 = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
                                         if (Operators.CompareString(strStatus, "Ok", false) == 0)
                                         {
-                                            num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                            num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                         }
                                         else
                                         {
@@ -381,7 +381,7 @@ namespace MineTra
                                                 }
                                                 else
                                                 {
-                                                    num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                                    num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                                 }
                                             }
                                         }
@@ -596,7 +596,7 @@ namespace MineTra
                                         break;
                                     default:
                                         var unitFromString = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
-                                        var num1 = Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2));
+                                        var num1 = Decimal.Round(Convert.ToDecimal((double) logDataBlockFloat1.MessuredValueFloat), 2);
                                         // UpperMeasuring selects which calibration point gets the
                                         // raw kelvin reading. The same value is also shown
                                         // converted to the chosen unit.
