@@ -12,7 +12,7 @@ namespace MineTra
 		{
 			InitializeComponent();
 			// The first form built, by either route, becomes the shared instance that Default
-			// returns.
+			// returns until it is closed.
 			if (defaultInstance == null)
 			{
 				defaultInstance = this;
@@ -27,9 +27,6 @@ namespace MineTra
 					if (defaultInstance == null)
 					{
 						defaultInstance = new Form220Soft();
-						// Clearing the instance on close makes the next Default call build a new
-						// form rather than hand back a closed one.
-						defaultInstance.FormClosed += defaultInstance_FormClosed;
 					}
 					
 				return defaultInstance;

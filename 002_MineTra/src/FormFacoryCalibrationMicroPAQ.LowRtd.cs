@@ -19,9 +19,6 @@ namespace MineTra
 				if (defaultInstance == null)
 				{
 					defaultInstance = new FormFacoryCalibrationMicroPAQ();
-					// Without this handler, Default would keep returning the closed and disposed
-					// form, and showing it again would throw.
-					defaultInstance.FormClosed += new System.Windows.Forms.FormClosedEventHandler(defaultInstance_FormClosed);
 				}
 
 				return defaultInstance;

@@ -12,7 +12,7 @@ namespace MineTra
 		{
 			InitializeComponent();
 			// The first form built, by either route (FormConfiSoft builds it with new), becomes
-			// the shared instance that Default returns.
+			// the shared instance that Default returns until it is closed.
 			if (defaultInstance == null)
 			{
 				defaultInstance = this;
@@ -27,7 +27,6 @@ namespace MineTra
 				if (defaultInstance == null)
 				{
 					defaultInstance = new FormMicroPAQSoft();
-					defaultInstance.FormClosed += new FormClosedEventHandler(defaultInstance_FormClosed);
 				}
 
 				return defaultInstance;

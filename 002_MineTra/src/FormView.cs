@@ -44,12 +44,11 @@ namespace MineTra
 		{
 			get
 			{
-				// Every default instance gets the FormClosed handler that clears the default
-				// again.
+				// The constructor gives the new form the FormClosed handler that clears the
+				// default again.
 				if (defaultInstance == null)
 				{
 					defaultInstance = new FormView();
-					defaultInstance.FormClosed += defaultInstance_FormClosed;
 				}
 
 				return defaultInstance;
