@@ -25,7 +25,7 @@ namespace MineTra
             // An empty field, a lone minus sign or other text that is not a number counts as 0,
             // so the Parse calls further down do not throw while the user is still typing. The
             // kelvin preview is blanked in that case.
-            if (ch1MaxR == "" || ch1MaxR == "-" || !decimal.TryParse(ch1MaxR, out check))
+            if (!decimal.TryParse(ch1MaxR, out check))
             {
                 ch1MaxR = "0";
                 Ch1MaxRKShow = "";
@@ -35,7 +35,7 @@ namespace MineTra
                 Ch1MaxRKShow = new AbsoluteTemperature(decimal.Parse(ch1MaxR), TemperaturReferenceUnit).ToString("0.##", TemperatureUnit.K);
             }
 
-            if (ch1MaxM == "" || ch1MaxM == "-" || !decimal.TryParse(ch1MaxM, out check))
+            if (!decimal.TryParse(ch1MaxM, out check))
             {
                 ch1MaxM = "0";
                 Ch1MaxMKShow = "";
@@ -45,7 +45,7 @@ namespace MineTra
                 Ch1MaxMKShow = new AbsoluteTemperature(decimal.Parse(ch1MaxM), TemperaturReferenceUnit).ToString("0.##", TemperatureUnit.K);
             }
 
-            if (ch1MinR == "" || ch1MinR == "-" || !decimal.TryParse(ch1MinR, out check))
+            if (!decimal.TryParse(ch1MinR, out check))
             {
                 ch1MinR = "0";
                 Ch1MinRKShow = "";
@@ -55,7 +55,7 @@ namespace MineTra
                 Ch1MinRKShow = new AbsoluteTemperature(decimal.Parse(ch1MinR), TemperaturReferenceUnit).ToString("0.##", TemperatureUnit.K);
             }
 
-            if (ch1MinM == "" || ch1MinM == "-" || !decimal.TryParse(ch1MinM, out check))
+            if (!decimal.TryParse(ch1MinM, out check))
             {
                 ch1MinM = "0";
                 Ch1MinMKShow = "";
@@ -65,7 +65,7 @@ namespace MineTra
                 Ch1MinMKShow = new AbsoluteTemperature(decimal.Parse(ch1MinM), TemperaturReferenceUnit).ToString("0.##", TemperatureUnit.K);
             }
 
-            if (ch2MaxR == "" || ch2MaxR == "-" || !decimal.TryParse(ch2MaxR, out check))
+            if (!decimal.TryParse(ch2MaxR, out check))
             {
                 ch2MaxR = "0";
                 Ch2MaxRKShow = "";
@@ -75,7 +75,7 @@ namespace MineTra
                 Ch2MaxRKShow = new AbsoluteTemperature(decimal.Parse(ch2MaxR), TemperaturReferenceUnit).ToString("0.##", TemperatureUnit.K);
             }
 
-            if (ch2MaxM == "" || ch2MaxM == "-" || !decimal.TryParse(ch2MaxM, out check))
+            if (!decimal.TryParse(ch2MaxM, out check))
             {
                 ch2MaxM = "0";
                 Ch2MaxMKShow = "";
@@ -86,7 +86,7 @@ namespace MineTra
                 Ch2MaxMKShow = new AbsoluteTemperature(decimal.Parse(ch2MaxM), TemperaturReferenceUnit).ToString("0.##", TemperatureUnit.K);
             }
 
-            if (ch2MinR == "" || ch2MinR == "-" || !decimal.TryParse(ch2MinR, out check))
+            if (!decimal.TryParse(ch2MinR, out check))
             {
                 ch2MinR = "0";
                 Ch2MinRKShow = "";
@@ -97,7 +97,7 @@ namespace MineTra
                 Ch2MinRKShow = new AbsoluteTemperature(decimal.Parse(ch2MinR), TemperaturReferenceUnit).ToString("0.##", TemperatureUnit.K);
             }
 
-            if (ch2MinM == "" || ch2MinM == "-" || !decimal.TryParse(ch2MinM, out check))
+            if (!decimal.TryParse(ch2MinM, out check))
             {
                 ch2MinM = "0";
                 Ch2MinMKShow = "";
