@@ -20,10 +20,6 @@ namespace MineTra
         {
             // Get the data from input tabel;
             this.FormTabel.MyCustomTabel = this.InPutTabelData;
-            if (this.FormTabel.UnitClass == 64)
-                this.FormTabel.IsTemperature = true;
-            else
-                this.FormTabel.IsTemperature = false;
             this.FormTabel.IsTemperature = this.FormTabel.UnitNumber >= 32 && this.FormTabel.UnitNumber <= 33 ||
                 this.FormTabel.UnitNumber == 35;
             DataRow SingleRow = null;
