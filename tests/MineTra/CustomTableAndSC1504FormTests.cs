@@ -121,16 +121,16 @@ namespace Tests.MineTra
             }
         }
 
-        static object Call(object target, string method, params object[] args) =>
+        internal static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
                 .Invoke(target, args);
 
-        static System.Reflection.FieldInfo FieldOf(object target, string name) =>
-            target.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        internal static System.Reflection.FieldInfo FieldOf(object target, string name) =>
+            target.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
 
-        static T Field<T>(object target, string name) => (T)FieldOf(target, name).GetValue(target);
+        internal static T Field<T>(object target, string name) => (T)FieldOf(target, name).GetValue(target);
 
-        static FormTransmitter LoadedForm(Type formType, Type transmitterType, string name)
+        internal static FormTransmitter LoadedForm(Type formType, Type transmitterType, string name)
         {
             global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
             var form = (FormTransmitter)Activator.CreateInstance(formType, Activator.CreateInstance(transmitterType, name));

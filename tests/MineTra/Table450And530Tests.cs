@@ -1,9 +1,9 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using MineTra;
 using Xunit;
+using static Tests.MineTra.CustomTableAndSC1504FormTests;
 
 namespace Tests.MineTra
 {
@@ -13,39 +13,14 @@ namespace Tests.MineTra
     /// </summary>
     public class Table450And530Tests
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static FormTransmitter OpenForm(Type formType, Type transmitterType, string name)
-        {
-            if (global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit != "°C")
-            {
-                global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
-            }
-            var transmitter = (TransmitterBase)Activator.CreateInstance(transmitterType, name);
-            var form = (FormTransmitter)Activator.CreateInstance(formType, transmitter);
-            var handle = form.Handle;
-            formType.GetMethod("Form530_Load", Any).Invoke(form, new object[] { null, EventArgs.Empty });
-            return form;
-        }
-
-        private static FieldInfo Field(object form, string name)
-        {
-            return form.GetType().GetField(name, Any);
-        }
-
-        private static void Call(object form, string name, params object[] args)
-        {
-            form.GetType().GetMethod(name, Any).Invoke(form, args);
-        }
-
         [Theory]
         [InlineData(typeof(Form_450), typeof(Transmitter_450), "C/R450")]
         [InlineData(typeof(Form_530), typeof(Transmitter_530), "C/R 530")]
         public void PastedRowsAfterABlankLineAreAllAdded(Type formType, Type transmitterType, string name)
         {
-            using (var form = OpenForm(formType, transmitterType, name))
+            using (var form = LoadedForm(formType, transmitterType, name))
             {
-                var data = (DataTable)Field(form, "InPutTabelData").GetValue(form);
+                var data = Field<DataTable>(form, "InPutTabelData");
                 data.Clear();
                 Clipboard.SetText("0\t0\r\n\r\n10\t100\r\n20\t200\r\n");
                 Call(form, "pasterows");
@@ -68,17 +43,17 @@ namespace Tests.MineTra
         [InlineData(typeof(Form_530), typeof(Transmitter_530), "C/R 530")]
         public void CalibrationOfAResistanceSensorStoresTheReadingAndFinishes(Type formType, Type transmitterType, string name)
         {
-            using (var form = OpenForm(formType, transmitterType, name))
+            using (var form = LoadedForm(formType, transmitterType, name))
             {
-                var mode = Field(form, "SysMode330");
+                var mode = FieldOf(form, "SysMode330");
                 mode.SetValue(form, Enum.Parse(mode.FieldType, "SysWaitingAnswer"));
-                Field(form, "UpperMeasuring").SetValue(form, false);
+                FieldOf(form, "UpperMeasuring").SetValue(form, false);
                 FormCommunication.AnswerFrom_9600_Port = ResistanceLogAnswer;
 
                 Call(form, "timerMeasure_Tick_1", null, EventArgs.Empty);
 
                 Assert.Equal("SysFinishOk", mode.GetValue(form).ToString());
-                Assert.Equal(110.5m, (decimal)Field(form, "errorCorrectionMeasuringLower").GetValue(form));
+                Assert.Equal(110.5m, Field<decimal>(form, "errorCorrectionMeasuringLower"));
             }
         }
     }
