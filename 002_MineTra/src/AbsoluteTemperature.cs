@@ -45,28 +45,28 @@ namespace MineTra
 				if ((TemperatureUnit)newUnit == TemperatureUnit.K)
 					return (numericalValue + 459.67m) * 5.0m / 9.0m;
 				else if ((TemperatureUnit)newUnit == TemperatureUnit.C) {
-					// Rounds the stored Fahrenheit value to two decimals and keeps it, so the
-					// stored value changes when it is read in another unit.
-					numericalValue = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
-					return (numericalValue - 32.0m) * 5.0m / 9.0m;
+					// Converts a copy rounded to two decimals; the stored Fahrenheit value stays as
+					// given.
+					decimal rounded = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
+					return (rounded - 32.0m) * 5.0m / 9.0m;
 				} else if ((TemperatureUnit)newUnit == TemperatureUnit.R) {
-					numericalValue = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
-					return numericalValue + 459.67m;
+					decimal rounded = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
+					return rounded + 459.67m;
 				}
 			}
 			else if ((TemperatureUnit)Unit == TemperatureUnit.R)
 			{
 				if ((TemperatureUnit)newUnit == TemperatureUnit.K) {
-					// Same rounding of the stored Rankine value before converting, e.g. 491.67 °R
+					// Same rounding of a copy of the Rankine value before converting, e.g. 491.67 °R
 					// gives 273.15 K.
-					numericalValue = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
-					return numericalValue * 5.0m / 9.0m;
+					decimal rounded = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
+					return rounded * 5.0m / 9.0m;
 				} else if ((TemperatureUnit)newUnit == TemperatureUnit.C) {
-					numericalValue = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
-					return (numericalValue - 491.67m) * 5.0m / 9.0m;
+					decimal rounded = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
+					return (rounded - 491.67m) * 5.0m / 9.0m;
 				} else if ((TemperatureUnit)newUnit == TemperatureUnit.F) {
-					numericalValue = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
-					return numericalValue - 459.67m;
+					decimal rounded = decimal.Parse(Microsoft.VisualBasic.Strings.FormatNumber(numericalValue, 2));
+					return rounded - 459.67m;
 				}
 			}
 			else

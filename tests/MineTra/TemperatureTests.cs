@@ -18,11 +18,14 @@ namespace Tests.MineTra
         }
 
         [Fact]
-        public void FahrenheitIsRoundedToTwoDecimalsAndKeptWhenReadInCelsius()
+        public void FahrenheitAndRankineAreRoundedToTwoDecimalsOnlyForTheConversion()
         {
             var t = new AbsoluteTemperature(32.004m, TemperatureUnit.F);
             Assert.Equal(0m, t[TemperatureUnit.C]);
-            Assert.Equal(32m, t[TemperatureUnit.F]);
+            Assert.Equal(32.004m, t[TemperatureUnit.F]);
+            var r = new AbsoluteTemperature(491.674m, TemperatureUnit.R);
+            Assert.Equal(273.15m, r[TemperatureUnit.K]);
+            Assert.Equal(491.674m, r[TemperatureUnit.R]);
         }
 
         [Fact]
