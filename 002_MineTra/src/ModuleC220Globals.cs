@@ -642,9 +642,10 @@ namespace MineTra {
 
         /// <summary>
         /// Sensor-type codes are bit fields. The top byte selects the family (0x01 thermocouple,
-        /// 0x02 platinum RTD, 0x03 nickel, 0x04 copper), the next byte the variant, and bits 16 to
-        /// 23 hold the electrical input kind. The low byte holds the flags below, which are
-        /// combined with a type by OR.
+        /// 0x02 platinum RTD, 0x03 nickel, 0x04 copper), the next byte the variant. The electrical
+        /// inputs below (BIT_VOLT to BIT_POT) are types of their own with family 0, not flags. The
+        /// low byte holds the flags at the end (BIT_USER_LIN to BIT_G12), which are combined with a
+        /// type by OR.
         /// </summary>
         public const uint BIT_VOLT = 0x10000;
         public const uint BIT_VOLT_HI = 0x20000;
