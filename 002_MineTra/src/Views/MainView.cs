@@ -1105,6 +1105,7 @@ namespace MineTra.Views
 				using (FileStream serializationStream = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read))
 				{
 					BinaryFormatter binaryFormatter = new BinaryFormatter();
+					binaryFormatter.Binder = new ProjectFileBinder();
 					Version version = (Version)binaryFormatter.Deserialize(serializationStream);
 					transmitterBase = (TransmitterBase)binaryFormatter.Deserialize(serializationStream);
 					switch (version.Major)
@@ -1200,6 +1201,21 @@ namespace MineTra.Views
 				CurrentTransmitterControl.FileName = openFileDialog.FileName;
 			}
 			return true;
+		}
+
+		// A project file holds the program version, then the transmitter: its own types and, in the custom
+		// table, a DataTable. Any other type in the file is refused, so the file cannot create it.
+		private sealed class ProjectFileBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(typeName + ", " + assemblyName);
+				if (type == typeof(Version) || type == typeof(System.Data.DataTable) || (type != null && type.Assembly == typeof(TransmitterBase).Assembly))
+				{
+					return type;
+				}
+				throw new SerializationException(typeName);
+			}
 		}
 
 		public void SaveProject()
