@@ -255,7 +255,7 @@ namespace MineTra
                 if (line.Contains("ACK") && !line.Contains("NAK"))
                 {
                     lineIndex++;
-                    line = FormDebugView.Default.RichTextBoxAnswer.Lines[lineIndex];
+                    line = lineIndex < FormDebugView.Default.RichTextBoxAnswer.Lines.Length ? FormDebugView.Default.RichTextBoxAnswer.Lines[lineIndex] : "";
                     continue;
                 }
                 while (!string.IsNullOrEmpty(state))
@@ -571,7 +571,7 @@ namespace MineTra
                 if (line.Contains("ACK") && !line.Contains("NAK"))
                 {
                     lineIndex++;
-                    line = FormDebugView.Default.RichTextBoxAnswer.Lines[lineIndex];
+                    line = lineIndex < FormDebugView.Default.RichTextBoxAnswer.Lines.Length ? FormDebugView.Default.RichTextBoxAnswer.Lines[lineIndex] : "";
                     continue;
                 }
                 while (!string.IsNullOrEmpty(state))
@@ -896,7 +896,7 @@ namespace MineTra
                 if (line.Contains("ACK") && !line.Contains("NAK"))
                 {
                     lineIndex++;
-                    line = FormDebugView.Default.RichTextBoxAnswer.Lines[lineIndex];
+                    line = lineIndex < FormDebugView.Default.RichTextBoxAnswer.Lines.Length ? FormDebugView.Default.RichTextBoxAnswer.Lines[lineIndex] : "";
                     continue;
                 }
                 while (!string.IsNullOrEmpty(state))

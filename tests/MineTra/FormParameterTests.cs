@@ -71,6 +71,32 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void ALogEndingInAnAcknowledgementIsReadToItsEnd()
+        {
+            // Read All, Read UserLog (the file it loads) and the calibration's log read
+            var form = FormParameter.Default;
+            var mode = ModuleCalibration.IPMCalibrationMode;
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "ACK");
+            try
+            {
+                FormDebugView.Default.RichTextBoxAnswer.Text = "ACK";
+                form.ButtonReadAll_Click(null, null);
+                Assert.Equal("Read All", form.ButtonReadAll.Text);
+                form.OpenFileDialogTabFile.FileName = file;
+                ModuleCalibration.MakeTabFile(file);
+                FormDebugView.Default.RichTextBoxAnswer.Text = "ACK";
+                form.ButtonRead100_Click(null, null);
+            }
+            finally
+            {
+                ModuleCalibration.IPMCalibrationMode = mode;
+                File.Delete(file);
+            }
+            Assert.Equal(new[] { "There is insufficientlely samples in file Samples = 0" }, shown);
+        }
+
+        [Fact]
         public void AReadingThatIsNotANumberStopsTheOPMCalibration()
         {
             var form = FormParameter.Default;
