@@ -329,15 +329,15 @@ namespace MineTra
 
         public void Button2_Click(System.Object sender, System.EventArgs e)
         {
-            // The interval is parsed in the current culture, so the default "0,5" needs a comma
-            // decimal separator. TextChanged keeps the value between 0.5 and 600 s, which is 500
-            // to 600000 ms.
-            LogTime = double.Parse(TextBox3.Text) * 1000;
-
             // This button is a toggle. The first press opens the file and starts the timer, and
             // the next press stops and closes it.
             if (!(LogToFile))
             {
+                // The interval is parsed in the current culture, so the default "0,5" needs a
+                // comma decimal separator. TextChanged keeps the value between 0.5 and 600 s, which
+                // is 500 to 600000 ms.
+                LogTime = double.Parse(TextBox3.Text) * 1000;
+
                 // The flag is set before the dialog is shown and reset if the dialog is cancelled.
                 // If the file cannot be opened, the flag stays set and the exception text is
                 // shown.
