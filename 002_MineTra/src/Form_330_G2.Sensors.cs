@@ -661,13 +661,18 @@ namespace MineTra
                     if (checkBoxEngineering.Checked)
                     {
                         Temperature = false;
-                        var _unit = (Unit)ComboOtherUnit.SelectedItem;
+                        // Until a unit is picked the Ohm code and class above stay; picking one sets
+                        // them (ComboOtherUnit_SelectedIndexChanged), saving the table sets its unit.
+                        if (ComboOtherUnit.SelectedIndex >= 0)
+                        {
+                            var _unit = (Unit)ComboOtherUnit.SelectedItem;
 
-                        FormTabel.UnitName = _unit.Name;
-                        FormTabel.UnitNumber = _unit.Id;
-                        FormTabel.UnitClass = ModuleC220Globals.UnitClass(_unit.Id);
-                        HartSensorCode = (byte)_unit.Id;
-                        HartSensorClass = (byte)FormTabel.UnitClass;
+                            FormTabel.UnitName = _unit.Name;
+                            FormTabel.UnitNumber = _unit.Id;
+                            FormTabel.UnitClass = ModuleC220Globals.UnitClass(_unit.Id);
+                            HartSensorCode = (byte)_unit.Id;
+                            HartSensorClass = (byte)FormTabel.UnitClass;
+                        }
 
                     }
                     else

@@ -705,14 +705,17 @@ namespace MineTra
                     {
                         Temperature = false;
                         Unit Otherunit = new Unit();
-                        // The cast assumes an item is selected. When nothing is selected it gives
-                        // null, and Otherunit.Name throws.
-                        Otherunit = (Unit)ComboOtherUnit.SelectedItem;
-                        FormTabel.UnitName = Otherunit.Name;
-                        FormTabel.UnitNumber = Otherunit.Id;
-                        FormTabel.UnitClass =  ModuleC220Globals.UnitClass(Otherunit.Id);
-                        HartSensorCode = (byte)Otherunit.Id;
-                        HartSensorClass = (byte) FormTabel.UnitClass;
+                        // Until a unit is picked the Ohm code and class above stay; picking one sets
+                        // them (ComboOtherUnit_SelectedIndexChanged), saving the table sets its unit.
+                        if (ComboOtherUnit.SelectedIndex >= 0)
+                        {
+                            Otherunit = (Unit)ComboOtherUnit.SelectedItem;
+                            FormTabel.UnitName = Otherunit.Name;
+                            FormTabel.UnitNumber = Otherunit.Id;
+                            FormTabel.UnitClass =  ModuleC220Globals.UnitClass(Otherunit.Id);
+                            HartSensorCode = (byte)Otherunit.Id;
+                            HartSensorClass = (byte) FormTabel.UnitClass;
+                        }
                     }
                     else
                     {

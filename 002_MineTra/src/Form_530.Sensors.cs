@@ -667,13 +667,16 @@ private void TabLinearization_Enter(System.Object sender, System.EventArgs e)
             // use the engineering unit
             this.Temperature = false;
             Unit selectedUnit = default(Unit);
-            // Throws if ComboOtherUnit has no selection while engineering is ticked.
-            selectedUnit = (Unit)this.ComboOtherUnit.SelectedItem;
-            this.FormTabel.UnitName = selectedUnit.Name;
-            this.FormTabel.UnitNumber = selectedUnit.Id;
-            this.FormTabel.UnitClass = ModuleC220Globals.UnitClass(selectedUnit.Id);
-            this.HartSensorCode = (byte)selectedUnit.Id;
-            this.HartSensorClass = (byte)this.FormTabel.UnitClass;
+            // Until a unit is picked the Ohm code and class above stay; picking one sets them
+            // (ComboOtherUnit_SelectedIndexChanged), saving the table sets its unit.
+            if (this.ComboOtherUnit.SelectedIndex >= 0) {
+                selectedUnit = (Unit)this.ComboOtherUnit.SelectedItem;
+                this.FormTabel.UnitName = selectedUnit.Name;
+                this.FormTabel.UnitNumber = selectedUnit.Id;
+                this.FormTabel.UnitClass = ModuleC220Globals.UnitClass(selectedUnit.Id);
+                this.HartSensorCode = (byte)selectedUnit.Id;
+                this.HartSensorClass = (byte)this.FormTabel.UnitClass;
+            }
         } else {
             // use temperature
             TemperatureUnit temperatureUnit = new TemperatureUnit(MineTra.Properties.Settings.Default.CurrentTemperatureUnit);

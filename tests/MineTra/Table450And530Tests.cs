@@ -32,6 +32,30 @@ namespace Tests.MineTra
         }
 
         /// <summary>
+        /// The linearisation tab of a table sensor entered with engineering units ticked and no unit
+        /// picked yet keeps the resistance code (37); picking a unit afterwards sets its code.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Form_450), typeof(Transmitter_450), "C/R450")]
+        [InlineData(typeof(Form_530), typeof(Transmitter_530), "C/R 530")]
+        [InlineData(typeof(Form_330_G2), typeof(Transmitter_330_G2), "C/R330_G2")]
+        public void LinearizationTabEnteredBeforeAnEngineeringUnitIsPicked(Type formType, Type transmitterType, string name)
+        {
+            using (var form = LoadedForm(formType, transmitterType, name))
+            {
+                FieldOf(form, "SensorType").SetValue(form, (byte)202);
+                Field<CheckBox>(form, "checkBoxEngineering").Checked = true;
+                var units = Field<ComboBox>(form, "ComboOtherUnit");
+                units.SelectedIndex = -1;
+                Call(form, "TabLinearization_Enter", form, EventArgs.Empty);
+                Assert.Equal(37, Field<byte>(form, "HartSensorCode"));
+
+                units.SelectedIndex = 0;
+                Assert.Equal(((Unit)units.SelectedItem).Id, Field<byte>(form, "HartSensorCode"));
+            }
+        }
+
+        /// <summary>
         /// A log answer of a second-generation transmitter as the interface stand-in frames it:
         /// sensor number 2 (resistance) and its reading as a float, 110.5 ohm.
         /// </summary>
