@@ -20,8 +20,8 @@ namespace MineTra
 
 
         /// <summary>
-        /// Maps a sensor unit number to its unit text. Table units 201 to 204 take the name from a
-        /// new, empty table, and unknown numbers return an empty string.
+        /// Maps a sensor unit number to its unit text. Table units 201 to 204 take the name from the
+        /// configured table (My330.MainCustomTabel), and unknown numbers return an empty string.
         /// </summary>
         public string UnitName(_330.Sensor mySensor)
         {
@@ -41,7 +41,7 @@ namespace MineTra
                 case 203:
                 case 204:
                     {
-                        var mytabel = new _330.CustomTabel();
+                        var mytabel = My330.MainCustomTabel;
                         return mytabel.UnitName;
                     }
                 default:

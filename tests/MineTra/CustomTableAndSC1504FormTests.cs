@@ -96,6 +96,14 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void UnitNameOfATableSensorIsTheConfiguredTablesUnit()
+        {
+            var transmitter = new Transmitter_330("C/R 330");
+            transmitter.My330.MainCustomTabel.UnitName = "bar";
+            Assert.Equal("bar", transmitter.UnitName(new global::MineTra._330.Sensor(203, true)));
+        }
+
+        [Fact]
         public void SwitchSettingFollowsTheDeviceSwitchCodes()
         {
             Assert.Equal(Transmitter_530.SwitchSetting.None, (Transmitter_530.SwitchSetting)0);
