@@ -511,8 +511,7 @@ namespace MineTra
                 string sendetelegramm2 = "";
 
                 // The table may need two telegrams. The second is empty when everything fits into
-                // one. If building fails, the table step is skipped silently and the config write
-                // still runs.
+                // one. If building fails, the write ends as an error before the config is written.
                 if (My330.BuilNewWriteUserTabel(My330.MainCustomTabel, ref sendetelegramm, ref sendetelegramm2, true))
                 {
                     FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(sendetelegramm, false);
@@ -564,6 +563,10 @@ namespace MineTra
                     }
 
                     
+                }
+                else
+                {
+                    return CommunicationStatus.ErrorState;
                 }
             }
 

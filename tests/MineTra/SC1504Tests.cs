@@ -409,5 +409,22 @@ namespace Tests.MineTra
                 Assert.Equal(50m, Convert.ToDecimal(rows[1][1], System.Globalization.CultureInfo.InvariantCulture));
             }
         }
+
+        /// <summary>Transmitter_330's write of a table sensor whose table has an empty cell ends as an error.</summary>
+        [Fact]
+        public void CustomTableThatCannotBeBuiltFailsTheWrite330()
+        {
+            using (Play("C330"))
+            {
+                var t = SC1504StandIn.Read<Transmitter_330>("IPAQ_C/R330", out var status);
+                t.My330.SensorType = 203;
+                var data = t.My330.MainCustomTabel.MyCustomTabel;
+                data.Columns.Add();
+                data.Columns.Add();
+                data.Rows.Add("100", "");
+                Module1.Password = t.My330.Password = "1234";
+                Assert.Equal(CommunicationStatus.ErrorState, t.InitWriteToTransmitter());
+            }
+        }
     }
 }
