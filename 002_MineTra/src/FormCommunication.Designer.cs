@@ -992,6 +992,12 @@ namespace MineTra
         {
             string temp=null;
 
+            // a receive queued after the port closed, or behind one that read all, finds nothing to read
+            if (!Serialport.IsOpen || Serialport.BytesToRead == 0)
+            {
+                return;
+            }
+
             // check if we are in monitor reply mode 
 
             if (Serialport.BytesToRead > 12)

@@ -154,6 +154,15 @@ namespace Tests.MineTra
             Assert.False(Com.Timer_500.Enabled);
         }
 
+        /// <summary>A receive event queued when the port was closed (CloseComport) reads nothing and throws nothing.</summary>
+        [Fact]
+        public void AReceiveQueuedBeforeThePortClosedLeavesTheDeviceText()
+        {
+            Com.LabelConnectedDevice.Text = "PT1003W_01";
+            Com.updateLabel();
+            Assert.Equal("PT1003W_01", Com.LabelConnectedDevice.Text);
+        }
+
         // ---- identify the transmitter
 
         [Fact]
