@@ -1830,6 +1830,12 @@ namespace MineTra
             if (InString.Contains("VER") | InString.Contains("Ver"))
             {
                 k = tempstring.IndexOf(' ');
+                // a version too short to hold its numbers is not one this program knows
+                if (tempstring.Length < k + 7)
+                {
+                    MessageBox.Show(ERROR_CONFIGKIT_VER + tempstring + "\r" + ERROR_THIS_MINETRA_IS_MADE_FOR + LAST_UPDATE);
+                    return;
+                }
                 // ' SOFTWARE VER 1.0.06
                 tempstring.Substring(k + 1, 1);
                 VerDate = tempstring.Substring(k + 3);
@@ -1856,7 +1862,13 @@ namespace MineTra
             else
             {
                 // 1.2.10
-                k = tempstring.IndexOf("1", 1);
+                k = tempstring.Length > 0 ? tempstring.IndexOf("1", 1) : -1;
+                // a version without its "1" or too short to hold its numbers is not one this program knows
+                if (k < 0 | tempstring.Length < k + 7)
+                {
+                    MessageBox.Show(ERROR_CONFIGKIT_VER + tempstring + "\r" + ERROR_THIS_MINETRA_IS_MADE_FOR + WORKING_UPDATE);
+                    return;
+                }
                 tempstring.Substring(k + 1 - 1, 1);
                 VerDate = tempstring.Substring(k + 3 - 1);
                 VerValue = VerDate.Substring(2, 3);

@@ -237,6 +237,14 @@ namespace Tests.MineTra
             Assert.False(entry.IsUSBVersionSupported(Com.LabelVersionConfigurationKit.Text));
         }
 
+        [Fact]
+        public void AnInterfaceVersionTooShortToReadAsksForAnUpdate()
+        {
+            typeof(FormCommunication).GetMethod("TestConfigurationKit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Com, new object[] { "V 1" });
+            Assert.Equal(new[] { FormCommunication.ERROR_CONFIGKIT_VER + "V 1\r" + FormCommunication.ERROR_THIS_MINETRA_IS_MADE_FOR + FormCommunication.WORKING_UPDATE }, shown);
+            shown.Clear();
+        }
+
         // ---- disconnect and exit
 
         [Fact]
