@@ -450,7 +450,7 @@ namespace MineTra
 		public void ComboBoxSerialPort_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The chosen port is stored and applied only while ModuleCalibration.MartelOnLine is
-			// set.
+			// set; otherwise the next send applies it.
 			if (ModuleCalibration.MartelOnLine)
 			{
 				string registryPath = Registry.CurrentUser.Name + "\\Software\\Symeza\\\\CalibParameter";
@@ -464,6 +464,8 @@ namespace MineTra
 				if (!string.IsNullOrEmpty(ModuleMicoPAQ.MyComPort))
 				{
 					ModuleCalibration.MartelOnLine = true;
+					// An open port keeps its name: it is closed, and the next send opens the chosen one.
+					CloseMartelComPort();
 					try
 					{
 						// Serial settings are 9600 baud, 8 data bits, no parity and two stop bits;
@@ -503,6 +505,11 @@ namespace MineTra
 			{
 				if (!ModuleCalibration.MartelOnLine)
 				{
+					// An open port keeps its name: it is closed when another port is chosen.
+					if (Martel_3001ComPort.PortName != ComboBoxSerialPort.Text)
+					{
+						CloseMartelComPort();
+					}
 					try
 					{
 						Martel_3001ComPort.PortName = ComboBoxSerialPort.Text;

@@ -143,6 +143,31 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void MartelPortChosenWhileTheOldOneIsOpenTakesTheNextCommand()
+        {
+            using (var bench = new Instruments())
+            {
+                var martel = FormMartel3001.Default;
+                martel.Show();  // its port from CalibParameter\ComPort
+                martel.OpenAndSendTo_Martel_3001_Comport("REMOTE");
+                Assert.True(martel.Martel_3001ComPort.IsOpen);
+                ModuleCalibration.MartelOnLine = true;  // the choice is applied at once
+                martel.ComboBoxSerialPort.Text = bench.Fluke;
+                martel.ComboBoxSerialPort_SelectedIndexChanged(null, null);
+                martel.OpenAndSendTo_Martel_3001_Comport("REMOTE");
+                Assert.Equal(bench.Fluke, martel.Martel_3001ComPort.PortName);
+                Assert.True(martel.Martel_3001ComPort.IsOpen);
+                ModuleCalibration.MartelOnLine = false; // the choice is applied by the send
+                martel.ComboBoxSerialPort.Text = bench.Martel;
+                martel.OpenAndSendTo_Martel_3001_Comport("REMOTE");
+                Assert.Equal(bench.Martel, martel.Martel_3001ComPort.PortName);
+                Assert.True(martel.Martel_3001ComPort.IsOpen);
+                martel.CloseMartelComPort();
+                martel.Close();
+            }
+        }
+
+        [Fact]
         public void AgilentMeterIsIdentifiedAndReadsTheLoopCurrent()
         {
             using (var bench = new Instruments(calibrators: false))
