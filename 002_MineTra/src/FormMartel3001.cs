@@ -583,7 +583,8 @@ namespace MineTra
 			int commaIndex;
 			uint microAmps;
 			
-			while (Martel_3001ComPort.BytesToRead != 0)
+			// A receive queued before the port was closed finds nothing to read.
+			while (Martel_3001ComPort.IsOpen && Martel_3001ComPort.BytesToRead != 0)
 			{
 				text = Convert.ToString(Strings.Chr(Martel_3001ComPort.ReadChar()));
 				

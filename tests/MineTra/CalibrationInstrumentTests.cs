@@ -154,6 +154,7 @@ namespace Tests.MineTra
                 ModuleCalibration.MartelOnLine = true;  // the choice is applied at once
                 martel.ComboBoxSerialPort.Text = bench.Fluke;
                 martel.ComboBoxSerialPort_SelectedIndexChanged(null, null);
+                martel.updateLabel();   // a receive queued before the change finds the port closed
                 martel.OpenAndSendTo_Martel_3001_Comport("REMOTE");
                 Assert.Equal(bench.Fluke, martel.Martel_3001ComPort.PortName);
                 Assert.True(martel.Martel_3001ComPort.IsOpen);
