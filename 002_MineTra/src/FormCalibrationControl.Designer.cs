@@ -656,6 +656,7 @@ namespace MineTra
 					MessageBox.Show("Please select type of 201");
 				} else {
 					FormFacoryCalibrationMicroPAQ.Default.ComboBoxRange.Items.Clear();
+					this.ButtonStart.Enabled = true;
 					switch (ModuleXTR108.TYPE) {
 						case 1:
                             FormFacoryCalibrationMicroPAQ.Default.ComboBoxRange.Items.Add("223 to 1123");
@@ -698,7 +699,6 @@ namespace MineTra
 							Interaction.MsgBox("Error in type declaration / ComboBoxTypeOf201_SelectedIndexChanged ", MsgBoxStyle.OkOnly);
 							break;
 					}
-					this.ButtonStart.Enabled = true;
 				}
 			}
 

@@ -171,6 +171,20 @@ namespace Tests.MineTra
         }
 
         [Fact]
+        public void AProductTypeWithoutRangesLeavesStartOff()
+        {
+            ModuleXTR108.TYPE = ModuleXTR108.UNDEFINED;      // kept by a product name SetupProductParameters does not know
+            var control = FormCalibrationControl.Default;
+            using (var answer = new Answer(DialogResult.OK))
+            {
+                control.ComboBoxTypeOf201.Text = "201 unknown";
+                control.ComboBoxTypeOf201_SelectedIndexChanged(null, null);
+                Assert.Empty(FormFacoryCalibrationMicroPAQ.Default.ComboBoxRange.Items);
+                Assert.False(control.ButtonStart.Enabled);
+            }
+        }
+
+        [Fact]
         public void ACommandWhosePortCannotBeOpenedEndsInErrorAndLeavesTheButtonsOn()
         {
             var port = Module1.ComPortNameText;
