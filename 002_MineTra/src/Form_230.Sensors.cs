@@ -738,13 +738,17 @@ namespace MineTra
 						Unit units;
 						units = default(Unit);
 						// The engineering unit chosen in ComboOtherUnit gives the table its unit
-						// name, number and class.
-						units = (Unit)this.ComboOtherUnit.SelectedItem;
-						FormTabel.UnitName = units.Name;
-						FormTabel.UnitNumber = units.Id;
-						FormTabel.UnitClass = ModuleC220Globals.UnitClass(units.Id);
-						this.HartSensorCode = (byte)units.Id;
-						HartSensorClass = (byte)FormTabel.UnitClass;
+						// name, number and class. Until a unit is picked the Ohm code and class above
+						// stay; picking one sets them (ComboOtherUnit_SelectedIndexChanged).
+						if (this.ComboOtherUnit.SelectedIndex >= 0)
+						{
+							units = (Unit)this.ComboOtherUnit.SelectedItem;
+							FormTabel.UnitName = units.Name;
+							FormTabel.UnitNumber = units.Id;
+							FormTabel.UnitClass = ModuleC220Globals.UnitClass(units.Id);
+							this.HartSensorCode = (byte)units.Id;
+							HartSensorClass = (byte)FormTabel.UnitClass;
+						}
 					}
 					else
 					{

@@ -761,14 +761,17 @@ namespace MineTra
                         {
                             Temperature = false;
                             Unit P = default(Unit);
-                            // This assumes ComboOtherUnit has a selected item whenever engineering
-                            // units are checked.
-                            P = (Unit)ComboOtherUnit.SelectedItem;
-                            FormTabel.UnitName = P.Name;
-                            FormTabel.UnitNumber = P.Id;
-                            FormTabel.UnitClass = ModuleC220Globals.UnitClass(P.Id);
-                            HartSensorCode = (byte)P.Id;
-                            HartSensorClass = (byte)FormTabel.UnitClass;
+                            // Until a unit is picked the Ohm code and class above stay; picking one
+                            // sets them (ComboOtherUnit_SelectedIndexChanged).
+                            if (ComboOtherUnit.SelectedIndex >= 0)
+                            {
+                                P = (Unit)ComboOtherUnit.SelectedItem;
+                                FormTabel.UnitName = P.Name;
+                                FormTabel.UnitNumber = P.Id;
+                                FormTabel.UnitClass = ModuleC220Globals.UnitClass(P.Id);
+                                HartSensorCode = (byte)P.Id;
+                                HartSensorClass = (byte)FormTabel.UnitClass;
+                            }
                         }
 
                         else

@@ -39,6 +39,8 @@ namespace Tests.MineTra
         [InlineData(typeof(Form_450), typeof(Transmitter_450), "C/R450")]
         [InlineData(typeof(Form_530), typeof(Transmitter_530), "C/R 530")]
         [InlineData(typeof(Form_330_G2), typeof(Transmitter_330_G2), "C/R330_G2")]
+        [InlineData(typeof(Form_230), typeof(Transmitter_230), "C/R230")]
+        [InlineData(typeof(Form_310), typeof(Transmitter_310), "C/R310")]
         public void LinearizationTabEnteredBeforeAnEngineeringUnitIsPicked(Type formType, Type transmitterType, string name)
         {
             using (var form = LoadedForm(formType, transmitterType, name))
