@@ -192,6 +192,7 @@ namespace Tests.MineTra
                 monitor.Button2_Click(null, null);
                 choose = null;
                 Assert.True(Pump(() => monitor.LineText != null));
+                monitor.TextBox3.Text = "x";   // an invalid interval does not keep the file open
                 monitor.Close();   // stops the log and closes the file
                 Assert.False(ModuleFormParameter.LogMode);
             }
@@ -201,30 +202,6 @@ namespace Tests.MineTra
             Assert.Equal("Time;Channel 1;;Current loop;;Terminal temp;;Sensor 1", lines[0]);
             Assert.EndsWith(";50;Celsius;12;mA;23;Celsius;Sensor Ok", lines[1]);
             Assert.Empty(shown);
-        }
-
-        [Fact]
-        public void ClosingTheMonitorWithAnInvalidIntervalStillClosesItsLogFile()
-        {
-            global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
-            var t = Read();
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
-            using (var monitor = new FormMonitoring220(t))
-            {
-                monitor.Show();
-                Assert.True(Pump(() => monitor.TextBoxInputSignalsCh1.Text != ""));
-                monitor.TextBox3.Text = 0.5m.ToString();
-                choose = () => Choose(monitor.SaveFileDialog, file);
-                monitor.Button2_Click(null, null);
-                choose = null;
-                Assert.True(Pump(() => monitor.LineText != null));
-                monitor.TextBox3.Text = "x";
-                monitor.Close();
-            }
-            var lines = System.IO.File.ReadAllLines(file).Where(l => l != "").ToArray();
-            System.IO.File.Delete(file);
-            Assert.StartsWith("Time;Channel 1;", lines[0]);
-            Assert.EndsWith(";Sensor Ok", lines[1]);   // the row written before the close
         }
 
         // ---- the protocol sheet of a transmitter whose channel 1 is off
