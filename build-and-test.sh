@@ -35,7 +35,7 @@ for c in $classes; do
     [ "$n" = 0 ] && { rm -f "$out"; continue; }
     f=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+), Failed: ([0-9]+).*/\1 + \2/')
     k=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-    grep -E '\[FAIL\]|^      [A-Za-z.]+Exception|Assert' "$out" | head -40
+    grep -E -A1 '\[FAIL\]|^      [A-Za-z.]+Exception|Assert' "$out" | head -40
     echo "$c: $summary"
     total=$((total + n)); failed=$((failed + f)); skipped=$((skipped + k))
     # The summary decides: Mono may still fail while it tears Windows Forms down after the last test.
