@@ -6,7 +6,8 @@
 # for numbers, plain text for strings), answers reads from it and stores writes. If the environment
 # names C220_STATE, the table is written there as JSON after every change (easy to read for a
 # calibration run). Frames (written from the program's builders and parsers):
-#   request  STX mode "<" type ">" data ETX cs      (cs: byte sum STX..ETX, low 8 bits, 2 hex digits)
+#   request  STX mode "<" type ">" data ETX cs      (cs: byte sum STX..ETX, low 8 bits, 2 hex digits;
+#                                                   a wrong cs gets NAK, bytes that hold no frame nothing)
 #   answer   STX mode "Z" status "<" type ">" data ETX cs CR   (status "00": no error)
 # Mode "2" parameters: type 21/22/25 read ("Pxxxx" -> "Pxxxx value", answer type 20), 11/12/15 write
 # ("Pxxxx value", answer type 10), 41/42/48 save/save factory/restore (answer type 40), 44 restart
@@ -104,7 +105,9 @@ class C220(Device):
     def feed(self, data):
         text = bytes(data).decode("latin-1").strip("\r\n")
         start, end = text.find(STX), text.find(ETX)
-        if start < 0 or end < 0 or text[end + 1:end + 3].upper() != c220_checksum(text[start:end + 1]):
+        if start < 0 or end < 0:
+            return b""  # not a frame (a wake-up string of another device): no answer
+        if text[end + 1:end + 3].upper() != c220_checksum(text[start:end + 1]):
             return b"\x15\r"  # NAK
         frame = text[start + 1:end]
         mode = frame[0]
